@@ -1,0 +1,20 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+public partial class web_06_cn_left_kucun : System.Web.UI.UserControl
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        
+    }
+    protected void Button2_Click(object sender, EventArgs e)
+    {
+        // Forwards the raw posted part number to the stock page in the query string, with no
+        // encoding.
+        Response.Redirect("kucun.aspx?parts=" + Request.Form["partsa"] + "");
+    }
+}

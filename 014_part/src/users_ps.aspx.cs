@@ -1,0 +1,46 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class web_02_cn_users_ps : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            if (Session["username"] == null)
+            {
+                Response.Write("<script>alert('Sorry,please login!');window.location.href='users.aspx';</script>");
+                Response.End();
+            }
+
+            if (Session["username"] != null)
+            {
+                upbind();
+            }
+        }
+    }
+    private void upbind()
+    {
+        string strSql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
+        DataTable dt = new DataTable();
+        dt = access.GreatDs(strSql).Tables[0];
+        memberlogin.Text = dt.Rows[0]["memberlogin"].ToString();
+    }
+    protected void Submit1_ServerClick(object sender, EventArgs e)
+    {
+        if (re.replace(Password1.Value) != "")
+        {
+            string strSql;
+            strSql = "update DB_Member set memberpwd='" + re.replace(Password1.Value) + "' where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
+            access.DoSql(strSql);
+            Response.Write("<script language='javascript'>;alert('Succeed!');window.location.href='users_ps.aspx';</script>");
+        }
+
+    }
+}

@@ -1,0 +1,42 @@
+using System;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class web_02_cn_products_cart02 : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            if (Request["orderid"] != null)
+            {
+                orderid.Text = re.replace(Request["orderid"]);
+            }
+            else
+            {
+                orderid.Text = "0";
+            }
+        }
+    }
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        string sql;
+        int id;
+        int.TryParse(orderid.Text, out id);
+        sql = "update DB_Order set sex='" + re.replace(sex.Value) + "',cname='" + re.replace(name2.Value) + re.replace(name1.Value) +
+            "',company='" + re.replace(company.Value) + "',email='" + re.replace(email.Value) + "',address='"
+            + re.replace(address.Value) + "',city='" + re.replace(city.Value) + "',area='" + re.replace(area.Value) + "',post='" + re.replace(post.Value) + "',country='"
+            + re.replace(country.Value) + "',jobname='" + re.replace(jobname.Value) + "',tel='" + re.replace(tel1.Value) + re.replace(tel2.Value) + re.replace(tel3.Value) + re.replace(tel4.Value) + "',fax='" + re.replace(fax1.Value) + re.replace(fax2.Value) + re.replace(fax3.Value) +
+            "',companyurl='" + re.replace(companyurl.Value) + "',companydate='" + re.replace(companydate.Value) + "',totals='" + re.replace(totals.Value) +
+            "',business='" + re.replace(business.Value) + "',remart='" + re.replace(remart.Text) + "'  where orderid=" + id + "";
+
+        access.DoSql(sql);
+
+        Response.Write("<script>alert('Succeed!');window.location.href='products.aspx';</script>");
+        Response.End();
+    }
+}

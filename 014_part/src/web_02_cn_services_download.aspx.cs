@@ -1,0 +1,54 @@
+using System;
+using System.Data;
+using System.Data.SqlClient;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+using CustomListe;
+
+public partial class web_02_cn_services_download : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+       
+
+    }
+    protected void PageChanged(object sender, DataGridPageChangedEventArgs e)
+    {
+        productsList.CurrentPageIndex = e.NewPageIndex;//新的定位
+        string sql;
+        if (Session["username"] != null)
+        {
+            sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameen<>'' order by downloadorder";
+        }
+        else
+        {
+            sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameen<>'' and isuser=false order by downloadorder";
+        }
+        DataTable dt = new DataTable();
+        dt = access.GreatDs(sql).Tables[0];
+
+        productsList.DataSource = dt.DefaultView;
+        productsList.DataBind();
+    }
+
+    public void DataList_ItemDataBound(Object sender, DataListItemEventArgs e)
+    {
+        if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
+        {
+            HyperLink LBDelete = (HyperLink)e.Item.FindControl("HyperLink1");
+            Label LBDeletefiles = (Label)e.Item.FindControl("Labelfiles");
+            if (LBDelete.NavigateUrl == "")
+            {
+                LBDelete.NavigateUrl = LBDeletefiles.Text;
+            }
+            else
+            {
+                LBDelete.NavigateUrl = "../../uploadfile/download/" + LBDelete.NavigateUrl;
+            }
+        }
+    }
+}

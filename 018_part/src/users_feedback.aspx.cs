@@ -1,0 +1,59 @@
+using System;
+using System.Data;
+using System.Web;
+using System.Web.Security;
+using System.Web.UI;
+using System.Web.UI.WebControls;
+using System.Web.UI.WebControls.WebParts;
+using System.Web.UI.HtmlControls;
+
+public partial class pelridor_users_feedback : System.Web.UI.Page
+{
+    protected void Page_Load(object sender, EventArgs e)
+    {
+        if (!IsPostBack)
+        {
+            if (Session["username"] == null || Request["oid"] == null)
+            {
+                Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
+                Response.End();
+                return;
+            }
+            Bind();
+        }
+    }
+    private void Bind()
+    {
+        string sql, sql1;
+        int oid;
+        if (!int.TryParse(Request["oid"], out oid))
+        {
+            return;
+        }
+        sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=true and DB_Car.orderid=" + oid + " and DB_Car.memberid=" + Session["memberid"].ToString() + " and DB_Car.flag=true";
+        GridView1.DataSource = access.GreatDs(sql);
+        GridView1.DataBind();
+        sql1 = "select top 1 * from DB_Order where orderid=" + oid;
+        DataTable dt = new DataTable();
+        dt = access.GreatDs(sql1).Tables[0];
+        content.Text = dt.Rows[0]["content"].ToString();
+        asktime.Text = dt.Rows[0]["asktime"].ToString();
+        select2.Value = dt.Rows[0]["askdate"].ToString();
+    }
+    protected void Button1_Click(object sender, EventArgs e)
+    {
+        int oid;
+        if (int.TryParse(Request["oid"], out oid) && (re.replace(asktime.Text) != "") && (re.replace(content.Text) != ""))
+        {
+            string sql;
+            sql = "update DB_Order set asktime='" + re.replace(asktime.Text) + "',askdate='" + re.replace(select2.Value) + "',content='" + re.replace(content.Text) + "' where orderid=" + oid + "";
+            access.DoSql(sql);
+            Response.Write("<script language='javascript'>;alert('Succeed!');window.location.href='users_feedback.aspx?oid=" + oid + "';</script>");
+        }
+        else
+        {
+            Response.Write("<script language='javascript'>;alert('Sorry!');window.location.href='users_feedback.aspx?oid=" + re.replace(Request["oid"].ToString()) + "';</script>");
+            Response.End();
+        }
+    }
+}
