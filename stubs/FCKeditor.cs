@@ -1,0 +1,19 @@
+// Stand-in for the FCKeditor.Net control (FredCK.FCKeditorV2.dll): a plain multi-line text area whose Value is the edited HTML.
+using System.Web.UI.WebControls;
+
+namespace FredCK.FCKeditorV2
+{
+    public class FCKeditor : TextBox
+    {
+        public FCKeditor()
+        {
+            TextMode = TextBoxMode.MultiLine;
+        }
+
+        public string Value
+        {
+            get { return Text; }
+            set { Text = value; }
+        }
+    }
+}

@@ -1,0 +1,89 @@
+// The admin's entry: captcha, login, the session guard, the left menu, logout, the home pages.
+public class AdminEntryTests
+{
+    [Fact]
+    public void CaptchaServesAGifAndSetsItsCookie()
+    {
+        var browser = new Browser();
+        byte[] image = browser.Bytes("/priretra/CheckCode.aspx");
+        Assert.Equal("GIF8", System.Text.Encoding.ASCII.GetString(image, 0, 4));
+        Assert.Matches("^[0-9A-Z]{4}$", browser.Cookie("CheckCode"));
+    }
+
+    [Fact]
+    public void LoginOpensTheFramesetAndSetsTheSession()
+    {
+        var browser = Browser.Admin();
+        browser.Get("/priretra/main.aspx");
+        Assert.Contains("name=\"content\" src=\"index.aspx\"", browser.Html);
+        browser.Get("/priretra/index.aspx");
+        Assert.DoesNotContain("login.aspx", browser.Html);
+        Assert.Contains("<script language=javascript src=website.aspx></script>", browser.Html);
+    }
+
+    [Theory]
+    [InlineData("admin", "wrong", null, "用户名或密码错误")]
+    [InlineData("admin", "admin", "0000", "验证码错误")]
+    public void WrongPasswordOrCaptchaIsRefusedWithoutASession(string name, string password, string code, string alert)
+    {
+        var browser = new Browser();
+        browser.Get("/priretra/login.aspx");
+        string page = browser.Html;
+        browser.Bytes("/priretra/CheckCode.aspx");
+        browser.Html = page;
+        browser.Post("Button1", new() { ["txtName"] = name, ["txtPwd"] = password, ["txtCheckCode"] = code ?? browser.Cookie("CheckCode") });
+        Assert.Contains("alert('" + alert, browser.Html);
+        browser.Get("/priretra/left.aspx");
+        Assert.Contains("window.top.location.href='login.aspx'", browser.Html);
+    }
+
+    [Fact]
+    public void AdminPageWithoutSessionSendsToLogin()
+    {
+        var browser = new Browser();
+        browser.Get("/priretra/index.aspx");
+        Assert.StartsWith("<script language=javascript>window.top.location.href='login.aspx';</script>", browser.Html);
+        Assert.DoesNotContain("<form", browser.Html);
+    }
+
+    [Fact]
+    public void LeftMenuHidesTopAdminEntriesForAPlainAdmin()
+    {
+        var top = Browser.Admin();
+        top.Get("/priretra/left.aspx");
+        Assert.Contains("<ul style=\"display:\">", top.Html);
+
+        Browser.Sql("delete from DB_Adminlogin where AdminUser='plain'; insert into DB_Adminlogin (AdminUser, AdminPwd, AdminName, AdminFlag) values ('plain', '21232F297A57A5A743894A0E4A801FC3', 'Plain', 0)");
+        var plain = new Browser();
+        plain.Get("/priretra/login.aspx");
+        string page = plain.Html;
+        plain.Bytes("/priretra/CheckCode.aspx");
+        plain.Html = page;
+        plain.Post("Button1", new() { ["txtName"] = "plain", ["txtPwd"] = "admin", ["txtCheckCode"] = plain.Cookie("CheckCode") });
+        plain.Get("/priretra/left.aspx");
+        Assert.Contains("<ul style=\"display:none;\">", plain.Html);
+    }
+
+    [Fact]
+    public void LogoutFromTheTopBarEndsTheSession()
+    {
+        var browser = Browser.Admin();
+        browser.Get("/priretra/top.aspx");
+        browser.Post("head1$ImageButton6");
+        Assert.Contains("window.top.location.href='login.aspx'", browser.Html);
+        browser.Get("/priretra/index.aspx");
+        Assert.Contains("window.top.location.href='login.aspx'", browser.Html);
+    }
+
+    [Fact]
+    public void InfoOpensAndWebsiteWritesItsScriptExceptForLocalhost()
+    {
+        var browser = Browser.Admin();
+        browser.Get("/priretra/info.aspx");
+        Assert.Contains("<IFRAME name='lefta'", browser.Html);
+        browser.Get("/priretra/website.aspx");
+        Assert.Contains("function _dwrite(string)", browser.Html);
+        browser.Get("/priretra/website.aspx", "localhost");
+        Assert.DoesNotContain("_dwrite", browser.Html);
+    }
+}

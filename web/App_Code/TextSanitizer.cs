@@ -1,0 +1,16 @@
+/// <summary>re.replace under the name part 010 calls it by.</summary>
+public class TextSanitizer
+{
+    public static string replace(string s)
+    {
+        return re.replace(s);
+    }
+}
+
+namespace App_Code
+{
+    // The generated pages of web_06 name this namespace; nothing in it is called.
+    internal class Names
+    {
+    }
+}

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="CheckCode.aspx.cs" Inherits="CheckCode" %>

@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="website.aspx.cs" Inherits="priretra_website" %>
