@@ -1,0 +1,1 @@
+<%@ Page Language="C#" CodeFile="~/pelridor/Default.aspx.cs" Inherits="Default" %>
