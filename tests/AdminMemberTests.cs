@@ -95,6 +95,10 @@ public class AdminMemberTests
         browser.Post("ImageButton1", new() { ["txtName"] = "Renamed", ["rdoFlag"] = "1" });
         Assert.Contains("alert('修改成功')", browser.Html);
         Assert.Equal("Renamed|5EBE2294ECD0E0F08EAB7690D2A6EE69|1", Browser.Sql("select AdminName, AdminPwd, AdminFlag from DB_Adminlogin where AdminId=" + uid));
+
+        browser.Get("/priretra/user/adduser.aspx?uid=" + uid);
+        browser.Post("ImageButton1", new() { ["txtPwd"] = "newer", ["txtPwd2"] = "newer" });
+        Assert.Equal("0C10F4A0C12BA89211235026B861263D", Browser.Sql("select AdminPwd from DB_Adminlogin where AdminId=" + uid));
     }
 
     [Fact]
