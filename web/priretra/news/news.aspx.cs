@@ -152,7 +152,7 @@ public partial class news : System.Web.UI.Page
 		}
 		if(re.replace(keyname.Text)!="")
 		{
-			string key=re.replace(keyname.Text).Replace("'", "''");
+			string key=re.replace(keyname.Text);
 			sql+=" and (author like '%"+ key +"%' or newsname like '%"+ key +"%' or newsnameen like '%"+ key +"%' or newsnameother like '%"+ key +"%' or rootin like '%"+ key +"%')";
 		}		
 		sql+=" order by newsorder";

@@ -84,7 +84,7 @@ public partial class priretra_news_template : System.Web.UI.Page
 		   finally
 		   {
 			   sw.Close();
-			   Response.Write("恭喜<a href=" + strLink + temppath + " target=_blank>" + temppath + "</a>已经生成！");
+			   Response.Write("恭喜<a href=" + strLink + DropDownList1.SelectedValue + "/" + temppath + " target=_blank>" + temppath + "</a>已经生成！");
 			}
 		}
 	}
