@@ -1,0 +1,135 @@
+// The pelridor template's English (en/) and other-language (other/) editions: their pages read the
+// ...en and ...other columns; rows no shipped page can create are written here as test data.
+public class PelridorEnOtherTests
+{
+    private static string Unique(string name)
+    {
+        return name + Guid.NewGuid().ToString("N").Substring(0, 8);
+    }
+
+    [Fact]
+    public void HomeShowsNewsHotProductsNoticeAndLogsAMemberInAndOut()
+    {
+        string news = Unique("News"), product = Unique("Hot"), member = Unique("m");
+        Browser.Sql("update DB_Webinfo set isscroll=1, homerows=6, isopen=1, openinfo='<p>notice</p>' where webinfoid=1;"
+            + " update DB_Class set classcontenten='Welcome home' where classid=23;"
+            + $" insert into DB_News (typeid, newsname, newsnameen, isnew, newsorder, updatetime) values (7, '', '{news}', 1, -1, '2024-01-01 00:00:00');"
+            + $" insert into DB_Product (typeid, productnameen, ishot, productorder, updatetime) values (5, '{product}', 1, -1, '2024-01-01 00:00:00');"
+            + $" insert into DB_Member (memberlogin, memberpwd, state) values ('{member}', 'pw', 1)");
+        var browser = new Browser();
+        browser.Get("/pelridor/en/Default.aspx");
+        Assert.Contains("Welcome home", browser.Html);
+        Assert.Matches($"href=\"news_01.aspx\\?Nid=7&amp;id=\\d+\">{news}<", browser.Html);
+        Assert.Matches($"<marquee [^>]*>(.|\\n)*href=\"products_01.aspx\\?typeid=5&amp;pid=\\d+\">{product}<(.|\\n)*</marquee>", browser.Html);
+        Assert.Contains("window.open ('../../page.aspx'", browser.Html);
+
+        browser.Post("ImageButton1", new() { ["usernameh"] = member, ["userpwdh"] = "pw" });
+        Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
+        browser.Get("/pelridor/en/users_mydata.aspx");
+        Assert.Contains(member, browser.Html);
+        browser.Get("/pelridor/en/Default.aspx");
+        browser.Post("__EVENTTARGET=LinkButton1");
+        Assert.Contains("window.top.location.href='Default.aspx'", browser.Html);
+        browser.Get("/pelridor/en/users_mydata.aspx");
+        Assert.Contains("window.location.href='users.aspx'", browser.Html);
+    }
+
+    [Fact]
+    public void MemberRegistersAndKeepsItsDataAndPassword()
+    {
+        string member = Unique("r");
+        Browser.Sql("update DB_Class set classcontenten='Terms of use' where classid=16");
+        var browser = new Browser();
+        browser.Get("/pelridor/en/users_register.aspx");
+        Assert.Contains("Terms of use", browser.Html);
+        Assert.Contains("href=\"users_register_form.aspx\"", browser.Html);
+        browser.Get("/pelridor/en/users_register_form.aspx");
+        browser.Post("Submit1", new() { ["memberlogin"] = member, ["Password1"] = "first", ["membername"] = "Ann", ["memberemail"] = "a@b.c", ["city"] = "Rome", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
+        Assert.Equal("first|Ann|Rome|1", Browser.Sql($"select memberpwd, membername, city, state from DB_Member where memberlogin='{member}'"));
+
+        browser.Get("/pelridor/en/users_admin.aspx");
+        Assert.EndsWith("/users_ps.aspx", browser.Address);
+        Assert.Contains(member, browser.Html);
+        browser.Post("Submit1", new() { ["Password1"] = "second" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        browser.Get("/pelridor/en/users_mydata.aspx");
+        Assert.Contains("value=\"Ann\"", browser.Html);
+        browser.Post("Submit1", new() { ["membername"] = "Bob", ["membercity"] = "Oslo", ["content"] = "hello" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal("second|Bob|Oslo|hello|a@b.c", Browser.Sql($"select memberpwd, membername, city, content, email from DB_Member where memberlogin='{member}'"));
+
+        var again = new Browser();
+        again.Get("/pelridor/en/users.aspx");
+        again.Post("Button1", new() { ["username"] = member, ["userpwd"] = "second" });
+        Assert.Contains("window.location.href='users_admin.aspx'", again.Html);
+        again.Get("/pelridor/en/users.aspx");
+        Assert.EndsWith("/users_ps.aspx", again.Address);
+    }
+
+    // A member (made in the database) logged in through the English login page.
+    private static (Browser browser, string id) Member(string login)
+    {
+        string id = Browser.Sql($"insert into DB_Member (memberlogin, memberpwd, email, question, answer, state) values ('{login}', 'pw', 'e@x', 'q', 'a', 1); select last_insert_rowid()");
+        var browser = new Browser();
+        browser.Get("/pelridor/en/users.aspx");
+        browser.Post("Button1", new() { ["username"] = login, ["userpwd"] = "pw" });
+        return (browser, id);
+    }
+
+    [Fact]
+    public void MemberSeesItsEnquiriesAndChangesOne()
+    {
+        var (browser, id) = Member(Unique("o"));
+        string code = Unique("Q"), product = Unique("Part");
+        string order = Browser.Sql($"insert into DB_Product (productnameen) values ('{product}');"
+            + $" insert into DB_Order (ordercode, memberid, flag, asktime, askdate, content, state) values ('{code}', {id}, 1, '3', 'Days', 'first', 'Answered');"
+            + $" insert into DB_Car (productid, memberid, pronum, state, flag, orderid) values ((select max(productid) from DB_Product), {id}, 5, 1, 1, last_insert_rowid());"
+            + " select max(orderid) from DB_Order");
+        browser.Get("/pelridor/en/users_list.aspx");
+        Assert.Contains($"<a href=\"users_feedback.aspx?oid={order}\">{code}</a>", browser.Html);
+        Assert.Contains("Answered", browser.Html);
+        browser.Get($"/pelridor/en/users_feedback.aspx?oid={order}");
+        Assert.Matches($"<td>{product}</td>\\s*<td>5</td>", browser.Html);
+        Assert.Contains("first</textarea>", browser.Html);
+        browser.Post("Button1", new() { ["asktime"] = "7", ["content"] = "second" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        browser.Post("Button1", new() { ["asktime"] = "" });
+        Assert.Contains("alert('Sorry!')", browser.Html);
+        Assert.Equal("7|second", Browser.Sql($"select asktime, content from DB_Order where orderid={order}"));
+    }
+
+    [Fact]
+    public void MemberFormsRefuseWhatTheirCodeRefuses()
+    {
+        string login = Unique("f");
+        Member(login);
+        var browser = new Browser();
+        browser.Get("/pelridor/en/users_register_form.aspx");
+        browser.Post("Submit1", new() { ["memberlogin"] = Unique("n"), ["Password1"] = "pw", ["membername"] = "" });
+        Assert.Contains("alert('Sorry!')", browser.Html);
+        browser.Get("/pelridor/en/users_register_form.aspx");
+        browser.Post("Submit1", new() { ["memberlogin"] = login, ["Password1"] = "pw", ["membername"] = "Twin" });
+        Assert.Contains("alert('对不起，用户名已存在！')", browser.Html);
+        Assert.Equal("1", Browser.Sql($"select count(*) from DB_Member where memberlogin='{login}'"));
+
+        browser.Get("/pelridor/en/users.aspx");
+        browser.Post("Button1", new() { ["username"] = login, ["userpwd"] = "wrong" });
+        Assert.Contains("alert('用户名或密码错误！')", browser.Html);
+        browser.Get("/pelridor/en/users_forget.aspx");
+        browser.Post("Button1", new() { ["username"] = login, ["email"] = "e@x", ["question"] = "q", ["answer"] = "wrong" });
+        Assert.Contains("alert('您填写的资料不正确！')", browser.Html);
+        browser.Get("/pelridor/en/users_forget.aspx");
+        browser.Post("Button1", new() { ["username"] = login, ["email"] = "e@x", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("alert('您的密码是：pw')", browser.Html);
+
+        foreach (string page in new[] { "users_ps.aspx", "users_mydata.aspx", "users_list.aspx", "users_feedback.aspx?oid=1" })
+        {
+            browser.Get("/pelridor/en/" + page);
+            Assert.StartsWith("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", browser.Html);
+        }
+        Browser.Sql("update DB_Class set classcontenten='About the company' where classid=1");
+        browser.Get("/pelridor/en/users_admin.aspx");
+        Assert.Contains("About the company", browser.Html);
+    }
+}
