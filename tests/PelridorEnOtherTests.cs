@@ -132,4 +132,32 @@ public class PelridorEnOtherTests
         browser.Get("/pelridor/en/users_admin.aspx");
         Assert.Contains("About the company", browser.Html);
     }
+
+    [Fact]
+    public void TextPagesShowTheirClassTitleAndText()
+    {
+        string about = Unique("History"), support = Unique("Repairs"), page = Unique("Page"), child = Unique("Child");
+        string ids = Browser.Sql("update DB_Class set classcontenten='Call us' where classid=10;"
+            + $" insert into DB_Class (parentid, classname, classnameen, classcontenten) values (1, '', '{about}', 'Since 1990'); select last_insert_rowid();"
+            + $" insert into DB_Class (parentid, classnameen, classcontenten) values (2, '{support}', 'We repair'); select last_insert_rowid();"
+            + $" insert into DB_Class (parentid, classnameen, classcontenten) values (0, '{page}', 'Parent text'); select last_insert_rowid();"
+            + $" insert into DB_Class (parentid, classnameen, classcontenten) values (last_insert_rowid(), '{child}', 'Child text'); select last_insert_rowid()");
+        string[] id = ids.Split('\n');
+        var browser = new Browser();
+        browser.Get($"/pelridor/en/aboutus.aspx?Aid={id[0]}");
+        Assert.Contains($"Location：Home » About us » {about}", browser.Html);
+        Assert.Contains("Since 1990", browser.Html);
+        browser.Get($"/pelridor/en/services.aspx?sid={id[1]}");
+        Assert.Contains($"Location：Home » Support » {support}", browser.Html);
+        Assert.Contains("We repair", browser.Html);
+        browser.Get("/pelridor/en/contactus.aspx");
+        Assert.Contains("Location：Home » Contact us", browser.Html);
+        Assert.Contains("Call us", browser.Html);
+        browser.Get($"/pelridor/en/content.aspx?cid={id[2]}");
+        Assert.Contains($"<a href=content.aspx?cid={id[2]}&cidd={id[3]} class=menu02>{child}</a>", browser.Html);
+        Assert.Contains("Parent text", browser.Html);
+        browser.Get($"/pelridor/en/content.aspx?cid={id[2]}&cidd={id[3]}");
+        Assert.Contains($"<h4>{child}</h4>", browser.Html);
+        Assert.Contains("Child text", browser.Html);
+    }
 }
