@@ -160,4 +160,36 @@ public class PelridorEnOtherTests
         Assert.Contains($"<h4>{child}</h4>", browser.Html);
         Assert.Contains("Child text", browser.Html);
     }
+
+    [Fact]
+    public void NewsListsByCategoryInPagesAndOpensOneItem()
+    {
+        string parent = Unique("Trade"), child = Unique("Fairs"), name = Unique("Fair");
+        string classes = Browser.Sql($"insert into DB_Newsclass (parentid, classnameen, classnameother) values (0, '{parent}', '{parent}'); select last_insert_rowid();"
+            + $" insert into DB_Newsclass (parentid, classnameen, classnameother) values (last_insert_rowid(), '{child}', '{child}'); select last_insert_rowid()");
+        string[] id = classes.Split('\n');
+        string sql = $"insert into DB_News (typeid, newsnameen, newsnameother, newscontenten, newsorder, updatetime) values ({id[1]}, '', 'Other{name}', '', 0, '2024-01-01 00:00:00');";
+        for (int i = 1; i <= 9; i++)
+            sql += $" insert into DB_News (typeid, newsnameen, newscontenten, newsorder, updatetime) values ({id[1]}, '{name}-{i}', 'Text {i}', {i}, '2024-01-0{i} 00:00:00');";
+        string last = Browser.Sql(sql + " select last_insert_rowid()");
+        var browser = new Browser();
+        browser.Get($"/pelridor/en/news.aspx?Nid={id[0]}");
+        Assert.Contains($"Location：Home » News »  {parent}", browser.Html);
+        Assert.Contains($">{name}-8</a>", browser.Html);
+        Assert.DoesNotContain($"{name}-9", browser.Html);
+        Assert.DoesNotContain($"Other{name}", browser.Html);
+        browser.Post("__EVENTTARGET=lnkbtnNext");
+        Assert.Contains($"href=\"news_01.aspx?Nid={id[1]}&amp;id={last}\">{name}-9</a>", browser.Html);
+        Assert.DoesNotContain($"{name}-8", browser.Html);
+
+        browser.Get($"/pelridor/en/news_01.aspx?Nid={id[1]}&id={last}");
+        Assert.Contains($"<title>{child} {name}-9</title>", browser.Html);
+        Assert.Contains($"Location：Home » News » {child}", browser.Html);
+        Assert.Contains("Text 9", browser.Html);
+
+        browser.Get($"/pelridor/other/news.aspx?Nid={id[0]}");
+        Assert.Contains($"位置：Home » ニュース »  {parent}", browser.Html);
+        Assert.Contains($">Other{name}</a>", browser.Html);
+        Assert.DoesNotContain($"{name}-1", browser.Html);
+    }
 }
