@@ -10,17 +10,17 @@ public class PelridorEnOtherTests
     [Fact]
     public void HomeShowsNewsHotProductsNoticeAndLogsAMemberInAndOut()
     {
-        string news = Unique("News"), product = Unique("Hot"), member = Unique("m");
+        string news = Unique("News"), product = Unique("Hot"), member = Unique("m"), now = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
         Browser.Sql("update DB_Webinfo set isscroll=1, homerows=6, isopen=1, openinfo='<p>notice</p>' where webinfoid=1;"
             + " update DB_Class set classcontenten='Welcome home' where classid=23;"
-            + $" insert into DB_News (typeid, newsname, newsnameen, isnew, newsorder, updatetime) values (7, '', '{news}', 1, -1, '2024-01-01 00:00:00');"
-            + $" insert into DB_Product (typeid, productnameen, ishot, productorder, updatetime) values (5, '{product}', 1, -1, '2024-01-01 00:00:00');"
+            + $" insert into DB_News (typeid, newsname, newsnameen, isnew, newsorder, updatetime) values (-7, '', '{news}', 1, -1, '{now}');"
+            + $" insert into DB_Product (typeid, productnameen, ishot, productorder, updatetime) values (-5, '{product}', 1, -1, '{now}');"
             + $" insert into DB_Member (memberlogin, memberpwd, state) values ('{member}', 'pw', 1)");
         var browser = new Browser();
         browser.Get("/pelridor/en/Default.aspx");
         Assert.Contains("Welcome home", browser.Html);
-        Assert.Matches($"href=\"news_01.aspx\\?Nid=7&amp;id=\\d+\">{news}<", browser.Html);
-        Assert.Matches($"<marquee [^>]*>(.|\\n)*href=\"products_01.aspx\\?typeid=5&amp;pid=\\d+\">{product}<(.|\\n)*</marquee>", browser.Html);
+        Assert.Matches($"href=\"news_01.aspx\\?Nid=-7&amp;id=\\d+\">{news}<", browser.Html);
+        Assert.Matches($"<marquee [^>]*>(.|\\n)*href=\"products_01.aspx\\?typeid=-5&amp;pid=\\d+\">{product}<(.|\\n)*</marquee>", browser.Html);
         Assert.Contains("window.open ('../../page.aspx'", browser.Html);
 
         browser.Post("ImageButton1", new() { ["usernameh"] = member, ["userpwdh"] = "pw" });
@@ -82,7 +82,7 @@ public class PelridorEnOtherTests
     {
         var (browser, id) = Member(Unique("o"));
         string code = Unique("Q"), product = Unique("Part");
-        string order = Browser.Sql($"insert into DB_Product (productnameen) values ('{product}');"
+        string order = Browser.Sql($"insert into DB_Product (typeid, productnameen) values (-1, '{product}');"
             + $" insert into DB_Order (ordercode, memberid, flag, asktime, askdate, content, state) values ('{code}', {id}, 1, '3', 'Days', 'first', 'Answered');"
             + $" insert into DB_Car (productid, memberid, pronum, state, flag, orderid) values ((select max(productid) from DB_Product), {id}, 5, 1, 1, last_insert_rowid());"
             + " select max(orderid) from DB_Order");
@@ -191,5 +191,81 @@ public class PelridorEnOtherTests
         Assert.Contains($"位置：Home » ニュース »  {parent}", browser.Html);
         Assert.Contains($">Other{name}</a>", browser.Html);
         Assert.DoesNotContain($"{name}-1", browser.Html);
+    }
+
+    [Fact]
+    public void ProductsListByCategoryAndSearchWordInPages()
+    {
+        string top = Unique("Tools"), branch = Unique("Saws"), twig = Unique("Band"), leaf = Unique("Drills"), name = Unique("Drill");
+        string[] id = Browser.Sql($"insert into DB_Productclass (parentid, classnameen) values (0, '{top}'); select last_insert_rowid();"
+            + $" insert into DB_Productclass (parentid, classnameen, classorder) values (last_insert_rowid(), '{branch}', 1); select last_insert_rowid();"
+            + $" insert into DB_Productclass (parentid, classnameen) values (last_insert_rowid(), '{twig}'); select last_insert_rowid();"
+            + $" insert into DB_Productclass (parentid, classnameen, classnameother, classorder) values ((select parentid from DB_Productclass where classid=last_insert_rowid() - 1), '{leaf}', '{leaf}', 2); select last_insert_rowid()").Split('\n');
+        string sql = $"insert into DB_Product (typeid, productnameen, productnameother, productcode, productorder) values ({id[3]}, '', 'Other{name}', '', 0);";
+        for (int i = 1; i <= 13; i++)
+            sql += $" insert into DB_Product (typeid, productnameen, productcode, productorder) values ({id[3]}, '{name}-{i}', 'C{name}{i}', {i});";
+        Browser.Sql(sql);
+        var browser = new Browser();
+        browser.Get($"/pelridor/en/product.aspx?typeid={id[0]}");
+        Assert.Contains($"Location：Home » Products » {top}", browser.Html);
+        Assert.Matches($"href=\"product.aspx\\?typeid={id[1]}\">{branch}</a>", browser.Html);
+        Assert.Matches($"href=\"products.aspx\\?typeid={id[2]}\">{twig}</a>", browser.Html);
+        Assert.Matches($"href=\"products.aspx\\?typeid={id[3]}\">{leaf}</a>", browser.Html);
+
+        browser.Get($"/pelridor/en/products.aspx?typeid={id[0]}");
+        Assert.Contains($"<a href='products.aspx?typeid={id[3]}'>{leaf}</a>", browser.Html);
+        Assert.Contains($"href=\"products_01.aspx?typeid={id[3]}&amp;pid=", browser.Html);
+        Assert.Contains($">{name}-12</a>", browser.Html);
+        Assert.DoesNotContain($">{name}-13</a>", browser.Html);
+        Assert.DoesNotContain($"Other{name}", browser.Html);
+        browser.Post("__EVENTTARGET=lnkbtnNext");
+        Assert.Contains($">{name}-13</a>", browser.Html);
+        Assert.DoesNotContain($">{name}-12</a>", browser.Html);
+
+        browser.Get($"/pelridor/en/products.aspx?keyname=C{name}1");
+        Assert.Contains("Location：Home » Search", browser.Html);
+        Assert.Matches($">{name}-1</a>(.|\\n)*>{name}-10</a>", browser.Html);
+        Assert.DoesNotContain($">{name}-2</a>", browser.Html);
+        browser.Get("/pelridor/en/products.aspx?keyname=" + Unique("none"));
+        Assert.Contains("No Products.", browser.Html);
+
+        browser.Get($"/pelridor/en/products_list.aspx?typeid={id[3]}");
+        Assert.Contains($">{name}-8</a>", browser.Html);
+        Assert.DoesNotContain($">{name}-9</a>", browser.Html);
+        browser.Post("__EVENTTARGET=DropDownList1", new() { ["DropDownList1"] = "2" });
+        Assert.Contains($">{name}-9</a>", browser.Html);
+
+        browser.Get($"/pelridor/other/products.aspx?typeid={id[3]}");
+        Assert.Contains($"位置：Home » プロダ » {leaf}", browser.Html);
+        Assert.Contains($">Other{name}</a>", browser.Html);
+        Assert.DoesNotContain($"{name}-1", browser.Html);
+    }
+
+    [Fact]
+    public void OneProductShowsItsPictureAtProsizeAndTakesComments()
+    {
+        string leaf = Unique("Lamps"), name = Unique("Lamp");
+        string[] id = Browser.Sql($"insert into DB_Productclass (classnameen) values ('{leaf}'); select last_insert_rowid();"
+            + $" insert into DB_Product (typeid, productnameen, productno, price, productcontenten, smallpic, bigpic) values (last_insert_rowid(), '{name}', 'N7', 12.5, 'Bright lamp', 's.jpg', 'b.jpg'); select last_insert_rowid();"
+            + $" insert into DB_Product (typeid, productnameen) values ((select typeid from DB_Product where productid=last_insert_rowid()), 'Mate{name}')").Split('\n');
+        var browser = new Browser();
+        browser.Get($"/pelridor/en/products_01.aspx?pid={id[1]}");
+        Assert.Contains($"<title>{leaf} {name}</title>", browser.Html);
+        Assert.Contains($"Location：Home » Products » {leaf}", browser.Html);
+        Assert.Contains($"<b>Name</b>：</td><td width=80% align=left>{name}</td>", browser.Html);
+        Assert.Contains("N7", browser.Html);
+        Assert.Contains("￥12.5000", browser.Html);
+        Assert.Contains("Bright lamp", browser.Html);
+        Assert.Matches("<img [^>]*src=\"../../uploadfile/product/s.jpg\"[^>]*style=\"[^\"]*height:300px;width:300px;", browser.Html);
+        Assert.Contains("href=\"../../uploadfile/product/b.jpg\"", browser.Html);
+        Assert.Contains($">Mate{name}</a>", browser.Html);
+
+        browser.Post("Button2", new() { ["cname"] = "Eve", ["title"] = "Nice" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal("Eve|Nice", Browser.Sql($"select cname, title from DB_Productpj where productid={id[1]}"));
+        browser.Get($"/pelridor/en/products_01.aspx?pid={id[1]}");
+        browser.Post("Button2", new() { ["cname"] = "Eve" });
+        Assert.Contains("alert('Sorry!')", browser.Html);
+        Assert.Equal("1", Browser.Sql($"select count(*) from DB_Productpj where productid={id[1]}"));
     }
 }

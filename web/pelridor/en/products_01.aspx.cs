@@ -85,7 +85,7 @@ public partial class pelridor_products_01 : System.Web.UI.Page
         dtp = access.GreatDs(sqlp).Tables[0];
         if (dtp.Rows.Count > 0)
         {
-            titles = dtp.Rows[0]["classname"].ToString() + " " + dt.Rows[0]["productname"].ToString();
+            titles = dtp.Rows[0]["classnameen"].ToString() + " " + dt.Rows[0]["productnameen"].ToString();
         }
         Labeltitle.Text = "&nbsp;&nbsp;&nbsp;Location：Home » Products » " + fun.productclass("", dt.Rows[0]["typeid"].ToString(), "1", "3");
         Labela.Text = fun.productclass("", dt.Rows[0]["typeid"].ToString(), "1", "3");
