@@ -268,4 +268,66 @@ public class PelridorEnOtherTests
         Assert.Contains("alert('Sorry!')", browser.Html);
         Assert.Equal("1", Browser.Sql($"select count(*) from DB_Productpj where productid={id[1]}"));
     }
+
+    [Fact]
+    public void DownloadsListInPagesAndKeepMembersFilesForMembers()
+    {
+        string name = Unique("File");
+        string sql = "delete from DB_Download where downloadorder<=-1000;"
+            + $" insert into DB_Download (downloadnameother, downloadfile, downloadorder) values ('{name}-1', 'a.zip', -1009);"
+            + $" insert into DB_Download (downloadnameother, downloadfiles, downloadorder) values ('{name}-2', 'http://files.example/b.zip', -1008);"
+            + $" insert into DB_Download (downloadnameother, downloadorder, isuser) values ('{name}-members', -1007, 1);";
+        for (int i = 3; i <= 9; i++)
+            sql += $" insert into DB_Download (downloadnameother, downloadorder) values ('{name}-{i}', {i - 1010});";
+        Browser.Sql(sql);
+        var guest = new Browser();
+        guest.Get("/pelridor/other/services_download.aspx");
+        Assert.Contains($"href=\"../../uploadfile/download/a.zip\">{name}-1</a>", guest.Html);
+        Assert.Contains($"href=\"http://files.example/b.zip\">{name}-2</a>", guest.Html);
+        Assert.DoesNotContain($"{name}-members", guest.Html);
+        Assert.Contains($">{name}-8</a>", guest.Html);
+        Assert.DoesNotContain($">{name}-9</a>", guest.Html);
+        guest.Post("__EVENTTARGET=lnkbtnLast");
+        Assert.Contains($">{name}-9</a>", guest.Html);
+
+        var (member, _) = Member(Unique("d"));
+        member.Get("/pelridor/other/services_download.aspx");
+        Assert.Contains($">{name}-members</a>", member.Html);
+        Assert.DoesNotContain($">{name}-8</a>", member.Html);
+    }
+
+    [Fact]
+    public void JobsListInPagesAndTakeAnApplicationWithItsResume()
+    {
+        string name = Unique("Job");
+        string[] id = Browser.Sql("delete from DB_Job where joborder<=-1000;"
+            + $" insert into DB_Job (jobcode, jobnameen, joborder) values ('T1', '{name}-1', -1003); select last_insert_rowid();"
+            + $" insert into DB_Job (jobcode, jobnameen, joborder) values ('T2', '{name}-2', -1002);"
+            + $" insert into DB_Job (jobcode, jobnameen, joborder) values ('T3', '{name}-3', -1001);"
+            + $" insert into DB_Job (jobcode, jobname, jobnameen, joborder) values ('T4', 'Chinese only', '', -1004)").Split('\n');
+        var browser = new Browser();
+        browser.Get("/pelridor/en/resources_02.aspx");
+        Assert.Contains($"<h4>{name}-3</h4>", browser.Html);
+        Assert.Contains($"href='resources_03.aspx?jobid={id[0]}'", browser.Html);
+        Assert.DoesNotContain("Chinese only", browser.Html);
+        Assert.DoesNotContain("<h4>Sales</h4>", browser.Html);
+        browser.Post("__EVENTTARGET=lnkbtnNext");
+        Assert.Contains("<h4>Sales</h4>", browser.Html);
+
+        browser.Get($"/pelridor/en/resources_03.aspx?jobid={id[0]}");
+        Assert.Contains($"<span id=\"jobcode\">T1</span> <span id=\"jobname\">{name}-1</span>", browser.Html);
+        browser.Post("Button1", null, new() { ["file1"] = ("cv.txt", "my resume"u8.ToArray()) });
+        Assert.Contains("alert('上传成功！')", browser.Html);
+        string file = browser.Fields()["workfile"];
+        Assert.EndsWith(".txt", file);
+        Assert.Equal("my resume", File.ReadAllText(Path.Combine(Browser.Root, "uploadfile", "UpLoad", file)));
+        browser.Post("Button2", new() { ["names"] = name, ["email"] = "j@x", ["address"] = "Main st", ["tel01"] = "1", ["tel02"] = "2", ["isold"] = "true" });
+        Assert.Contains("alert('Your application has submitted successfully!')", browser.Html);
+        Assert.Equal($"T1|{name}-1|12|1|0|{file}", Browser.Sql($"select jobcode, jobname, tel, isold, isshe, workfile from DB_Hr where names='{name}'"));
+
+        browser.Get($"/pelridor/en/resources_03.aspx?jobid={id[0]}");
+        browser.Post("Button2", new() { ["names"] = name, ["email"] = "" });
+        Assert.Contains("alert('Sorry!')", browser.Html);
+        Assert.Equal("1", Browser.Sql($"select count(*) from DB_Hr where names='{name}'"));
+    }
 }
