@@ -330,4 +330,40 @@ public class PelridorEnOtherTests
         Assert.Contains("alert('Sorry!')", browser.Html);
         Assert.Equal("1", Browser.Sql($"select count(*) from DB_Hr where names='{name}'"));
     }
+
+    [Fact]
+    public void StockListsSearchesSortsAndPagesAndTakesEnquiries()
+    {
+        string part = Unique("P");
+        string sql = "";
+        for (int i = 1; i <= 12; i++)
+            sql += $" insert into DB_ku (parts, brand, dc, qty, packaging, content) values ('{part}-{i:00}', 'TI', '24+', {i}, 'Reel', 'New');";
+        Browser.Sql(sql);
+        var browser = new Browser();
+        browser.Get($"/pelridor/en/kucun.aspx?parts={part}");
+        Assert.Contains("page 1 of 2   12templates found", System.Text.RegularExpressions.Regex.Replace(browser.Html, "<[^>]+>", ""));
+        Assert.Contains($">{part}-10</a>", browser.Html);
+        Assert.DoesNotContain($">{part}-11</a>", browser.Html);
+        browser.Post("__EVENTTARGET=GridView1:Sort$parts");
+        Assert.Contains($">{part}-10</a>", browser.Html);
+        Assert.Contains("12templates found", browser.Html);
+        browser.Post("__EVENTTARGET=btnNext");
+        Assert.Contains($">{part}-11</a>", browser.Html);
+        Assert.DoesNotContain($">{part}-10</a>", browser.Html);
+        browser.Post("__EVENTTARGET=ddlCurrentPage", new() { ["ddlCurrentPage"] = "1" });
+        Assert.Contains($">{part}-01</a>", browser.Html);
+
+        string kuid = Browser.Sql($"select kuid from DB_ku where parts='{part}-03'");
+        browser.Get($"/pelridor/en/kucunrequest.aspx?kuid={kuid}");
+        Assert.Contains($"name=\"parts\" value=\"{part}-03\"", browser.Html);
+        Assert.Contains("name=\"num\" value=\"3\"", browser.Html);
+        browser.Post("Button1", new() { ["num"] = "300", ["linkman"] = "Lee", ["emaila"] = "l@x" });
+        Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
+        Assert.Equal("TI|300|Reel|24+|Lee|l@x", Browser.Sql($"select brand, num, packaging, dc, linkman, email from DB_Kusearch where parts='{part}-03'"));
+
+        browser.Get($"/pelridor/other/kucunrequest.aspx?kuid={kuid}");
+        browser.Post("Button1", new() { ["num"] = "400", ["linkman"] = "Kim" });
+        Assert.Contains("alert('询价成功!')", browser.Html);
+        Assert.Equal("2", Browser.Sql($"select count(*) from DB_Kusearch where parts='{part}-03'"));
+    }
 }
