@@ -366,4 +366,22 @@ public class PelridorEnOtherTests
         Assert.Contains("alert('询价成功!')", browser.Html);
         Assert.Equal("2", Browser.Sql($"select count(*) from DB_Kusearch where parts='{part}-03'"));
     }
+
+    [Fact]
+    public void OtherEditionShowsTermsMyDataAndForgottenPassword()
+    {
+        string login = Unique("j");
+        Browser.Sql("update DB_Class set classcontentother='利用規約の本文' where classid=16");
+        var (browser, _) = Member(login);
+        browser.Get("/pelridor/other/users_register.aspx");
+        Assert.Contains("利用規約の本文", browser.Html);
+        browser.Get("/pelridor/other/users_mydata.aspx");
+        Assert.Contains($"<span id=\"memberlogin\">{login}</span>", browser.Html);
+        browser.Post("Submit1", new() { ["membername"] = "Yuki", ["city"] = "Kyoto" });
+        Assert.Contains("alert('Succeed!');window.location.href='users_mydata.aspx'", browser.Html);
+        Assert.Equal("Yuki|Kyoto", Browser.Sql($"select membername, city from DB_Member where memberlogin='{login}'"));
+        browser.Get("/pelridor/other/users_forget.aspx");
+        browser.Post("Button1", new() { ["username"] = login, ["email"] = "e@x", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("alert('您的密码是：pw')", browser.Html);
+    }
 }

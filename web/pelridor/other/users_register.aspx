@@ -1,0 +1,9 @@
+<%@ Page Language="C#" CodeFile="users_register.aspx.cs" Inherits="pelridor_users_register" %>
+<html>
+<head><title>Register</title></head>
+<body>
+<form id="form1" runat="server">
+<asp:Label ID="Labelcontent" runat="server" />
+</form>
+</body>
+</html>
