@@ -53,7 +53,7 @@ public partial class web_02_cn_news : System.Web.UI.Page
         {
             b = re.returnnewstype("0", "0");
         }
-        str = "SELECT * FROM DB_News WHERE typeid in(" + b + ") and visible=true and newsnameen<>'' order by newsorder,updatetime desc";
+        str = "SELECT * FROM DB_News WHERE typeid in(" + b + ") and visible=true and newsnameother<>'' order by newsorder,updatetime desc";
         DataTable dt = new DataTable();
         dt = access.GreatDs(str).Tables[0];
         productsList.DataSource = dt.DefaultView;

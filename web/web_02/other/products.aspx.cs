@@ -49,10 +49,10 @@ public partial class web_02_cn_products : System.Web.UI.Page
     	}
     	else
     	{    classid=re.returntype("0", "0");   }
-    	sql="SELECT * FROM DB_Product WHERE typeid in (" + classid + ") and productnameen<>''";
+    	sql="SELECT * FROM DB_Product WHERE typeid in (" + classid + ") and productnameother<>''";
     	if ( Request["keyname"]!=null &&re.replace(Request["keyname"].ToString())!="")
         {
-            sql += " and (productnameen like '%" + re.replace(Request["keyname"].ToString()) + "%' or productcode like '%" + re.replace(Request["keyname"].ToString()) + "%')";
+            sql += " and (productnameother like '%" + re.replace(Request["keyname"].ToString()) + "%' or productcode like '%" + re.replace(Request["keyname"].ToString()) + "%')";
         }
         sql += " and visible=true order by productorder,updatetime desc";
 

@@ -21,7 +21,7 @@ public partial class web_02_cn_resources_02 : System.Web.UI.Page
     {
         productsList.CurrentPageIndex = e.NewPageIndex;//新的定位
 
-        string sql = "SELECT * FROM DB_Job WHERE  visible=true and jobnameen<>'' order by joborder";
+        string sql = "SELECT * FROM DB_Job WHERE  visible=true and jobnameother<>'' order by joborder";
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
 

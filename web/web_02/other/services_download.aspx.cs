@@ -22,11 +22,11 @@ public partial class web_02_cn_services_download : System.Web.UI.Page
         string sql;
         if (Session["username"] != null)
         {
-            sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameen<>'' order by downloadorder";
+            sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameother<>'' order by downloadorder";
         }
         else
         {
-            sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameen<>'' and isuser=false order by downloadorder";
+            sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameother<>'' and isuser=false order by downloadorder";
         }
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
