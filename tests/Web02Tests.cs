@@ -1,0 +1,133 @@
+using System.Text.RegularExpressions;
+
+// The other-language edition of the web_02 template (web/web_02/other/): its rows come from the
+// ...other columns; the test rows carry a unique mark so that each test finds its own.
+public class Web02Tests
+{
+    private static string Page(string name)
+    {
+        return "/web_02/other/" + name;
+    }
+
+    private static string Mark()
+    {
+        return Guid.NewGuid().ToString("N").Substring(0, 8);
+    }
+
+    // Runs the inserts and returns the id of the last row written.
+    private static string Insert(string sql)
+    {
+        return Browser.Sql(sql + "; select last_insert_rowid();");
+    }
+
+    [Fact]
+    public void HomeShowsTheActiveBannerHotProductsScrollingAndTheNotice()
+    {
+        string mark = Mark();
+        Browser.Sql("update DB_Model set visible=(modelid=3); update DB_Model set pic='b" + mark + ".jpg' where modelid=3; update DB_Language set istrue=(languageid=4); "
+            + "update DB_Webinfo set homerows=4, isscroll=1, isopen=1, openinfo='notice' where webinfoid=1");
+        string pid = Insert("insert into DB_Product (typeid, productnameother, ishot, productorder, updatetime) values (7, 'Hot" + mark + "', 1, -1000000, '2025-01-01 00:00:00')");
+        var browser = new Browser();
+        browser.Get("/web_02/");
+        Assert.Equal(Page(""), browser.Address);
+        Assert.Contains("<img src=../../uploadfile/banner/b" + mark + ".jpg width=980 height=250 />", browser.Html);
+        Assert.Contains("<marquee", browser.Html);
+        Assert.Contains("href=\"products_01.aspx?typeid=7&amp;pid=" + pid + "\">Hot" + mark + "</a>", browser.Html);
+        Assert.Contains("window.open ('../../page.aspx'", browser.Html);
+
+        Browser.Sql("update DB_Webinfo set isscroll=0, isopen=0 where webinfoid=1");
+        browser.Get(Page("Default.aspx"));
+        Assert.DoesNotContain("<marquee", browser.Html);
+        Assert.DoesNotContain("page.aspx", browser.Html);
+    }
+
+    [Fact]
+    public void TextPagesShowTheirClassTitleAndText()
+    {
+        string mark = Mark();
+        string cid = Insert("insert into DB_Class (classnameother, classcontentother, classname) values ('T" + mark + "', '<p>C" + mark + "</p>', 'cn')");
+        string child = Insert("insert into DB_Class (parentid, classnameother, classcontentother) values (" + cid + ", 'S" + mark + "', 'D" + mark + "')");
+        Browser.Sql("update DB_Class set classcontentother='Contact" + mark + "' where classid=10");
+        var browser = new Browser();
+        foreach (string page in new[] { "aboutus.aspx?Aid=", "services.aspx?sid=", "resources.aspx?rid=" })
+        {
+            browser.Get(Page(page + cid));
+            Assert.Contains("<span id=\"Labeltitle\">T" + mark + "</span>", browser.Html);
+            Assert.Contains("<p>C" + mark + "</p>", browser.Html);
+        }
+        browser.Get(Page("contactus.aspx"));
+        Assert.Contains("お問い合わせ", browser.Html);
+        Assert.Contains("Contact" + mark, browser.Html);
+        browser.Get(Page("content.aspx?cid=" + cid));
+        Assert.Contains("<title>T" + mark + "</title>", browser.Html);
+        Assert.Contains("<a href=content.aspx?cid=" + cid + "&cidd=" + child + " class=menu>S" + mark + "</a>", browser.Html);
+        browser.Get(Page("content.aspx?cid=" + cid + "&cidd=" + child));
+        Assert.Contains("<h1>S" + mark + "</h1>", browser.Html);
+        Assert.Contains("D" + mark, browser.Html);
+    }
+
+    [Fact]
+    public void NewsListPagesByCategoryAndOpensOneItem()
+    {
+        string mark = Mark();
+        string type = Insert("insert into DB_Newsclass (classnameother) values ('N" + mark + "')");
+        Browser.Sql("insert into DB_News (typeid, newsnameen, updatetime) values (" + type + ", 'English" + mark + "', '2025-01-01 00:00:00')");
+        for (int i = 1; i <= 11; i++)
+            Browser.Sql("insert into DB_News (typeid, newsnameother, newscontentother, newsorder, updatetime) values (" + type + ", 'Item" + i + "x" + mark + "', 'Text" + i + "', " + i + ", '2025-01-01 00:00:00')");
+        var browser = new Browser();
+        browser.Get(Page("news.aspx?Nid=" + type));
+        Assert.Contains("<span id=\"Labeltitle\">N" + mark + "</span>", browser.Html);
+        Assert.Contains(">Item10x" + mark + "</a>", browser.Html);
+        Assert.DoesNotContain("Item11x", browser.Html);
+        Assert.DoesNotContain("English" + mark, browser.Html);
+        browser.Post("__EVENTTARGET=productsList:1");
+        Assert.Contains(">Item11x" + mark + "</a>", browser.Html);
+        Assert.DoesNotContain("Item10x", browser.Html);
+
+        string link = Regex.Match(browser.Html, "href=\"(news_01.aspx[^\"]*)\"").Groups[1].Value.Replace("&amp;", "&");
+        browser.Get(Page(link));
+        Assert.Contains("<title>N" + mark + " Item11x" + mark + "</title>", browser.Html);
+        Assert.Contains("<span id=\"Labelcontent\">Text11</span>", browser.Html);
+    }
+
+    [Fact]
+    public void ProductsByCategoryAndSearchWordAndOneProduct()
+    {
+        string mark = Mark();
+        string parent = Insert("insert into DB_Productclass (classnameother) values ('P" + mark + "')");
+        string type = Insert("insert into DB_Productclass (parentid, classnameother) values (" + parent + ", 'C" + mark + "')");
+        Browser.Sql("insert into DB_Product (typeid, productnameen, updatetime) values (" + type + ", 'English" + mark + "', '2025-01-01 00:00:00')");
+        for (int i = 1; i <= 11; i++)
+            Browser.Sql("insert into DB_Product (typeid, productnameother, productcode, productorder, updatetime) values (" + type + ", 'Item" + i + "_" + mark + "', 'M" + i + "_" + mark + "', " + i + ", '2025-01-01 00:00:00')");
+        string pid = Insert("insert into DB_Product (typeid, productnameother, productcode, price, productcontentother, smallpic, bigpic, productorder, updatetime) values ("
+            + type + ", 'One" + mark + "', 'X" + mark + "', 12.5, 'About" + mark + "', 's.jpg', 'b.jpg', 99, '2025-01-01 00:00:00')");
+        var browser = new Browser();
+        browser.Get(Page("product.aspx"));
+        Assert.Contains("href=\"product.aspx?typeid=" + parent + "\">P" + mark + "</a>", browser.Html);
+        Assert.Contains("href=\"products.aspx?typeid=" + type + "\">C" + mark + "</a>", browser.Html);
+
+        browser.Get(Page("products.aspx?typeid=" + parent));
+        Assert.Contains("<span id=\"Labeltitle\">P" + mark + "</span>", browser.Html);
+        Assert.Contains("<a href='products.aspx?typeid=" + type + "'>C" + mark + "</a>", browser.Html);
+        Assert.Contains(">Item10_" + mark + "</a>", browser.Html);
+        Assert.DoesNotContain("One" + mark, browser.Html);
+        Assert.DoesNotContain("English" + mark, browser.Html);
+        browser.Post("__EVENTTARGET=productsList:1");
+        Assert.Contains(">One" + mark + "</a>", browser.Html);
+
+        browser.Get(Page("products.aspx?keyname=X" + mark));
+        Assert.Contains("href=\"products_01.aspx?typeid=" + type + "&amp;pid=" + pid + "\">One" + mark + "</a>", browser.Html);
+        Assert.DoesNotContain("Item1_", browser.Html);
+
+        browser.Get(Page("products_01.aspx?typeid=" + type + "&pid=" + pid));
+        Assert.Contains("<title>C" + mark + " One" + mark + "</title>", browser.Html);
+        Assert.Contains("<b>価格</b>：<span class=text11_red02>￥12.5000</span>", browser.Html);
+        Assert.Contains("src=\"../../uploadfile/product/s.jpg\" style=\"height:300px;width:300px;\"", browser.Html);
+        Assert.Contains("href=\"../../uploadfile/product/b.jpg\"", browser.Html);
+        Assert.Contains("href=\"products_cart.aspx?pid=" + pid + "\"", browser.Html);
+        Assert.Contains(">Item1_" + mark + "</a>", browser.Html);
+        browser.Post("Button2", new() { ["cname"] = "Reviewer" + mark, ["title"] = "Good" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal(pid + "|Good", Browser.Sql("select productid, title from DB_Productpj where cname='Reviewer" + mark + "'"));
+    }
+}
