@@ -130,4 +130,54 @@ public class Web02Tests
         Assert.Contains("alert('Succeed!')", browser.Html);
         Assert.Equal(pid + "|Good", Browser.Sql("select productid, title from DB_Productpj where cname='Reviewer" + mark + "'"));
     }
+
+    private static string Product(string mark)
+    {
+        return Insert("insert into DB_Product (typeid, productnameother, updatetime) values (7, 'Cart" + mark + "', '2025-01-01 00:00:00')");
+    }
+
+    [Fact]
+    public void GuestEnquiryCartAddsChangesRemovesAndSendsTheOrder()
+    {
+        string mark = Mark();
+        string first = Product(mark), second = Product(mark);
+        var browser = new Browser();
+        browser.Get(Page("products_cart.aspx?pid=" + first));
+        Assert.EndsWith("/products_cart.aspx", browser.Address);
+        browser.Get(Page("products_cart.aspx?pid=" + second));
+        Assert.Contains("href=\"products_01.aspx?pid=" + second + "\">Cart" + mark, browser.Html);
+        string guest = Browser.Sql("select memberid from DB_Car where flag=0 and productid=" + first);
+        Assert.Equal(guest, Browser.Sql("select tempid from DB_Temp"));
+        browser.Get(Page("products_cart.aspx?pid=" + first));
+        Assert.Contains("alert('询盘中已有些产品！')", browser.Html);
+
+        browser.Get(Page("products_cart.aspx"));
+        browser.Post("Button1", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl02$TextBox1"] = "3", ["GridView1$ctl03$TextBox1"] = "5" });
+        Assert.Contains("alert('Succeed!!')", browser.Html);
+        Assert.Equal("3\n1", Browser.Sql("select pronum from DB_Car where memberid=" + guest + " and flag=0 order by carid"));
+        browser.Get(Page("products_cart.aspx"));
+        browser.Post("__EVENTTARGET=GridView1:Delete$1");
+        Assert.DoesNotContain("pid=" + second, browser.Html);
+        Assert.Equal(first, Browser.Sql("select productid from DB_Car where memberid=" + guest + " and flag=0"));
+
+        browser.Post("Button2");
+        Assert.EndsWith("/products_cart01.aspx", browser.Address);
+        browser.Post("Button1", new() { ["asktime"] = "3", ["select2"] = "Weeks", ["TextBox2"] = "Need" + mark });
+        string order = Regex.Match(browser.Html, "products_cart02.aspx\\?orderid=(\\d+)").Groups[1].Value;
+        Assert.Equal(order + "|1", Browser.Sql("select orderid, state from DB_Car where memberid=" + guest + " and flag=0"));
+        Assert.Equal(guest + "|3|Weeks", Browser.Sql("select memberid, asktime, askdate from DB_Order where content='Need" + mark + "'"));
+        browser.Get(Page("products_cart02.aspx?orderid=" + order));
+        browser.Post("Button1", new() { ["name1"] = "Ito", ["company"] = "Co" + mark, ["tel1"] = "03", ["tel2"] = "1234" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal("Mr.|Ito|031234", Browser.Sql("select sex, cname, tel from DB_Order where company='Co" + mark + "'"));
+    }
+
+    [Fact]
+    public void AnOrderWithoutACartVisitorIsRefused()
+    {
+        var browser = new Browser();
+        browser.Get(Page("products_cart01.aspx"));
+        browser.Post("Button1");
+        Assert.Contains("alert('Sorry!');window.history.go(-1)", browser.Html);
+    }
 }
