@@ -180,4 +180,53 @@ public class Web02Tests
         browser.Post("Button1");
         Assert.Contains("alert('Sorry!');window.history.go(-1)", browser.Html);
     }
+
+    [Fact]
+    public void DownloadsShowFilesOrLinksAndHideMembersFilesFromGuests()
+    {
+        string mark = Mark();
+        Browser.Sql("insert into DB_Download (downloadnameother, downloadfile, downloadorder) values ('File" + mark + "', 'f" + mark + ".zip', -2); "
+            + "insert into DB_Download (downloadnameother, downloadfiles, downloadorder) values ('Link" + mark + "', 'http://example.com/" + mark + "', -1); "
+            + "insert into DB_Download (downloadnameother, downloadfile, isuser, downloadorder) values ('Members" + mark + "', 'm.zip', 1, -3)");
+        var browser = new Browser();
+        browser.Get(Page("services_download.aspx"));
+        Assert.Contains("href=\"../../uploadfile/download/f" + mark + ".zip\">File" + mark + "</a>", browser.Html);
+        Assert.Contains("href=\"http://example.com/" + mark + "\">Link" + mark + "</a>", browser.Html);
+        Assert.DoesNotContain("Members" + mark, browser.Html);
+    }
+
+    [Fact]
+    public void MessageIsSavedAndOneWithoutTelephoneIsRefused()
+    {
+        string mark = Mark();
+        var browser = new Browser();
+        browser.Get(Page("services_feedback.aspx"));
+        browser.Post("Button1", new() { ["cname"] = "Sato" + mark, ["tel"] = "03", ["email"] = "s@example.com", ["title"] = "Hello", ["content"] = "Line1\nLine2" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal("Hello|Line1<br/>Line2", Browser.Sql("select title, content from DB_Feedback where cname='Sato" + mark + "'"));
+        browser.Get(Page("services_feedback.aspx"));
+        browser.Post("Button1", new() { ["cname"] = "Kato" + mark, ["email"] = "k@example.com" });
+        Assert.Contains("alert('Sorry!')", browser.Html);
+        Assert.Equal("0", Browser.Sql("select count(*) from DB_Feedback where cname='Kato" + mark + "'"));
+    }
+
+    [Fact]
+    public void JobListAndApplicationWithItsUploadedResume()
+    {
+        string mark = Mark();
+        string job = Insert("insert into DB_Job (jobcode, jobnameother, jobDescother, joborder, updatetime) values ('J" + mark + "', 'Job" + mark + "', 'Desc" + mark + "', -1000, '2025-01-01 00:00:00')");
+        var browser = new Browser();
+        browser.Get(Page("resources_02.aspx"));
+        Assert.Contains("J" + mark + " Job" + mark, browser.Html);
+        Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
+        browser.Get(Page("resources_03.aspx?jobid=" + job));
+        Assert.Contains("<span id=\"jobname\">Job" + mark + "</span>", browser.Html);
+        browser.Post("Button1", null, new() { ["file1"] = ("resume.txt", System.Text.Encoding.ASCII.GetBytes("Resume" + mark)) });
+        Assert.Contains("alert('上传成功！')", browser.Html);
+        string file = Regex.Match(browser.Html, "<span id=\"workfile\">([^<]+)</span>").Groups[1].Value;
+        Assert.Equal("Resume" + mark, File.ReadAllText(Path.Combine(Browser.Root, "uploadfile", "UpLoad", file)));
+        browser.Post("Button2", new() { ["names"] = "Ito" + mark, ["email"] = "i@example.com", ["address"] = "Tokyo", ["isold"] = "true" });
+        Assert.Contains("alert('Your application has submitted successfully!')", browser.Html);
+        Assert.Equal("J" + mark + "|Job" + mark + "|" + file + "|1|0", Browser.Sql("select jobcode, jobname, workfile, isold, isshe from DB_Hr where names='Ito" + mark + "'"));
+    }
 }
