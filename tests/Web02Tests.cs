@@ -229,4 +229,32 @@ public class Web02Tests
         Assert.Contains("alert('Your application has submitted successfully!')", browser.Html);
         Assert.Equal("J" + mark + "|Job" + mark + "|" + file + "|1|0", Browser.Sql("select jobcode, jobname, workfile, isold, isshe from DB_Hr where names='Ito" + mark + "'"));
     }
+
+    [Fact]
+    public void StockListSearchesSortsAndPagesAndTakesAnEnquiry()
+    {
+        string mark = Mark();
+        for (int i = 1; i <= 11; i++)
+            Browser.Sql("insert into DB_ku (parts, brand, qty, kuorder) values ('Part" + mark + "_" + i.ToString("00") + "', 'Brand', " + i + ", 0)");
+        var browser = new Browser();
+        browser.Get(Page("kucun.aspx?parts=Part" + mark));
+        Assert.Contains("page 1 </span><span id=\"LblPageCount\">of 2 </span><span id=\"LblRecordCount\">  11templates found", browser.Html);
+        Assert.Contains(">Part" + mark + "_10</a>", browser.Html);
+        Assert.DoesNotContain("_11<", browser.Html);
+        browser.Post("__EVENTTARGET=btnNext");
+        Assert.Contains("page 2 ", browser.Html);
+        Assert.Contains(">Part" + mark + "_11</a>", browser.Html);
+        browser.Post("__EVENTTARGET=GridView1:Sort$parts");
+        Assert.Contains(">Part" + mark + "_11</a>", browser.Html);
+        browser.Post("__EVENTTARGET=ddlCurrentPage", new() { ["ddlCurrentPage"] = "1" });
+        Assert.Contains(">Part" + mark + "_01</a>", browser.Html);
+
+        string kuid = Regex.Match(browser.Html, "kucunrequest.aspx\\?kuid=(\\d+)\">Part" + mark + "_03<").Groups[1].Value;
+        browser.Get(Page("kucunrequest.aspx?kuid=" + kuid));
+        Assert.Contains("<input name=\"parts\" value=\"Part" + mark + "_03\" />", browser.Html);
+        Assert.Contains("<input name=\"num\" value=\"3\" />", browser.Html);
+        browser.Post("Button1", new() { ["company"] = "Co" + mark, ["linkman"] = "Ito", ["emaila"] = "i@example.com", ["message"] = "It's urgent" });
+        Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
+        Assert.Equal("Part" + mark + "_03|3|i@example.com|It's urgent", Browser.Sql("select parts, num, email, message from DB_Kusearch where company='Co" + mark + "'"));
+    }
 }
