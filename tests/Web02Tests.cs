@@ -257,4 +257,105 @@ public class Web02Tests
         Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
         Assert.Equal("Part" + mark + "_03|3|i@example.com|It's urgent", Browser.Sql("select parts, num, email, message from DB_Kusearch where company='Co" + mark + "'"));
     }
+
+    [Fact]
+    public void RegisterThenMyDataAndPasswordAreSaved()
+    {
+        string mark = Mark();
+        Browser.Sql("update DB_Class set classcontentother='Terms" + mark + "' where classid=16");
+        var browser = new Browser();
+        browser.Get(Page("users_register.aspx"));
+        Assert.Contains("Terms" + mark, browser.Html);
+        Assert.Contains("href=\"users_register_form.aspx\"", browser.Html);
+        browser.Get(Page("users_register_form.aspx"));
+        browser.Post("Submit1", new() { ["memberlogin"] = "u" + mark, ["Password1"] = "pw", ["membername"] = "Ito", ["city"] = "Kyoto", ["sex"] = "Female" });
+        Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
+        Assert.Equal("pw|Female|Kyoto|1", Browser.Sql("select memberpwd, sex, city, state from DB_Member where memberlogin='u" + mark + "'"));
+        browser.Get(Page("users_admin.aspx"));
+        Assert.Contains("<span id=\"Labeltitle\">会員</span>", browser.Html);
+
+        browser.Get(Page("users_mydata.aspx"));
+        Assert.Contains("value=\"Kyoto\"", browser.Html);
+        Assert.Matches("value=\"Female\" checked", browser.Html);
+        browser.Post("Submit1", new() { ["membercity"] = "Nara", ["age"] = "30" });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal("Nara|30|Ito|Female", Browser.Sql("select city, age, membername, sex from DB_Member where memberlogin='u" + mark + "'"));
+
+        browser.Get(Page("users_ps.aspx"));
+        Assert.Contains("<span id=\"memberlogin\">u" + mark + "</span>", browser.Html);
+        browser.Post("Submit1", new() { ["Password1"] = "new" });
+        Assert.Equal("new", Browser.Sql("select memberpwd from DB_Member where memberlogin='u" + mark + "'"));
+
+        browser.Get(Page("users_register_form.aspx"));
+        browser.Post("Submit1", new() { ["memberlogin"] = "u" + mark, ["Password1"] = "pw", ["membername"] = "Other" });
+        Assert.Contains("alert('对不起，用户名已存在！')", browser.Html);
+        browser.Get(Page("users_register_form.aspx"));
+        browser.Post("Submit1", new() { ["memberlogin"] = "v" + mark, ["Password1"] = "pw" });
+        Assert.Contains("alert('Sorry!')", browser.Html);
+        Assert.Equal("1", Browser.Sql("select count(*) from DB_Member where memberlogin in ('u" + mark + "', 'v" + mark + "')"));
+    }
+
+    private static Browser Member(string mark)
+    {
+        Browser.Sql("insert into DB_Member (memberlogin, memberpwd, email, question, answer, sex, usertype) values ('m" + mark + "', 'pw', 'm@example.com', 'Q', 'A', 'Male', 'Personal')");
+        var browser = new Browser();
+        browser.Get(Page("users.aspx"));
+        browser.Post("Button1", new() { ["username"] = "m" + mark, ["userpwd"] = "pw" });
+        Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
+        return browser;
+    }
+
+    [Fact]
+    public void LoginAndForgottenPasswordCheckTheMembersAnswers()
+    {
+        string mark = Mark();
+        var browser = Member(mark);
+        browser.Get(Page("users.aspx"));
+        Assert.EndsWith("/users_admin.aspx", browser.Address);
+
+        var stranger = new Browser();
+        stranger.Get(Page("users.aspx"));
+        stranger.Post("Button1", new() { ["username"] = "m" + mark, ["userpwd"] = "wrong" });
+        Assert.Contains("alert('用户名或密码错误！')", stranger.Html);
+        stranger.Get(Page("users_forget.aspx"));
+        stranger.Post("Button1", new() { ["username"] = "m" + mark, ["email"] = "m@example.com", ["question"] = "Q", ["answer"] = "A" });
+        Assert.Contains("alert('您的密码是：pw')", stranger.Html);
+        stranger.Get(Page("users_forget.aspx"));
+        stranger.Post("Button1", new() { ["username"] = "m" + mark, ["email"] = "m@example.com", ["question"] = "Q", ["answer"] = "B" });
+        Assert.Contains("alert('您填写的资料不正确！')", stranger.Html);
+    }
+
+    [Fact]
+    public void MembersPagesSendAVisitorWithoutLoginToTheLoginPage()
+    {
+        var browser = new Browser();
+        foreach (string page in new[] { "users_admin.aspx", "users_mydata.aspx", "users_ps.aspx", "users_list.aspx", "users_feedback.aspx?oid=1" })
+        {
+            browser.Get(Page(page));
+            Assert.Equal("<script>alert('Sorry,please login!');window.location.href='users.aspx';</script>", browser.Html);
+        }
+    }
+
+    [Fact]
+    public void MembersEnquiryIsListedWithItsReplyAndCanBeChanged()
+    {
+        string mark = Mark();
+        var browser = Member(mark);
+        string pid = Product(mark);
+        browser.Get(Page("products_cart.aspx?pid=" + pid));
+        browser.Post("Button2");
+        browser.Post("Button1", new() { ["asktime"] = "2", ["TextBox2"] = "Ask" + mark });
+        string order = Regex.Match(browser.Html, "orderid=(\\d+)").Groups[1].Value;
+        Browser.Sql("update DB_Order set state='Reply" + mark + "' where orderid=" + order);
+
+        browser.Get(Page("users_list.aspx"));
+        Assert.Contains("href=\"users_feedback.aspx?oid=" + order + "\"", browser.Html);
+        Assert.Contains("Reply" + mark, browser.Html);
+        browser.Get(Page("users_feedback.aspx?oid=" + order));
+        Assert.Contains("<td>Cart" + mark + "</td>", browser.Html);
+        Assert.Contains("Ask" + mark, browser.Html);
+        browser.Post("Button1", new() { ["asktime"] = "5", ["content"] = "More" + mark });
+        Assert.Contains("alert('Succeed!')", browser.Html);
+        Assert.Equal("5|More" + mark, Browser.Sql("select asktime, content from DB_Order where orderid=" + order));
+    }
 }
