@@ -26,7 +26,7 @@ public class Web02Tests
         string mark = Mark();
         Browser.Sql("update DB_Model set visible=(modelid=3); update DB_Model set pic='b" + mark + ".jpg' where modelid=3; update DB_Language set istrue=(languageid=4); "
             + "update DB_Webinfo set homerows=4, isscroll=1, isopen=1, openinfo='notice' where webinfoid=1");
-        string pid = Insert("insert into DB_Product (typeid, productnameother, ishot, productorder, updatetime) values (7, 'Hot" + mark + "', 1, -1000000, '2025-01-01 00:00:00')");
+        string pid = Insert("insert into DB_Product (typeid, productnameother, ishot, productorder, updatetime) select 7, 'Hot" + mark + "', 1, ifnull(min(productorder), 0) - 1, '2025-01-01 00:00:00' from DB_Product");
         var browser = new Browser();
         browser.Get("/web_02/");
         Assert.Equal(Page(""), browser.Address);
