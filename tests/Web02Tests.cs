@@ -45,7 +45,7 @@ public class Web02Tests
     public void TextPagesShowTheirClassTitleAndText()
     {
         string mark = Mark();
-        string cid = Insert("insert into DB_Class (classnameother, classcontentother, classname) values ('T" + mark + "', '<p>C" + mark + "</p>', 'cn')");
+        string cid = Insert("insert into DB_Class (classnameother, classcontentother) values ('T" + mark + "', '<p>C" + mark + "</p>')");
         string child = Insert("insert into DB_Class (parentid, classnameother, classcontentother) values (" + cid + ", 'S" + mark + "', 'D" + mark + "')");
         Browser.Sql("update DB_Class set classcontentother='Contact" + mark + "' where classid=10");
         var browser = new Browser();
