@@ -11,7 +11,7 @@ using System.Web.UI.HtmlControls;
 public class JobEditor : System.Web.UI.Page
 {
     protected Label Label1;
-    protected priretra_languages LanguageHeader;
+    protected UserControl LanguageHeader;
     protected TextBox jobcode;
     protected TextBox txtCn;
     protected TextBox txtdescCn;
