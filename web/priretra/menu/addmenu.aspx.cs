@@ -215,15 +215,15 @@ public partial class priretra_addmenu : System.Web.UI.Page
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
         string strsql, parentid;
-        if (typeid.SelectedItem.Value.ToString() != "0" && typecn.Style.Value.ToString() == "")
+        if (typeid.SelectedItem.Value.ToString() != "0" && typecn.Attributes["style"] == "")
         {
             parentid = ToId(typeid.SelectedItem.Value.ToString());
         }
-        else if (typeiden.SelectedItem.Value.ToString() != "0" && typeen.Style.Value.ToString() == "")
+        else if (typeiden.SelectedItem.Value.ToString() != "0" && typeen.Attributes["style"] == "")
         {
             parentid = ToId(typeiden.SelectedItem.Value.ToString());
         }
-        else if (typeidother.SelectedItem.Value.ToString() != "0" && typeother.Style.Value.ToString() == "")
+        else if (typeidother.SelectedItem.Value.ToString() != "0" && typeother.Attributes["style"] == "")
         {
             parentid = ToId(typeidother.SelectedItem.Value.ToString());
         }
@@ -266,11 +266,11 @@ public partial class priretra_addmenu : System.Web.UI.Page
             // Only the isnew flags of the language section being edited are reset; the statement
             // has no WHERE clause before the appended fields, so the reset reaches whole columns
             // only through the trailing where classid clause.
-            if (cn.Style.Value.ToString() == "")
+            if (cn.Attributes["style"] == "")
             {
                 strsql = "update DB_Class set isnewcn=0,isnewhr=0";
             }
-            else if (en.Style.Value.ToString() == "")
+            else if (en.Attributes["style"] == "")
             {
                 strsql = "update DB_Class set isnewen=0";
             }

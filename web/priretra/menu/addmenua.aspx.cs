@@ -172,11 +172,11 @@ public partial class priretra_addmenua : System.Web.UI.Page
         int.TryParse(classOrder.Text, out order);
         if (Request.QueryString["mid"] != null)
         {
-            if (cn.Style.Value.ToString() == "")
+            if (cn.Attributes["style"] == "")
             {
                 sql = "update DB_Class set isnewcn=0,isnewhr=0";
             }
-            else if (en.Style.Value.ToString() == "")
+            else if (en.Attributes["style"] == "")
             {
                 sql = "update DB_Class set isnewen=0";
             }
