@@ -15,7 +15,7 @@ function CheckSelect(selected, action) { return action != 'del' || confirm('确�
 <asp:HyperLinkField HeaderText="中文职位" DataTextField="jobname" DataNavigateUrlFields="jobid" DataNavigateUrlFormatString="addjob.aspx?jid={0}&amp;lan=cn" />
 <asp:HyperLinkField HeaderText="英文职位" DataTextField="jobnameen" DataNavigateUrlFields="jobid" DataNavigateUrlFormatString="addjob.aspx?jid={0}&amp;lan=en" />
 <asp:HyperLinkField HeaderText="日文职位" DataTextField="jobnameother" DataNavigateUrlFields="jobid" DataNavigateUrlFormatString="addjob.aspx?jid={0}&amp;lan=other" />
-<asp:TemplateField HeaderText="排序"><ItemTemplate><asp:TextBox ID="TextBox1" runat="server" Text='<%# Eval("joborder") %>' Columns="3" /></ItemTemplate></asp:TemplateField>
+<asp:TemplateField HeaderText="排序"><ItemTemplate><asp:TextBox ID="TextBox1" runat="server" Text='<%# Eval("joborder") %>' /></ItemTemplate></asp:TemplateField>
 <asp:HyperLinkField HeaderText="修改" Text="修改" DataNavigateUrlFields="jobid" DataNavigateUrlFormatString="addjob.aspx?jid={0}" />
 <asp:CommandField HeaderText="删除" ShowDeleteButton="True" DeleteText="删除" />
 </Columns>

@@ -6,21 +6,21 @@
 <form id="form1" runat="server">
 <h3><asp:Label ID="Label1" runat="server" Text="添加栏目" /></h3>
 <uc:languages ID="languages1" runat="server" />
-<table id="typecn" runat="server" lang="cn" style="display:none"><tr><td>上级栏目：<asp:DropDownList ID="typeid" runat="server"><asp:ListItem Value="0">根栏目</asp:ListItem></asp:DropDownList></td></tr></table>
-<table id="typeen" runat="server" lang="en" style="display:none"><tr><td>Parent: <asp:DropDownList ID="typeiden" runat="server"><asp:ListItem Value="0">Root</asp:ListItem></asp:DropDownList></td></tr></table>
-<table id="typeother" runat="server" lang="other" style="display:none"><tr><td>上位: <asp:DropDownList ID="typeidother" runat="server"><asp:ListItem Value="0">ルート</asp:ListItem></asp:DropDownList></td></tr></table>
-<table id="cn" runat="server" lang="cn" style="display:none">
-<tr><td>中文名称：<asp:TextBox ID="txtCn" runat="server" /></td></tr>
-<tr><td><FCKeditorV2:FCKeditor ID="FCKeditor1" runat="server" /></td></tr>
-</table>
-<table id="en" runat="server" lang="en" style="display:none">
-<tr><td>英文名称：<asp:TextBox ID="txtEn" runat="server" /></td></tr>
-<tr><td><FCKeditorV2:FCKeditor ID="FCKeditor3" runat="server" /></td></tr>
-</table>
-<table id="other" runat="server" lang="other" style="display:none">
-<tr><td>日文名称：<asp:TextBox ID="txtOther" runat="server" /></td></tr>
-<tr><td><FCKeditorV2:FCKeditor ID="FCKeditor4" runat="server" /></td></tr>
-</table>
+<div id="typecn" runat="server" lang="cn" style="display:none">上级栏目：<asp:DropDownList ID="typeid" runat="server"><asp:ListItem Value="0">根栏目</asp:ListItem></asp:DropDownList></div>
+<div id="typeen" runat="server" lang="en" style="display:none">Parent: <asp:DropDownList ID="typeiden" runat="server"><asp:ListItem Value="0">Root</asp:ListItem></asp:DropDownList></div>
+<div id="typeother" runat="server" lang="other" style="display:none">上位: <asp:DropDownList ID="typeidother" runat="server"><asp:ListItem Value="0">ルート</asp:ListItem></asp:DropDownList></div>
+<div id="cn" runat="server" lang="cn" style="display:none">
+中文名称：<asp:TextBox ID="txtCn" runat="server" />
+<FCKeditorV2:FCKeditor ID="FCKeditor1" runat="server" />
+</div>
+<div id="en" runat="server" lang="en" style="display:none">
+英文名称：<asp:TextBox ID="txtEn" runat="server" />
+<FCKeditorV2:FCKeditor ID="FCKeditor3" runat="server" />
+</div>
+<div id="other" runat="server" lang="other" style="display:none">
+日文名称：<asp:TextBox ID="txtOther" runat="server" />
+<FCKeditorV2:FCKeditor ID="FCKeditor4" runat="server" />
+</div>
 <p>位置：<asp:DropDownList ID="DropDownList1" runat="server"><asp:ListItem Value="1">顶部栏目</asp:ListItem><asp:ListItem Value="0">其他页面</asp:ListItem></asp:DropDownList></p>
 <p>排序：<asp:TextBox ID="classOrder" runat="server" /></p>
 <p>链接：<asp:TextBox ID="classUrl" runat="server" /></p>

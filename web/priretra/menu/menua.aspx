@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="menua.aspx.cs" Inherits="menua" %>
+<%@ Page Language="C#" CodeFile="menua.aspx.cs" Inherits="menua" EnableEventValidation="false" %>
 <html>
 <head>
 <script type="text/javascript">
