@@ -65,7 +65,7 @@ start)
     ;;
 test)
     port=$(python3 -c 'import socket; s=socket.socket(); s.bind(("127.0.0.1", 0)); print(s.getsockname()[1])')
-    run=$(mktemp -d)
+    run=$(mktemp -d); chmod 755 "$run"  # nginx workers (nobody under root) read the copy and buffer bodies there
     cp -a web "$run/web"
     rm -f "$run/web/App_Data/site.db"
     build "$run/web"
