@@ -3,7 +3,7 @@
 <head>
 <script type="text/javascript">
 function SelectCheckBox(boxes, all) { if (boxes.length == undefined) boxes.checked = all.checked; else for (var i = 0; i < boxes.length; i++) boxes[i].checked = all.checked; }
-function CheckSelect(boxes) { return confirm('确定吗？'); }
+function CheckSelect(boxes) { var list = boxes.length == undefined ? [boxes] : boxes; for (var i = 0; i < list.length; i++) if (list[i].checked) return confirm('确定吗？'); alert('请先选择栏目！'); return false; }
 function open_menu(row) { row.style.display = row.style.display == 'none' ? '' : 'none'; }
 </script>
 </head>
