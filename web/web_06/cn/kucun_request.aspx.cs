@@ -95,19 +95,19 @@
         
         protected System.Web.UI.HtmlControls.HtmlHead Head1;
         
-        protected web_06_head head2;
+        protected System.Web.UI.UserControl head2;
         
-        protected web_06_banner banner_1;
+        protected System.Web.UI.UserControl banner_1;
         
-        protected web_06_cn_left_kucun left_aboutus2;
+        protected System.Web.UI.UserControl left_aboutus2;
         
-        protected web_06_search search_1;
+        protected System.Web.UI.UserControl search_1;
         
-        protected web_06_link link2;
+        protected System.Web.UI.UserControl link2;
         
         protected System.Web.UI.WebControls.Button Button1;
         
-        protected web_06_bottom bottom2;
+        protected System.Web.UI.UserControl bottom2;
         
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         

@@ -87,15 +87,15 @@
     
     public class web_06_news : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         
-        protected web_06_head head_1;
+        protected System.Web.UI.UserControl head_1;
         
-        protected web_06_banner banner_1;
+        protected System.Web.UI.UserControl banner_1;
         
-        protected web_06_left_news left_aboutus1;
+        protected System.Web.UI.UserControl left_aboutus1;
         
-        protected web_06_search search_1;
+        protected System.Web.UI.UserControl search_1;
         
-        protected web_06_link link2;
+        protected System.Web.UI.UserControl link2;
         
         protected System.Web.UI.WebControls.Label Labela;
         
@@ -103,7 +103,7 @@
         
         protected CustomList.CustomList productsList;
         
-        protected web_06_bottom bottom2;
+        protected System.Web.UI.UserControl bottom2;
         
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         

@@ -11,17 +11,17 @@ using System.Data.SqlClient;
 
 public class web_06_products_cart01 : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState
 {
-    protected web_06_head head_1;
-    protected web_06_banner banner_1;
-    protected web_06_left_products left_aboutus1;
-    protected web_06_search search_1;
-    protected web_06_link link2;
+    protected UserControl head_1;
+    protected UserControl banner_1;
+    protected UserControl left_aboutus1;
+    protected UserControl search_1;
+    protected UserControl link2;
     protected GridView GridView1;
     protected HtmlInputText asktime;
     protected HtmlSelect select2;
     protected TextBox TextBox2;
     protected Button Button1;
-    protected web_06_bottom bottom2;
+    protected UserControl bottom2;
     protected HtmlForm form1;
 
     //显示部分

@@ -86,15 +86,15 @@
     
     public class web_06_resources : System.Web.UI.Page, System.Web.SessionState.IRequiresSessionState {
         
-        protected web_06_head head_1;
+        protected System.Web.UI.UserControl head_1;
         
-        protected web_06_banner banner_1;
+        protected System.Web.UI.UserControl banner_1;
         
-        protected web_06_left_resources left_aboutus1;
+        protected System.Web.UI.UserControl left_aboutus1;
         
-        protected web_06_search search_1;
+        protected System.Web.UI.UserControl search_1;
         
-        protected web_06_link link2;
+        protected System.Web.UI.UserControl link2;
         
         protected System.Web.UI.WebControls.Label Labela;
         
@@ -102,7 +102,7 @@
         
         protected System.Web.UI.WebControls.Label Labelcontent;
         
-        protected web_06_bottom bottom2;
+        protected System.Web.UI.UserControl bottom2;
         
         protected System.Web.UI.HtmlControls.HtmlForm form1;
         

@@ -5,17 +5,17 @@ using System.Web.UI.WebControls;
 
 public class web_06_users_forget : Page, System.Web.SessionState.IRequiresSessionState
 {
-    protected web_06_head head_1;
-    protected web_06_banner banner_1;
-    protected web_06_left_users left_aboutus1;
-    protected web_06_search search_1;
-    protected web_06_link link2;
+    protected UserControl head_1;
+    protected UserControl banner_1;
+    protected UserControl left_aboutus1;
+    protected UserControl search_1;
+    protected UserControl link2;
     protected TextBox username;
     protected TextBox email;
     protected TextBox question;
     protected TextBox answer;
     protected Button Button1;
-    protected web_06_bottom bottom2;
+    protected UserControl bottom2;
     protected HtmlForm form1;
 
     protected void Page_Load(object sender, EventArgs e)
