@@ -1,0 +1,2 @@
+<%@ Control Language="C#" CodeFile="left_resources.ascx.cs" Inherits="web_06_left_resources" %>
+<asp:DataList ID="DataList1" runat="server" OnItemDataBound="DataList_ItemDataBound"><ItemTemplate><asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl='<%# Eval("classlink") %>' Text='<%# Eval("classname") %>' /><asp:Label ID="classid" runat="server" Text='<%# Eval("classid") %>' Visible="false" /></ItemTemplate></asp:DataList>

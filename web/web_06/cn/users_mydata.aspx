@@ -1,0 +1,30 @@
+<%@ Page Language="C#" Src="users_mydata.aspx.cs" Inherits="web_06_users_mydata" %>
+<%@ Register TagPrefix="uc" TagName="head" Src="head.ascx" %>
+<%@ Register TagPrefix="uc" TagName="banner" Src="banner.ascx" %>
+<%@ Register TagPrefix="uc" TagName="left" Src="left_users.ascx" %>
+<%@ Register TagPrefix="uc" TagName="search" Src="right_search.ascx" %>
+<%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
+<%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
+<html>
+<head><title>我的资料</title></head>
+<body>
+<form id="form1" runat="server">
+<uc:head ID="head_1" runat="server" />
+<uc:banner ID="banner_1" runat="server" />
+<uc:left ID="left_aboutus1" runat="server" />
+<p>用户名：<asp:Label ID="memberlogin" runat="server" /></p>
+<p>邮箱：<input id="memberemail" runat="server" type="text" /> 问题：<input id="question" runat="server" type="text" /> 答案：<input id="answer" runat="server" type="text" /></p>
+<p>姓名：<input id="membername" runat="server" type="text" /> 年龄：<input id="age" runat="server" type="text" /></p>
+<p>性别：<asp:RadioButtonList ID="sex" runat="server" RepeatLayout="Flow"><asp:ListItem>男</asp:ListItem><asp:ListItem>女</asp:ListItem></asp:RadioButtonList></p>
+<p>类型：<asp:RadioButtonList ID="usertype" runat="server" RepeatLayout="Flow"><asp:ListItem>个人</asp:ListItem><asp:ListItem>企业</asp:ListItem></asp:RadioButtonList></p>
+<p>省份：<input id="province" runat="server" type="text" /> 城市：<select id="membercity" runat="server"></select></p>
+<p>地址：<input id="address" runat="server" type="text" /> 邮编：<input id="post" runat="server" type="text" /> 电话：<input id="tel" runat="server" type="text" /></p>
+<p>QQ：<input id="qq" runat="server" type="text" /> 主页：<input id="homepage" runat="server" type="text" /></p>
+<p>简介：<asp:TextBox ID="content" runat="server" TextMode="MultiLine" /></p>
+<input id="Submit1" runat="server" type="submit" value="修改" onserverclick="Submit1_ServerClick" />
+<uc:search ID="search_1" runat="server" />
+<uc:link ID="link2" runat="server" />
+<uc:bottom ID="bottom2" runat="server" />
+</form>
+</body>
+</html>
