@@ -80,4 +80,34 @@ public class Web06Tests
         browser.Get(Cn + "aboutus.aspx");
         Assert.Equal(Cn + "aboutus.aspx", browser.Address);
     }
+
+    [Fact]
+    public void TextPagesShowTheirSectionTitleAndText()
+    {
+        Visible();
+        var pages = new Dictionary<string, (int parent, string page, string key)>
+        {
+            ["about"] = (1, "aboutus.aspx", "Aid"), ["service"] = (2, "services.aspx", "sid"), ["job"] = (26, "resources.aspx", "rid"),
+        };
+        var browser = new Browser();
+        foreach (var (section, (parent, page, key)) in pages)
+        {
+            string title = Unique(section), text = Unique("<p>text");
+            Browser.Sql("insert into DB_Class (parentid, classname, classcontent, classorder) values (" + parent + ", '" + title + "', '" + text + "', -1)");
+            string id = Browser.Sql("select classid from DB_Class where classname='" + title + "'");
+            browser.Get(Cn + page + "?" + key + "=" + id);
+            Assert.Contains("<span id=\"Labela\">" + title + "</span>", browser.Html);
+            Assert.Contains("<span id=\"Labelcontent\">" + text + "</span>", browser.Html);
+            Assert.Contains(page + "?" + key + "=" + id + "\"", browser.Html.Replace("'", "\""));
+
+            browser.Get(Cn + "content.aspx?cid=" + parent + "&cidd=" + id);
+            Assert.Contains("<a href=content.aspx?cid=" + parent + "&cidd=" + id + " class=menu02>" + title + "</a>", browser.Html);
+            Assert.Contains("<h2>" + title + "</h2>\n<div>" + text + "</div>", browser.Html);
+        }
+        string contact = Unique("<p>contact");
+        Browser.Sql("update DB_Class set classcontent='" + contact + "' where classid=10");
+        browser.Get(Cn + "contactus.aspx");
+        Assert.Contains("<span id=\"Labeltitle\">所在位置：首页 » 联系我们</span>", browser.Html);
+        Assert.Contains(contact, browser.Html);
+    }
 }
