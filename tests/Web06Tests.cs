@@ -110,4 +110,78 @@ public class Web06Tests
         Assert.Contains("<span id=\"Labeltitle\">所在位置：首页 » 联系我们</span>", browser.Html);
         Assert.Contains(contact, browser.Html);
     }
+
+    [Fact]
+    public void NewsListsItsCategoryAndSubCategoryByPagesAndShowsOneItem()
+    {
+        Visible();
+        string category = Unique("类"), prefix = Unique("n");
+        Browser.Sql("insert into DB_Newsclass (parentid, classname, amount) values (0, '" + category + "', 1)");
+        string id = Browser.Sql("select classid from DB_Newsclass where classname='" + category + "'");
+        Browser.Sql("insert into DB_Newsclass (parentid, classname) values (" + id + ", '" + category + "sub')");
+        string sub = Browser.Sql("select classid from DB_Newsclass where classname='" + category + "sub'");
+        for (int i = 0; i < 11; i++)
+            Browser.Sql("insert into DB_News (typeid, newsname, newscontent, newsorder, updatetime) values (" + (i == 10 ? sub : id) + ", '" + prefix + i + "', '<p>body" + prefix + i + "</p>', " + i + ", '2024-05-06 07:08:09')");
+        var browser = new Browser();
+        browser.Get(Cn + "news.aspx?Nid=" + id);
+        Assert.Contains("<span id=\"Labela\"> " + category + "</span>", browser.Html);
+        Assert.Contains(">" + prefix + "9</a>", browser.Html);
+        Assert.DoesNotContain(prefix + "10", browser.Html);
+        Assert.Contains("a href=javascript:open_menu(tr_" + id + ")", browser.Html);
+        browser.Post("__EVENTTARGET=productsList:1");
+        Assert.Contains("href=\"news_01.aspx?Nid=" + sub + "&amp;id=", browser.Html);
+        Assert.Contains(">" + prefix + "10</a>", browser.Html);
+        Assert.DoesNotContain(prefix + "9<", browser.Html);
+
+        string newsid = Browser.Sql("select newsid from DB_News where newsname='" + prefix + "3'");
+        browser.Get(Cn + "news_01.aspx?Nid=" + id + "&id=" + newsid);
+        Assert.Contains("<title>" + category + " " + prefix + "3</title>", browser.Html);
+        Assert.Contains("<span id=\"Labelcontent\"><p>body" + prefix + "3</p></span>", browser.Html);
+        Assert.Contains("<span id=\"Labelupdate\">2024/5/6 7:08:09</span>", browser.Html);
+    }
+
+    [Fact]
+    public void ProductsShowCategoriesListsBySearchWordAndPagesAndOneProductAtItsSize()
+    {
+        Visible();
+        string category = Unique("类"), code = Unique("C");
+        Browser.Sql("insert into DB_Productclass (parentid, classname, amount) values (0, '" + category + "', 1)");
+        string parent = Browser.Sql("select classid from DB_Productclass where classname='" + category + "'");
+        Browser.Sql("insert into DB_Productclass (parentid, classname) values (" + parent + ", '" + category + "sub')");
+        string child = Browser.Sql("select classid from DB_Productclass where classname='" + category + "sub'");
+        for (int i = 0; i < 11; i++)
+            Browser.Sql("insert into DB_Product (typeid, productname, productcode, price, smallpic, bigpic, productorder, productcontent) values (" + child + ", 'p" + code + i + "', '" + code + i + "', 9.5, 's" + i + ".jpg', 'b" + i + ".jpg', " + i + ", '<p>about " + code + i + "</p>')");
+        var browser = new Browser();
+        browser.Get(Cn + "product.aspx");
+        Assert.Contains("href=\"product.aspx?typeid=" + parent + "\">" + category + "</a>", browser.Html);
+        browser.Get(Cn + "product.aspx?typeid=" + parent);
+        Assert.Contains("href=\"products.aspx?typeid=" + child + "\">" + category + "sub</a>", browser.Html);
+
+        browser.Get(Cn + "products.aspx?typeid=" + parent);
+        Assert.Contains("<span id=\"Labeltype\"><a href='products.aspx?typeid=" + child + "'>" + category + "sub</a> </span>", browser.Html);
+        Assert.Contains(">p" + code + "9</a>", browser.Html);
+        Assert.DoesNotContain("p" + code + "10", browser.Html);
+        browser.Post("__EVENTTARGET=productsList:1");
+        Assert.Contains(">p" + code + "10</a>", browser.Html);
+
+        browser.Post("search_1$ImageButton1", new() { ["search_1$keyname"] = code + "10" });
+        Assert.Equal(Cn + "products.aspx?keyname=" + code + "10", browser.Address);
+        Assert.Contains("<span id=\"Labela\">产品搜索</span>", browser.Html);
+        Assert.Contains(">p" + code + "10</a>", browser.Html);
+        Assert.DoesNotContain(">p" + code + "1</a>", browser.Html);
+
+        string pid = Browser.Sql("select productid from DB_Product where productcode='" + code + "10'");
+        browser.Get(Cn + "products_01.aspx?pid=" + pid);
+        Assert.Contains("<a id=\"HyperLink1\" href=\"../../uploadfile/product/b10.jpg\" target=\"_blank\"><img id=\"Image1\" src=\"../../uploadfile/product/s10.jpg\" style=\"height:300px;width:300px;\" /></a>", browser.Html);
+        Assert.Contains("<td align=left class=text11_red02>￥9.5000</td>", browser.Html);
+        Assert.Contains("<span id=\"Label5\"><p>about " + code + "10</p></span>", browser.Html);
+        Assert.Contains("href=\"products_cart.aspx?pid=" + pid + "\"", browser.Html);
+        string page = browser.Html;
+        browser.Post("Button2", new() { ["cname"] = "", ["title"] = "t" });
+        Assert.Contains("alert('提交失败')", browser.Html);
+        browser.Html = page;
+        browser.Post("Button2", new() { ["cname"] = code, ["title"] = "好" });
+        Assert.Contains("alert('提交成功')", browser.Html);
+        Assert.Equal(pid + "|好", Browser.Sql("select productid, title from DB_Productpj where cname='" + code + "'"));
+    }
 }
