@@ -184,4 +184,58 @@ public class Web06Tests
         Assert.Contains("alert('提交成功')", browser.Html);
         Assert.Equal(pid + "|好", Browser.Sql("select productid, title from DB_Productpj where cname='" + code + "'"));
     }
+
+    private static string[] Products(int count)
+    {
+        string code = Unique("K");
+        for (int i = 0; i < count; i++)
+            Browser.Sql("insert into DB_Product (typeid, productname, productcode) values (1, 'p" + code + i + "', '" + code + i + "')");
+        return Browser.Sql("select productid from DB_Product where productcode like '" + code + "%' order by productid").Split('\n');
+    }
+
+    [Fact]
+    public void GuestCartAddsChangesRemovesAndSendsTheEnquiry()
+    {
+        Visible();
+        string[] pid = Products(2);
+        var browser = new Browser();
+        browser.Get(Cn + "products_cart01.aspx");
+        browser.Post("Button1");
+        Assert.Contains("alert('对不起，操作失败！')", browser.Html);
+
+        browser.Get(Cn + "products_cart.aspx?pid=" + pid[0]);
+        browser.Get(Cn + "products_cart.aspx?pid=" + pid[1]);
+        Assert.Equal(Cn + "products_cart.aspx", browser.Address);
+        string guest = Browser.Sql("select memberid from DB_Car where productid=" + pid[0] + " and flag=0 and state=0");
+        Assert.Equal(guest + "|" + pid[1], Browser.Sql("select memberid, productid from DB_Car where productid=" + pid[1] + " and flag=0"));
+        browser.Get(Cn + "products_cart.aspx?pid=" + pid[0]);
+        Assert.Contains("alert('询盘中已有些产品！')", browser.Html);
+
+        browser.Get(Cn + "products_cart.aspx");
+        browser.Post("Button1", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl02$TextBox1"] = "5", ["GridView1$ctl03$TextBox1"] = "7" });
+        Assert.Contains("alert('更新成功!')", browser.Html);
+        Assert.Equal("5\n1", Browser.Sql("select pronum from DB_Car where memberid=" + guest + " and flag=0 order by carid"));
+
+        browser.Get(Cn + "products_cart.aspx");
+        browser.Post("__EVENTTARGET=GridView1:Delete$1");
+        Assert.DoesNotContain("p" + Browser.Sql("select productcode from DB_Product where productid=" + pid[1]), browser.Html);
+        Assert.Equal(pid[0], Browser.Sql("select productid from DB_Car where memberid=" + guest + " and flag=0"));
+
+        browser.Post("Button2");
+        Assert.Equal(Cn + "products_cart01.aspx", browser.Address);
+        Assert.Contains("<td>5</td>", browser.Html);
+        browser.Post("Button1", new() { ["asktime"] = "3", ["select2"] = "周", ["TextBox2"] = "soon" });
+        string order = Browser.Sql("select orderid from DB_Car where memberid=" + guest + " and flag=0 and state=1");
+        Assert.Equal("<script>window.location.href='products_cart02.aspx?orderid=" + order + "';</script>", browser.Html);
+        Assert.Equal(guest + "|3|周|soon", Browser.Sql("select memberid, asktime, askdate, content from DB_Order where orderid=" + order));
+
+        browser.Get(Cn + "products_cart02.aspx?orderid=" + order);
+        browser.Post("Button1", new() { ["name2"] = "王", ["name1"] = "五", ["email"] = "w@x.cn", ["tel1"] = "86", ["tel2"] = "123", ["remart"] = "hi" });
+        Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
+        Assert.Equal("王五|w@x.cn|86123|hi", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
+
+        browser.Get(Cn + "products_cart.aspx");
+        browser.Post("Button2");
+        Assert.Contains("alert('对不起，没有你要询盘的产品！')", browser.Html);
+    }
 }
