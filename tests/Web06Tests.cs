@@ -238,4 +238,62 @@ public class Web06Tests
         browser.Post("Button2");
         Assert.Contains("alert('对不起，没有你要询盘的产品！')", browser.Html);
     }
+
+    [Fact]
+    public void DownloadsHideMembersFilesFromGuestsAndLinkFilesOrAddresses()
+    {
+        Visible();
+        string name = Unique("d");
+        Browser.Sql("insert into DB_Download (downloadname, downloadfile, downloadfiles, downloadorder, isuser) values ('" + name + "file', '" + name + ".zip', '', -3, 0), ('" + name + "url', '', 'http://downloads.example/" + name + "', -2, 0), ('" + name + "member', 'm.zip', '', -1, 1)");
+        var browser = new Browser();
+        browser.Get(Cn + "services_download.aspx");
+        Assert.Contains("href=\"../../uploadfile/download/" + name + ".zip\">" + name + "file</a>", browser.Html);
+        Assert.Contains("href=\"http://downloads.example/" + name + "\">" + name + "url</a>", browser.Html);
+        Assert.DoesNotContain(name + "member", browser.Html);
+        Member(browser);
+        browser.Get(Cn + "services_download.aspx");
+        Assert.Contains(name + "member</a>", browser.Html);
+    }
+
+    [Fact]
+    public void MessageFormSavesToFeedbackAndRefusesAMissingContact()
+    {
+        Visible();
+        string name = Unique("c");
+        var browser = new Browser();
+        browser.Get(Cn + "services_feedback.aspx");
+        browser.Post("Button1", new() { ["cname"] = name, ["tel"] = "1", ["email"] = "" });
+        Assert.Contains("alert('姓名、邮箱、电话号码不能为空')", browser.Html);
+        browser.Get(Cn + "services_feedback.aspx");
+        browser.Post("Button1", new() { ["cname"] = name, ["tel"] = "123", ["email"] = "a@b.cn", ["title"] = "Hi", ["content"] = "a'b" });
+        Assert.Contains("alert('留言成功，我们会尽快回复您')", browser.Html);
+        Assert.Equal("123|a@b.cn|Hi|a'b", Browser.Sql("select tel, email, title, content from DB_Feedback where cname='" + name + "'"));
+    }
+
+    [Fact]
+    public void JobListAndApplicationWithItsUploadedResume()
+    {
+        Visible();
+        string code = Unique("J");
+        Browser.Sql("insert into DB_Job (jobcode, jobname, joborder, visible) values ('" + code + "', '工程师" + code + "', -1, 1)");
+        string job = Browser.Sql("select jobid from DB_Job where jobcode='" + code + "'");
+        var browser = new Browser();
+        browser.Get(Cn + "resources_02.aspx");
+        Assert.Contains(code + " 工程师" + code, browser.Html);
+        Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
+
+        browser.Get(Cn + "resources_03.aspx?jobid=" + job);
+        Assert.Contains("value=\"" + code + "\" name=\"jobcode\"", browser.Html);
+        browser.Post("Button1", files: new() { ["file1"] = ("cv.doc", new byte[] { 1, 2, 3 }) });
+        Assert.StartsWith("<script language=javascript>alert('上传成功！');</script>", browser.Html);
+        string file = browser.Fields()["workfile"];
+        Assert.Equal(new byte[] { 1, 2, 3 }, File.ReadAllBytes(Path.Combine(Browser.Root, "uploadfile", "UpLoad", file)));
+        string page = browser.Html;
+        browser.Post("Button2", new() { ["cname"] = code, ["names"] = "Li", ["email"] = "" });
+        Assert.Contains("alert('资料填写不全。')", browser.Html);
+        browser.Html = page;
+        browser.Post("Button2", new() { ["cname"] = code, ["names"] = "Li", ["email"] = "li@x.cn", ["address"] = "Road 1", ["isold"] = "true" });
+        Assert.Contains("alert('申请成功，我们会尽快回复您')", browser.Html);
+        Assert.Equal(code + "|工程师" + code + "|li@x.cn|" + file + "|1|0", Browser.Sql("select jobcode, jobname, email, workfile, isold, isshe from DB_Hr where cname='" + code + "'"));
+    }
 }
