@@ -296,4 +296,39 @@ public class Web06Tests
         Assert.Contains("alert('申请成功，我们会尽快回复您')", browser.Html);
         Assert.Equal(code + "|工程师" + code + "|li@x.cn|" + file + "|1|0", Browser.Sql("select jobcode, jobname, email, workfile, isold, isshe from DB_Hr where cname='" + code + "'"));
     }
+
+    [Fact]
+    public void StockListsSearchesSortsAndPagesAndTakesAnEnquiry()
+    {
+        Visible();
+        string parts = Unique("P");
+        for (int i = 0; i < 12; i++)
+            Browser.Sql("insert into DB_ku (parts, brand, qty, kuorder) values ('" + parts + i.ToString("00") + "', 'B', " + i + ", 0)");
+        var browser = new Browser();
+        browser.Get(Cn + "kucun.aspx");
+        browser.Post("left_aboutus2$Button2", new() { ["partsa"] = parts });
+        Assert.Equal(Cn + "kucun.aspx?parts=" + parts, browser.Address);
+        Assert.Contains("总计 12个记录", browser.Html);
+        Assert.Contains("共 2页", browser.Html);
+        Assert.Contains(parts + "09", browser.Html);
+        Assert.DoesNotContain(parts + "10", browser.Html);
+
+        browser.Post("__EVENTTARGET=btnNext");
+        Assert.Contains("当前第 2页", browser.Html);
+        Assert.Contains(parts + "11", browser.Html);
+        Assert.DoesNotContain(parts + "09", browser.Html);
+        browser.Post("__EVENTTARGET=ddlCurrentPage", new() { ["ddlCurrentPage"] = "1" });
+        Assert.Contains("当前第 1页", browser.Html);
+        browser.Post("__EVENTTARGET=GridView1:Sort$parts");
+        Assert.Contains("总计 12个记录", browser.Html);
+        Assert.True(browser.Html.IndexOf(parts + "00") < browser.Html.IndexOf(parts + "09"));
+
+        string id = Browser.Sql("select kuid from DB_ku where parts='" + parts + "03'");
+        Assert.Contains("href=\"kucun_request.aspx?kuid=" + id + "\"", browser.Html);
+        browser.Get(Cn + "kucun_request.aspx?kuid=" + id);
+        Assert.Contains("<input name=\"parts\" type=\"text\" value=\"" + parts + "03\" />", browser.Html);
+        browser.Post("Button1", new() { ["num"] = "30", ["company"] = "ACME", ["linkman"] = "Wang", ["emaila"] = "w@x.cn" });
+        Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
+        Assert.Equal("B|30|ACME|Wang|w@x.cn", Browser.Sql("select brand, num, company, linkman, email from DB_Kusearch where parts='" + parts + "03'"));
+    }
 }
