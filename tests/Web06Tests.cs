@@ -331,4 +331,116 @@ public class Web06Tests
         Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
         Assert.Equal("B|30|ACME|Wang|w@x.cn", Browser.Sql("select brand, num, company, linkman, email from DB_Kusearch where parts='" + parts + "03'"));
     }
+
+    [Fact]
+    public void RegisterShowsTheTermsThenTheFormThenLogsTheNewMemberIn()
+    {
+        Visible();
+        string terms = Unique("<p>terms"), welcome = Unique("<p>welcome"), name = Unique("r");
+        Browser.Sql("update DB_Class set classcontent='" + terms + "' where classid=16; update DB_Class set classcontent='" + welcome + "' where classid=15");
+        var browser = new Browser();
+        browser.Get(Cn + "users_register.aspx");
+        Assert.Contains(terms + "</span>\n<a href=\"users_register_form.aspx\">", browser.Html);
+        browser.Get(Cn + "users_register_form.aspx");
+        string form = browser.Html;
+        browser.Post("Submit1", new() { ["memberlogin"] = name, ["Password1"] = "pw" });
+        Assert.Contains("alert('资料填写不全！')", browser.Html);
+        browser.Html = form;
+        browser.Post("Submit1", new() { ["memberlogin"] = name, ["Password1"] = "pw", ["membername"] = "Zhang", ["memberemail"] = "z@x.cn", ["city"] = "Xi'an", ["sex"] = "女" });
+        Assert.Equal("<script language=javascript>window.location.href='users_admin.aspx';</script>", browser.Html);
+        Assert.Equal("pw|Zhang|z@x.cn|Xi'an|女|个人|1", Browser.Sql("select memberpwd, membername, email, city, sex, usertype, state from DB_Member where memberlogin='" + name + "'"));
+        browser.Get(Cn + "users_admin.aspx");
+        Assert.Contains("<span id=\"Labelcontent\">" + welcome + "</span>", browser.Html);
+        browser.Get(Cn + "users.aspx");
+        Assert.Equal(Cn + "users_admin.aspx", browser.Address);
+
+        var other = new Browser();
+        other.Get(Cn + "users_register_form.aspx");
+        other.Post("Submit1", new() { ["memberlogin"] = name, ["Password1"] = "x", ["membername"] = "Li" });
+        Assert.Contains("alert('对不起，用户名已存在！')", other.Html);
+    }
+
+    [Fact]
+    public void LoginRefusesAWrongPasswordAndForgottenPasswordTellsItOnlyForMatchingAnswers()
+    {
+        Visible();
+        var browser = new Browser();
+        string name = Member(browser);
+        var stranger = new Browser();
+        stranger.Get(Cn + "users.aspx");
+        stranger.Post("Button1", new() { ["username"] = name, ["userpwd"] = "wrong" });
+        Assert.Contains("alert('用户名或密码错误！')", stranger.Html);
+        stranger.Get(Cn + "users_admin.aspx");
+        Assert.Contains("alert('对不起，您还没有登录！')", stranger.Html);
+
+        stranger.Get(Cn + "users_forget.aspx");
+        string form = stranger.Html;
+        stranger.Post("Button1", new() { ["username"] = name, ["email"] = name + "@x.cn", ["question"] = "q", ["answer"] = "wrong" });
+        Assert.Contains("alert('您填写的资料不正确！')", stranger.Html);
+        stranger.Html = form;
+        stranger.Post("Button1", new() { ["username"] = name, ["email"] = name + "@x.cn", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("alert('您的密码是：pw1')", stranger.Html);
+    }
+
+    [Fact]
+    public void MembersPagesRefuseAVisitorWhoIsNotLoggedIn()
+    {
+        Visible();
+        var browser = new Browser();
+        foreach (string page in new[] { "users_admin.aspx", "users_list.aspx", "users_feedback.aspx?oid=1", "users_mydata.aspx", "users_ps.aspx" })
+        {
+            browser.Get(Cn + page);
+            Assert.StartsWith("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", browser.Html);
+            Assert.DoesNotContain("<form", browser.Html);
+        }
+    }
+
+    [Fact]
+    public void MemberChangesDataAndPassword()
+    {
+        Visible();
+        var browser = new Browser();
+        string name = Member(browser);
+        browser.Get(Cn + "users_mydata.aspx");
+        Assert.Contains("<span id=\"memberlogin\">" + name + "</span>", browser.Html);
+        Assert.Contains("value=\"Old\"", browser.Html);
+        browser.Post("Submit1", new() { ["membername"] = "New", ["sex"] = "女", ["age"] = "30", ["province"] = "陕西" });
+        Assert.Contains("alert('修改成功！')", browser.Html);
+        Assert.Equal("New|女|30|陕西|" + name + "@x.cn", Browser.Sql("select membername, sex, age, province, email from DB_Member where memberlogin='" + name + "'"));
+
+        browser.Get(Cn + "users_ps.aspx");
+        browser.Post("Submit1", new() { ["Password1"] = "pw2" });
+        Assert.Contains("alert('密码修改成功！')", browser.Html);
+        Assert.Equal("pw2", Browser.Sql("select memberpwd from DB_Member where memberlogin='" + name + "'"));
+    }
+
+    [Fact]
+    public void MemberSendsAnEnquiryAndSeesItsReplyAndChangesIt()
+    {
+        Visible();
+        var browser = new Browser();
+        string name = Member(browser);
+        string member = Browser.Sql("select memberid from DB_Member where memberlogin='" + name + "'");
+        string[] pid = Products(1);
+        browser.Get(Cn + "products_cart.aspx?pid=" + pid[0]);
+        Assert.Equal(member + "|1|0", Browser.Sql("select memberid, flag, state from DB_Car where productid=" + pid[0]));
+        browser.Post("Button2");
+        browser.Post("Button1", new() { ["asktime"] = "2", ["TextBox2"] = "first" });
+        string order = Browser.Sql("select orderid from DB_Order where memberid=" + member + " and flag=1");
+        Browser.Sql("update DB_Order set state='已报价' where orderid=" + order);
+
+        browser.Get(Cn + "users_list.aspx");
+        Assert.Contains("href=\"users_feedback.aspx?oid=" + order + "\"", browser.Html);
+        Assert.Contains("<td>已报价</td>", browser.Html);
+        browser.Get(Cn + "users_feedback.aspx?oid=" + order);
+        Assert.Contains("<td>p" + Browser.Sql("select productcode from DB_Product where productid=" + pid[0]) + "</td>", browser.Html);
+        Assert.Contains("first</textarea>", browser.Html);
+        string page = browser.Html;
+        browser.Post("Button1", new() { ["content"] = "" });
+        Assert.Contains("alert('资料填写不全！')", browser.Html);
+        browser.Html = page;
+        browser.Post("Button1", new() { ["asktime"] = "9", ["select2"] = "月", ["content"] = "second" });
+        Assert.Contains("alert('更新成功！')", browser.Html);
+        Assert.Equal("9|月|second", Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
+    }
 }

@@ -17,7 +17,7 @@
 <p>姓名：<input id="membername" runat="server" type="text" /> 年龄：<input id="age" runat="server" type="text" /></p>
 <p>性别：<asp:RadioButtonList ID="sex" runat="server" RepeatLayout="Flow"><asp:ListItem>男</asp:ListItem><asp:ListItem>女</asp:ListItem></asp:RadioButtonList></p>
 <p>类型：<asp:RadioButtonList ID="usertype" runat="server" RepeatLayout="Flow"><asp:ListItem>个人</asp:ListItem><asp:ListItem>企业</asp:ListItem></asp:RadioButtonList></p>
-<p>省份：<input id="province" runat="server" type="text" /> 城市：<select id="membercity" runat="server"></select></p>
+<p>省份：<select id="province" runat="server"><option></option><option>北京</option><option>陕西</option></select> 城市：<select id="membercity" runat="server"></select></p>
 <p>地址：<input id="address" runat="server" type="text" /> 邮编：<input id="post" runat="server" type="text" /> 电话：<input id="tel" runat="server" type="text" /></p>
 <p>QQ：<input id="qq" runat="server" type="text" /> 主页：<input id="homepage" runat="server" type="text" /></p>
 <p>简介：<asp:TextBox ID="content" runat="server" TextMode="MultiLine" /></p>
