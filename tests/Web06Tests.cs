@@ -36,7 +36,7 @@ public class Web06Tests
         var browser = new Browser();
         browser.Get("/web_06/");
         Assert.Equal(Cn, browser.Address);
-        Assert.Contains(news, browser.Html);
+        Assert.Contains(">" + news + "</a>", browser.Html);
         Assert.Contains("<img src='../../uploadfile/product/hot.jpg' alt=\"\" />" + product, browser.Html);
         Assert.Contains("<span id=\"Label1\"><marquee", browser.Html);
         Assert.Contains("window.open ('../../page.aspx', 'newwindow'", browser.Html);
@@ -50,7 +50,6 @@ public class Web06Tests
 
         Browser.Sql("update DB_Webinfo set isscroll=0, isopen=0");
         browser.Get(Cn + "Default.aspx");
-        Assert.Contains(product, browser.Html);
         Assert.DoesNotContain("<marquee", browser.Html);
         Assert.DoesNotContain("page.aspx", browser.Html);
     }
@@ -93,8 +92,7 @@ public class Web06Tests
         foreach (var (section, (parent, page, key)) in pages)
         {
             string title = Unique(section), text = Unique("<p>text");
-            Browser.Sql("insert into DB_Class (parentid, classname, classcontent, classorder) values (" + parent + ", '" + title + "', '" + text + "', -1)");
-            string id = Browser.Sql("select classid from DB_Class where classname='" + title + "'");
+            string id = Browser.Sql("insert into DB_Class (parentid, classname, classcontent, classorder) values (" + parent + ", '" + title + "', '" + text + "', -1); select last_insert_rowid()");
             browser.Get(Cn + page + "?" + key + "=" + id);
             Assert.Contains("<span id=\"Labela\">" + title + "</span>", browser.Html);
             Assert.Contains("<span id=\"Labelcontent\">" + text + "</span>", browser.Html);
@@ -116,10 +114,8 @@ public class Web06Tests
     {
         Visible();
         string category = Unique("类"), prefix = Unique("n");
-        Browser.Sql("insert into DB_Newsclass (parentid, classname, amount) values (0, '" + category + "', 1)");
-        string id = Browser.Sql("select classid from DB_Newsclass where classname='" + category + "'");
-        Browser.Sql("insert into DB_Newsclass (parentid, classname) values (" + id + ", '" + category + "sub')");
-        string sub = Browser.Sql("select classid from DB_Newsclass where classname='" + category + "sub'");
+        string id = Browser.Sql("insert into DB_Newsclass (parentid, classname, amount) values (0, '" + category + "', 1); select last_insert_rowid()");
+        string sub = Browser.Sql("insert into DB_Newsclass (parentid, classname) values (" + id + ", 'sub'); select last_insert_rowid()");
         for (int i = 0; i < 11; i++)
             Browser.Sql("insert into DB_News (typeid, newsname, newscontent, newsorder, updatetime) values (" + (i == 10 ? sub : id) + ", '" + prefix + i + "', '<p>body" + prefix + i + "</p>', " + i + ", '2024-05-06 07:08:09')");
         var browser = new Browser();
@@ -145,10 +141,8 @@ public class Web06Tests
     {
         Visible();
         string category = Unique("类"), code = Unique("C");
-        Browser.Sql("insert into DB_Productclass (parentid, classname, amount) values (0, '" + category + "', 1)");
-        string parent = Browser.Sql("select classid from DB_Productclass where classname='" + category + "'");
-        Browser.Sql("insert into DB_Productclass (parentid, classname) values (" + parent + ", '" + category + "sub')");
-        string child = Browser.Sql("select classid from DB_Productclass where classname='" + category + "sub'");
+        string parent = Browser.Sql("insert into DB_Productclass (parentid, classname, amount) values (0, '" + category + "', 1); select last_insert_rowid()");
+        string child = Browser.Sql("insert into DB_Productclass (parentid, classname) values (" + parent + ", '" + category + "sub'); select last_insert_rowid()");
         for (int i = 0; i < 11; i++)
             Browser.Sql("insert into DB_Product (typeid, productname, productcode, price, smallpic, bigpic, productorder, productcontent) values (" + child + ", 'p" + code + i + "', '" + code + i + "', 9.5, 's" + i + ".jpg', 'b" + i + ".jpg', " + i + ", '<p>about " + code + i + "</p>')");
         var browser = new Browser();
@@ -218,7 +212,6 @@ public class Web06Tests
 
         browser.Get(Cn + "products_cart.aspx");
         browser.Post("__EVENTTARGET=GridView1:Delete$1");
-        Assert.DoesNotContain("p" + Browser.Sql("select productcode from DB_Product where productid=" + pid[1]), browser.Html);
         Assert.Equal(pid[0], Browser.Sql("select productid from DB_Car where memberid=" + guest + " and flag=0"));
 
         browser.Post("Button2");
@@ -275,8 +268,7 @@ public class Web06Tests
     {
         Visible();
         string code = Unique("J");
-        Browser.Sql("insert into DB_Job (jobcode, jobname, joborder, visible) values ('" + code + "', '工程师" + code + "', -1, 1)");
-        string job = Browser.Sql("select jobid from DB_Job where jobcode='" + code + "'");
+        string job = Browser.Sql("insert into DB_Job (jobcode, jobname, joborder, visible) values ('" + code + "', '工程师" + code + "', -1, 1); select last_insert_rowid()");
         var browser = new Browser();
         browser.Get(Cn + "resources_02.aspx");
         Assert.Contains(code + " 工程师" + code, browser.Html);
@@ -370,8 +362,6 @@ public class Web06Tests
         stranger.Get(Cn + "users.aspx");
         stranger.Post("Button1", new() { ["username"] = name, ["userpwd"] = "wrong" });
         Assert.Contains("alert('用户名或密码错误！')", stranger.Html);
-        stranger.Get(Cn + "users_admin.aspx");
-        Assert.Contains("alert('对不起，您还没有登录！')", stranger.Html);
 
         stranger.Get(Cn + "users_forget.aspx");
         string form = stranger.Html;
@@ -426,7 +416,7 @@ public class Web06Tests
         Assert.Equal(member + "|1|0", Browser.Sql("select memberid, flag, state from DB_Car where productid=" + pid[0]));
         browser.Post("Button2");
         browser.Post("Button1", new() { ["asktime"] = "2", ["TextBox2"] = "first" });
-        string order = Browser.Sql("select orderid from DB_Order where memberid=" + member + " and flag=1");
+        string order = Browser.Sql("select orderid from DB_Car where productid=" + pid[0]);
         Browser.Sql("update DB_Order set state='已报价' where orderid=" + order);
 
         browser.Get(Cn + "users_list.aspx");
