@@ -29,7 +29,7 @@ public class Web06Tests
     {
         Visible();
         string news = Unique("新闻"), product = Unique("产品"), name = Unique("h");
-        Browser.Sql("update DB_Webinfo set isscroll=1, homerows=3, isopen=1, openinfo='<p>notice</p>';"
+        Browser.Sql("update DB_Webinfo set isscroll=1, homerows=3, isopen=1, openinfo='<p>notice</p>'; update DB_News set isnew=0; update DB_Product set ishot=0;"
             + "insert into DB_News (typeid, newsname, isnew, newsorder, updatetime) values (1, '" + news + "', 1, -1000, '2030-01-01 00:00:00');"
             + "insert into DB_Product (typeid, productname, ishot, productorder, smallpic, updatetime) values (1, '" + product + "', 1, -1000, 'hot.jpg', '2030-01-01 00:00:00');"
             + "insert into DB_Member (memberlogin, memberpwd, state) values ('" + name + "', 'pw', 1)");
@@ -237,7 +237,7 @@ public class Web06Tests
     {
         Visible();
         string name = Unique("d");
-        Browser.Sql("insert into DB_Download (downloadname, downloadfile, downloadfiles, downloadorder, isuser) values ('" + name + "file', '" + name + ".zip', '', -3, 0), ('" + name + "url', '', 'http://downloads.example/" + name + "', -2, 0), ('" + name + "member', 'm.zip', '', -1, 1)");
+        Browser.Sql("update DB_Download set visible=0; insert into DB_Download (downloadname, downloadfile, downloadfiles, downloadorder, isuser) values ('" + name + "file', '" + name + ".zip', '', -3, 0), ('" + name + "url', '', 'http://downloads.example/" + name + "', -2, 0), ('" + name + "member', 'm.zip', '', -1, 1)");
         var browser = new Browser();
         browser.Get(Cn + "services_download.aspx");
         Assert.Contains("href=\"../../uploadfile/download/" + name + ".zip\">" + name + "file</a>", browser.Html);
@@ -268,7 +268,7 @@ public class Web06Tests
     {
         Visible();
         string code = Unique("J");
-        string job = Browser.Sql("insert into DB_Job (jobcode, jobname, joborder, visible) values ('" + code + "', '工程师" + code + "', -1, 1); select last_insert_rowid()");
+        string job = Browser.Sql("update DB_Job set visible=0 where jobid>1; insert into DB_Job (jobcode, jobname, joborder, visible) values ('" + code + "', '工程师" + code + "', -1, 1); select last_insert_rowid()");
         var browser = new Browser();
         browser.Get(Cn + "resources_02.aspx");
         Assert.Contains(code + " 工程师" + code, browser.Html);
