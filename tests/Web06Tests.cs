@@ -30,8 +30,8 @@ public class Web06Tests
         Visible();
         string news = Unique("新闻"), product = Unique("产品"), name = Unique("h");
         Browser.Sql("update DB_Webinfo set isscroll=1, homerows=3, isopen=1, openinfo='<p>notice</p>'; update DB_News set isnew=0; update DB_Product set ishot=0;"
-            + "insert into DB_News (typeid, newsname, isnew, newsorder, updatetime) values (1, '" + news + "', 1, -1000, '2030-01-01 00:00:00');"
-            + "insert into DB_Product (typeid, productname, ishot, productorder, smallpic, updatetime) values (1, '" + product + "', 1, -1000, 'hot.jpg', '2030-01-01 00:00:00');"
+            + "insert into DB_News (typeid, newsname, isnew, newsorder, updatetime) values (-1, '" + news + "', 1, -1000, '2030-01-01 00:00:00');"
+            + "insert into DB_Product (typeid, productname, ishot, productorder, smallpic, updatetime) values (-1, '" + product + "', 1, -1000, 'hot.jpg', '2030-01-01 00:00:00');"
             + "insert into DB_Member (memberlogin, memberpwd, state) values ('" + name + "', 'pw', 1)");
         var browser = new Browser();
         browser.Get("/web_06/");
@@ -183,7 +183,7 @@ public class Web06Tests
     {
         string code = Unique("K");
         for (int i = 0; i < count; i++)
-            Browser.Sql("insert into DB_Product (typeid, productname, productcode) values (1, 'p" + code + i + "', '" + code + i + "')");
+            Browser.Sql("insert into DB_Product (typeid, productname, productcode) values (-1, 'p" + code + i + "', '" + code + i + "')");
         return Browser.Sql("select productid from DB_Product where productcode like '" + code + "%' order by productid").Split('\n');
     }
 
