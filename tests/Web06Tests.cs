@@ -123,7 +123,11 @@ public class Web06Tests
         Assert.Contains("<span id=\"Labela\"> " + category + "</span>", browser.Html);
         Assert.Contains(">" + prefix + "9</a>", browser.Html);
         Assert.DoesNotContain(prefix + "10", browser.Html);
-        Assert.Contains("a href=javascript:open_menu(tr_" + id + ")", browser.Html);
+        Assert.Contains("<tr id='tr_" + id + "' style='display:none; '>", browser.Html);
+        browser.Cookies.Add(new Uri(Browser.Url), new System.Net.Cookie("TreesId", id));
+        browser.Cookies.Add(new Uri(Browser.Url), new System.Net.Cookie("actions", ""));
+        browser.Get(Cn + "news.aspx?Nid=" + id);
+        Assert.Contains("<tr id='tr_" + id + "' style='display:; '>", browser.Html);
         browser.Post("__EVENTTARGET=productsList:1");
         Assert.Contains("href=\"news_01.aspx?Nid=" + sub + "&amp;id=", browser.Html);
         Assert.Contains(">" + prefix + "10</a>", browser.Html);
@@ -151,7 +155,10 @@ public class Web06Tests
         browser.Get(Cn + "product.aspx?typeid=" + parent);
         Assert.Contains("href=\"products.aspx?typeid=" + child + "\">" + category + "sub</a>", browser.Html);
 
+        browser.Cookies.Add(new Uri(Browser.Url), new System.Net.Cookie("TreesId", parent));
+        browser.Cookies.Add(new Uri(Browser.Url), new System.Net.Cookie("actions", "none"));
         browser.Get(Cn + "products.aspx?typeid=" + parent);
+        Assert.Contains("<tr id='tr_" + parent + "' style='display:; '>", browser.Html);
         Assert.Contains("<span id=\"Labeltype\"><a href='products.aspx?typeid=" + child + "'>" + category + "sub</a> </span>", browser.Html);
         Assert.Contains(">p" + code + "9</a>", browser.Html);
         Assert.DoesNotContain("p" + code + "10", browser.Html);

@@ -5,7 +5,7 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head id="Head1" runat="server"><title><%=classnames%></title></head>
+<head id="Head1" runat="server"><title>内容</title></head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head2" runat="server" />
