@@ -73,7 +73,7 @@ public class AdminFeedbackTests
     [Fact]
     public void JobOfferIsAddedAndEditedInEachVisibleLanguage()
     {
-        Browser.Sql("update DB_Language set visible=1");
+        Browser.Sql("update DB_Language set visible=1, istrue=(languageid=1)");
         string code = Unique("J");
         var browser = Browser.Admin();
         browser.Get("/priretra/feedback/addjob.aspx");
@@ -102,15 +102,15 @@ public class AdminFeedbackTests
     public void JobListSavesTheOrderOfTheTickedRowsAndHidesTheLanguagesSwitchedOff()
     {
         string name = Unique("Order");
-        Browser.Sql($"insert into DB_Job (jobname, jobnameen, jobnameother, joborder, updatetime) values ('{name}', 'en{name}', 'other{name}', -100, '2025-01-01 00:00:00'), ('{name}', '', '', -99, '2025-01-01 00:00:00')");
+        Browser.Sql($"insert into DB_Job (jobname, jobnameen, jobnameother, joborder, updatetime) values ('{name}', 'en{name}', 'other{name}', -100000, '2025-01-01 00:00:00'), ('{name}', '', '', -99999, '2025-01-01 00:00:00')");
         var browser = Browser.Admin();
         try
         {
             browser.Get("/priretra/feedback/job.aspx");
-            Assert.Contains("value=\"-100\" name=\"GridView1$ctl02$TextBox1\"", browser.Html);
+            Assert.Contains("value=\"-100000\" name=\"GridView1$ctl02$TextBox1\"", browser.Html);
             browser.Post("Button2", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl02$TextBox1"] = "42", ["GridView1$ctl03$TextBox1"] = "43" });
             Assert.Contains("alert('更新成功!')", browser.Html);
-            Assert.Equal("-99\n42", Browser.Sql($"select joborder from DB_Job where jobname='{name}' order by joborder"));
+            Assert.Equal("-99999\n42", Browser.Sql($"select joborder from DB_Job where jobname='{name}' order by joborder"));
 
             Browser.Sql("update DB_Language set visible=0 where languageid in (3, 4)");
             browser.Get("/priretra/feedback/job.aspx");
