@@ -437,4 +437,4 @@ INSERT INTO DB_Class (classid, parentid, classname, classnameen, classnameother,
 
 -- One visible job: 002/resources_03.aspx.cs and 011/resources_03.aspx.cs read Rows[0] unchecked
 INSERT INTO DB_Job (jobid, jobcode, jobname, jobnameen, jobnameother, joborder, visible, updatetime)
-VALUES (1, 'J001', '销售', 'Sales', '営業', 1, 1, '2024/1/1 0:00:00');
+VALUES (1, 'J001', '销售', 'Sales', '営業', 1, 1, '2024-01-01 00:00:00');
