@@ -34,4 +34,37 @@ public class PelridorCnTests
         Assert.Equal("/pelridor/cn/", home.Address);
         Assert.Contains("name=\"usernameh\"", home.Html);
     }
+
+    [Fact]
+    public void HomeShowsLatestNewsAndHotProductsTheNoticeAndLogsAMemberInAndOut()
+    {
+        string name = Unique();
+        Browser.Sql("update DB_Webinfo set isscroll=1, isopen=1, openinfo='<p>notice</p>', newsrows=8, homerows=4;"
+            + "update DB_Class set classcontent='intro " + name + "' where classid=23; update DB_Class set classcontent='members " + name + "' where classid=15;"
+            + "insert into DB_Member (memberlogin, memberpwd, state) values ('m" + name + "', 'pw', 1)");
+        string newsid = Insert("insert into DB_News (typeid, newsname, isnew, newsorder, updatetime) values (7, 'news " + name + "', 1, -1, '2024-01-01 00:00:00')");
+        string productid = Insert("insert into DB_Product (typeid, productname, ishot, productorder, updatetime) values (8, 'hot " + name + "', 1, -1, '2024-01-01 00:00:00')");
+
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/Default.aspx");
+        Assert.Contains("intro " + name, browser.Html);
+        Assert.Contains("href=\"news_01.aspx?Nid=7&amp;id=" + newsid + "\">news " + name + "</a>", browser.Html);
+        Assert.Contains("href=\"products_01.aspx?typeid=8&amp;pid=" + productid + "\">hot " + name + "</a>", browser.Html);
+        Assert.Matches("<marquee[^>]*direction=up[^>]*></span>\\s*<table id=\"DataList2\"[\\s\\S]*hot " + name + "[\\s\\S]*</marquee>", browser.Html);
+        Assert.Contains("window.open ('../../page.aspx', 'newwindow'", browser.Html);
+
+        browser.Post("ImageButton1", new() { ["usernameh"] = "m" + name, ["userpwdh"] = "pw" });
+        Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
+        browser.Get("/pelridor/cn/users_admin.aspx");
+        Assert.Contains("members " + name, browser.Html);
+
+        Browser.Sql("update DB_Webinfo set isscroll=0, isopen=0");
+        browser.Get("/pelridor/cn/Default.aspx");
+        Assert.DoesNotContain("marquee", browser.Html);
+        Assert.DoesNotContain("page.aspx", browser.Html);
+        browser.Post("__EVENTTARGET=LinkButton1");
+        Assert.Contains("window.top.location.href='Default.aspx'", browser.Html);
+        browser.Get("/pelridor/cn/users_admin.aspx");
+        Assert.Equal("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", browser.Html);
+    }
 }
