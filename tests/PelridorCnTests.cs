@@ -67,4 +67,33 @@ public class PelridorCnTests
         browser.Get("/pelridor/cn/users_admin.aspx");
         Assert.Equal("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", browser.Html);
     }
+
+    [Fact]
+    public void TextPagesShowTheirClassTextAndTitle()
+    {
+        string name = Unique();
+        Browser.Sql("update DB_Class set classcontent='contact " + name + "' where classid=10");
+        string about = Insert("insert into DB_Class (parentid, classname, classcontent) values (1, 'about " + name + "', '<p>about text " + name + "</p>')");
+        string service = Insert("insert into DB_Class (parentid, classname, classcontent) values (2, 'service " + name + "', 'service text " + name + "')");
+        string job = Insert("insert into DB_Class (parentid, classname, classcontent) values (26, 'hr " + name + "', 'hr text " + name + "')");
+
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/aboutus.aspx?Aid=" + about);
+        Assert.Contains("所在位置：首页 » 关于我们 » about " + name, browser.Html);
+        Assert.Contains("<p>about text " + name + "</p>", browser.Html);
+        browser.Get("/pelridor/cn/contactus.aspx");
+        Assert.Contains("contact " + name, browser.Html);
+        browser.Get("/pelridor/cn/services.aspx?sid=" + service);
+        Assert.Contains("服务支持 » service " + name, browser.Html);
+        Assert.Contains("service text " + name, browser.Html);
+        browser.Get("/pelridor/cn/resources.aspx?rid=" + job);
+        Assert.Contains("人力资源 »  hr " + name, browser.Html);
+        Assert.Contains("hr text " + name, browser.Html);
+
+        browser.Get("/pelridor/cn/content.aspx?cid=1");
+        Assert.Contains("<a href=content.aspx?cid=1&cidd=" + about + " class=menu02>about " + name + "</a>", browser.Html);
+        browser.Get("/pelridor/cn/content.aspx?cid=1&cidd=" + about);
+        Assert.Contains("<title>about " + name + "</title>", browser.Html);
+        Assert.Contains("<p>about text " + name + "</p>", browser.Html);
+    }
 }

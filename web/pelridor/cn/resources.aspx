@@ -1,0 +1,11 @@
+<%@ Page Language="C#" CodeFile="resources.aspx.cs" Inherits="pelridor_resources" %>
+<html>
+<head><title>人力资源</title></head>
+<body>
+<form id="form1" runat="server">
+<p><a href="Default.aspx">首页</a> <asp:Label ID="Labeltitle" runat="server" /></p>
+<h3><asp:Label ID="Labela" runat="server" /></h3>
+<asp:Label ID="Labelcontent" runat="server" />
+</form>
+</body>
+</html>
