@@ -96,4 +96,31 @@ public class PelridorCnTests
         Assert.Contains("<title>about " + name + "</title>", browser.Html);
         Assert.Contains("<p>about text " + name + "</p>", browser.Html);
     }
+
+    [Fact]
+    public void NewsListsACategoryPageByPageAndOpensOneItem()
+    {
+        string name = Unique();
+        string type = Insert("insert into DB_Newsclass (parentid, classname) values (0, 'class " + name + "')");
+        string sub = Insert("insert into DB_Newsclass (parentid, classname) values (" + type + ", 'sub " + name + "')");
+        for (int i = 1; i <= 8; i++)
+            Browser.Sql("insert into DB_News (typeid, newsname, newscontent, updatetime) values (" + type + ", 'n" + i + " " + name + "', 'text " + i + "', '2024-01-0" + i + " 00:00:00')");
+        string first = Insert("insert into DB_News (typeid, newsname, newscontent, linkcn, updatetime) values (" + sub + ", 'n9 " + name + "', '<p>text 9</p>', 'pelridor_news1.html', '2023-01-01 00:00:00')");
+
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/news.aspx?Nid=" + type);
+        Assert.Contains("所在位置：首页 » 新闻中心 »  class " + name, browser.Html);
+        Assert.Contains("href=\"news_01.aspx?Nid=" + type + "&amp;id=", browser.Html);
+        Assert.Contains("n8 " + name, browser.Html);
+        Assert.DoesNotContain("n9 " + name, browser.Html);
+        Assert.Contains("<span id=\"labCount\">2</span>", browser.Html);
+        browser.Post("__EVENTTARGET=lnkbtnNext");
+        Assert.Contains("href=\"pelridor_news1.html\">n9 " + name + "</a>", browser.Html);
+        Assert.DoesNotContain("n8 " + name, browser.Html);
+
+        browser.Get("/pelridor/cn/news_01.aspx?Nid=" + sub + "&id=" + first);
+        Assert.Contains("<title>sub " + name + " n9 " + name + "</title>", browser.Html);
+        Assert.Contains("<p>text 9</p>", browser.Html);
+        Assert.Contains("2023/1/1 0:00:00", browser.Html);
+    }
 }

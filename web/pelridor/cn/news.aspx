@@ -1,0 +1,20 @@
+<%@ Page Language="C#" CodeFile="news.aspx.cs" Inherits="pelridor_news" %>
+<html>
+<head><title>新闻中心</title></head>
+<body>
+<form id="form1" runat="server">
+<p><a href="Default.aspx">首页</a> <asp:Label ID="Labeltitle" runat="server" /></p>
+<h3><asp:Label ID="Labela" runat="server" /></h3>
+<asp:Label ID="Label1" runat="server" />
+<asp:DataList ID="DataList1" runat="server" OnItemDataBound="DataList_ItemDataBound">
+<ItemTemplate><asp:HyperLink ID="HyperLink1" runat="server" NavigateUrl='<%# Eval("linkcn") %>' Text='<%# Eval("newsname") %>' /> <%# Eval("updatetime") %><asp:Label ID="typeid" runat="server" Visible="false" Text='<%# Eval("typeid") %>' /><asp:Label ID="newsid" runat="server" Visible="false" Text='<%# Eval("newsid") %>' /></ItemTemplate>
+</asp:DataList>
+<p><asp:LinkButton ID="lnkbtnTop" runat="server" Text="首页" OnClick="lnkbtnTop_Click" />
+<asp:LinkButton ID="lnkbtnPrve" runat="server" Text="上一页" OnClick="lnkbtnPrve_Click" />
+<asp:LinkButton ID="lnkbtnNext" runat="server" Text="下一页" OnClick="lnkbtnNext_Click" />
+<asp:LinkButton ID="lnkbtnLast" runat="server" Text="尾页" OnClick="lnkbtnLast_Click" />
+第<asp:Label ID="labNowPage" runat="server" Text="1" />页/共<asp:Label ID="labCount" runat="server" />页
+<asp:DropDownList ID="DropDownList1" runat="server" AutoPostBack="true" OnSelectedIndexChanged="DropDownList1_SelectedIndexChanged" /></p>
+</form>
+</body>
+</html>
