@@ -123,4 +123,45 @@ public class PelridorCnTests
         Assert.Contains("<p>text 9</p>", browser.Html);
         Assert.Contains("2023/1/1 0:00:00", browser.Html);
     }
+
+    [Fact]
+    public void ProductsByCategoryAndSearchWithPagingAndOneProductWithItsPicture()
+    {
+        string name = Unique();
+        string type = Insert("insert into DB_Productclass (parentid, classname) values (0, 'top " + name + "')");
+        string sub = Insert("insert into DB_Productclass (parentid, classname) values (" + type + ", 'sub " + name + "')");
+        for (int i = 1; i <= 12; i++)
+            Browser.Sql("insert into DB_Product (typeid, productname, productorder, updatetime) values (" + sub + ", 'p" + i + " " + name + "', " + i + ", '2024-01-01 00:00:00')");
+        string pid = Insert("insert into DB_Product (typeid, productname, productcode, price, productcontent, smallpic, bigpic, productorder, updatetime) values (" + sub + ", 'p13 " + name + "', 'C" + name + "', 9.5, '<p>about p13</p>', 's.jpg', 'b.jpg', 13, '2024-01-01 00:00:00')");
+
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/product.aspx");
+        Assert.Contains("href=\"product.aspx?typeid=" + type + "\">top " + name + "</a>", browser.Html);
+        Assert.Contains("href=\"products.aspx?typeid=" + sub + "\">sub " + name + "</a>", browser.Html);
+
+        browser.Get("/pelridor/cn/products.aspx?typeid=" + type);
+        Assert.Contains("<a href='products.aspx?typeid=" + sub + "'>sub " + name + "</a>", browser.Html);
+        Assert.Contains("p12 " + name, browser.Html);
+        Assert.DoesNotContain("p13 " + name, browser.Html);
+        browser.Post("__EVENTTARGET=lnkbtnLast");
+        Assert.Contains("href=\"products_01.aspx?typeid=" + sub + "&amp;pid=" + pid + "\">p13 " + name + "</a>", browser.Html);
+
+        browser.Get("/pelridor/cn/products.aspx?keyname=C" + name);
+        Assert.Contains("所在位置：首页 » 产品搜索", browser.Html);
+        Assert.Contains("p13 " + name, browser.Html);
+        Assert.DoesNotContain("p12 " + name, browser.Html);
+        browser.Get("/pelridor/cn/products.aspx?keyname=none" + name);
+        Assert.Contains("没有你要找的产品。", browser.Html);
+
+        browser.Get("/pelridor/cn/products_01.aspx?typeid=" + sub + "&pid=" + pid);
+        Assert.Contains("<img id=\"Image1\" src=\"../../uploadfile/product/s.jpg\" style=\"height:300px;width:300px;\" />", browser.Html);
+        Assert.Contains("href=\"../../uploadfile/product/b.jpg\"", browser.Html);
+        Assert.Contains("￥9.5000", browser.Html);
+        Assert.Contains("<p>about p13</p>", browser.Html);
+        Assert.Contains("href=\"products_cart.aspx?pid=" + pid + "\"", browser.Html);
+        Assert.Contains("p12 " + name, browser.Html);
+        browser.Post("Button2", new() { ["cname"] = "Li", ["title"] = "good " + name });
+        Assert.Contains("alert('提交成功')", browser.Html);
+        Assert.Equal(pid + "|Li", Browser.Sql("select productid, cname from DB_Productpj where title='good " + name + "'"));
+    }
 }
