@@ -164,4 +164,42 @@ public class PelridorCnTests
         Assert.Contains("alert('提交成功')", browser.Html);
         Assert.Equal(pid + "|Li", Browser.Sql("select productid, cname from DB_Productpj where title='good " + name + "'"));
     }
+
+    [Fact]
+    public void GuestEnquiryCartAddsChangesRemovesAndSendsAnOrder()
+    {
+        string name = Unique();
+        string first = Insert("insert into DB_Product (typeid, productname, updatetime) values (5, 'cart1 " + name + "', '2024-01-01 00:00:00')");
+        string second = Insert("insert into DB_Product (typeid, productname, updatetime) values (5, 'cart2 " + name + "', '2024-01-01 00:00:00')");
+
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/products_cart.aspx?pid=" + first);
+        browser.Get("/pelridor/cn/products_cart.aspx?pid=" + first);
+        Assert.StartsWith("<script>alert('询盘中已有些产品！');", browser.Html);
+        browser.Get("/pelridor/cn/products_cart.aspx?pid=" + second);
+        Assert.Contains("cart1 " + name, browser.Html);
+        Assert.Contains("cart2 " + name, browser.Html);
+        Assert.Contains("name=\"GridView1$ctl01$CheckBox1\" onclick=\"SelectAll(this.checked)\"", browser.Html);
+
+        browser.Post("Button1", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl02$TextBox1"] = "5", ["GridView1$ctl03$TextBox1"] = "7" });
+        Assert.Contains("alert('更新成功!')", browser.Html);
+        Assert.Equal("5\n1", Browser.Sql("select pronum from DB_Car where productid in (" + first + ", " + second + ") order by productid"));
+        browser.Get("/pelridor/cn/products_cart.aspx");
+        browser.Post("__EVENTTARGET=GridView1:Delete$1");
+        Assert.DoesNotContain("cart2 " + name, browser.Html);
+        Assert.Equal("", Browser.Sql("select carid from DB_Car where productid=" + second));
+
+        browser.Post("Button2");
+        Assert.EndsWith("/pelridor/cn/products_cart01.aspx", browser.Address);
+        Assert.Contains("cart1 " + name, browser.Html);
+        browser.Post("Button1", new() { ["asktime"] = "3", ["select2"] = "周内", ["TextBox2"] = "price " + name });
+        string order = System.Text.RegularExpressions.Regex.Match(browser.Html, @"products_cart02\.aspx\?orderid=(\d+)").Groups[1].Value;
+        Assert.Equal("1|" + order, Browser.Sql("select state, orderid from DB_Car where productid=" + first));
+        Assert.Equal("3|周内", Browser.Sql("select asktime, askdate from DB_Order where content='price " + name + "'"));
+
+        browser.Get("/pelridor/cn/products_cart02.aspx?orderid=" + order);
+        browser.Post("Button1", new() { ["name2"] = "Wang", ["name1"] = "Wu", ["email"] = "w@example.com", ["tel1"] = "010", ["tel2"] = "123", ["remart"] = "soon" });
+        Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
+        Assert.Equal("WangWu|w@example.com|010123|soon", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
+    }
 }
