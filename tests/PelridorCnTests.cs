@@ -202,4 +202,56 @@ public class PelridorCnTests
         Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
         Assert.Equal("WangWu|w@example.com|010123|soon", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
     }
+
+    [Fact]
+    public void DownloadsShowMembersFilesOnlyToMembersAndTheMessageFormIsSaved()
+    {
+        string name = Unique();
+        Browser.Sql("insert into DB_Member (memberlogin, memberpwd, state) values ('d" + name + "', 'pw', 1);"
+            + "insert into DB_Download (downloadname, downloadfile, downloadorder) values ('file " + name + "', 'f" + name + ".zip', -2);"
+            + "insert into DB_Download (downloadname, downloadfiles, downloadorder) values ('link " + name + "', 'http://example.com/" + name + "', -2);"
+            + "insert into DB_Download (downloadname, downloadfile, isuser, downloadorder) values ('members " + name + "', 'm.zip', 1, -1)");
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/services_download.aspx");
+        Assert.Contains("href=\"../../uploadfile/download/f" + name + ".zip\">file " + name + "</a>", browser.Html);
+        Assert.Contains("href=\"http://example.com/" + name + "\">link " + name + "</a>", browser.Html);
+        Assert.DoesNotContain("members " + name, browser.Html);
+        browser.Get("/pelridor/cn/users.aspx");
+        browser.Post("Button1", new() { ["username"] = "d" + name, ["userpwd"] = "pw" });
+        browser.Get("/pelridor/cn/services_download.aspx");
+        Assert.Contains("members " + name, browser.Html);
+
+        browser.Get("/pelridor/cn/services_feedback.aspx");
+        browser.Post("Button1", new() { ["cname"] = "Zhao", ["tel"] = "", ["email"] = "z@example.com", ["title"] = "t" + name });
+        Assert.Contains("alert('姓名、邮箱、电话号码不能为空')", browser.Html);
+        browser.Get("/pelridor/cn/services_feedback.aspx");
+        browser.Post("Button1", new() { ["cname"] = "Zhao", ["tel"] = "123", ["email"] = "z@example.com", ["title"] = "t" + name, ["content"] = "it's\nfine" });
+        Assert.Contains("alert('留言成功，我们会尽快回复您')", browser.Html);
+        Assert.Equal("Zhao|123|it's<br/>fine", Browser.Sql("select cname, tel, content from DB_Feedback where title='t" + name + "'"));
+    }
+
+    [Fact]
+    public void JobListAndApplicationWithItsResumeUploaded()
+    {
+        string name = Unique();
+        string job = Insert("insert into DB_Job (jobcode, jobname, jobDesc, joborder, updatetime) values ('J" + name + "', 'job " + name + "', 'desc " + name + "', -1, '2024-01-01 00:00:00')");
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/resources_02.aspx");
+        Assert.Contains("job " + name, browser.Html);
+        Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
+
+        browser.Get("/pelridor/cn/resources_03.aspx?jobid=" + job);
+        Assert.Contains("<span id=\"jobname\">job " + name + "</span>", browser.Html);
+        browser.Post("Button2", new() { ["names"] = "Sun", ["email"] = "", ["address"] = "Road 1" });
+        Assert.Contains("alert('资料填写不全。')", browser.Html);
+
+        browser.Get("/pelridor/cn/resources_03.aspx?jobid=" + job);
+        browser.Post("Button1", null, new() { ["file1"] = ("resume.doc", System.Text.Encoding.ASCII.GetBytes("resume " + name)) });
+        Assert.Contains("alert('上传成功！')", browser.Html);
+        string file = System.Text.RegularExpressions.Regex.Match(browser.Html, @"<span id=""workfile"">(\d+\.doc)</span>").Groups[1].Value;
+        Assert.Equal("resume " + name, File.ReadAllText(Path.Combine(Browser.Root, "uploadfile", "UpLoad", file)));
+        browser.Post("Button2", new() { ["names"] = "Sun", ["email"] = "s@example.com", ["address"] = "Road 1", ["isold"] = "True", ["exsalary01"] = "5000" }, new());
+        Assert.Contains("alert('申请成功，我们会尽快回复您')", browser.Html);
+        Assert.Equal("J" + name + "|job " + name + "|" + file + "|1|0|5000元/月", Browser.Sql("select jobcode, jobname, workfile, isold, isshe, exsalary from DB_Hr where names='Sun' and jobcode='J" + name + "'"));
+    }
 }
