@@ -254,4 +254,36 @@ public class PelridorCnTests
         Assert.Contains("alert('申请成功，我们会尽快回复您')", browser.Html);
         Assert.Equal("J" + name + "|job " + name + "|" + file + "|1|0|5000元/月", Browser.Sql("select jobcode, jobname, workfile, isold, isshe, exsalary from DB_Hr where names='Sun' and jobcode='J" + name + "'"));
     }
+
+    [Fact]
+    public void StockListSearchesSortsAndPagesAndTakesAnEnquiry()
+    {
+        string name = Unique();
+        for (int i = 1; i <= 11; i++)
+            Browser.Sql("insert into DB_ku (parts, brand, qty, kuorder) values ('S" + name + "-" + i.ToString("00") + "', 'brand" + i + "', " + i + ", 0)");
+        string kuid = Browser.Sql("select kuid from DB_ku where parts='S" + name + "-11'");
+
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/kucun.aspx?parts=S" + name);
+        Assert.Contains("当前第 1页", browser.Html);
+        Assert.Contains("共 2页", browser.Html);
+        Assert.Contains("总计 11个记录", browser.Html);
+        Assert.Contains("S" + name + "-10", browser.Html);
+        Assert.DoesNotContain("S" + name + "-11", browser.Html);
+        browser.Post("__EVENTTARGET=GridView1:Sort$parts");
+        Assert.Contains("S" + name + "-10", browser.Html);
+        browser.Post("__EVENTTARGET=btnNext");
+        Assert.Contains("当前第 2页", browser.Html);
+        Assert.Contains("href=\"kucunrequest.aspx?kuid=" + kuid + "\"", browser.Html);
+        Assert.DoesNotContain("S" + name + "-10", browser.Html);
+        browser.Get("/pelridor/cn/kucun.aspx?parts=none" + name);
+        Assert.DoesNotContain("id=\"btnNext\"", browser.Html);
+        Assert.DoesNotContain("总计", browser.Html);
+
+        browser.Get("/pelridor/cn/kucunrequest.aspx?kuid=" + kuid);
+        Assert.Contains("<input name=\"parts\" value=\"S" + name + "-11\" />", browser.Html);
+        browser.Post("Button1", new() { ["num"] = "20", ["company"] = "Co " + name, ["linkman"] = "Qian", ["emaila"] = "q@example.com", ["message"] = "it's urgent" });
+        Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
+        Assert.Equal("S" + name + "-11|brand11|20|Qian|q@example.com|it's urgent", Browser.Sql("select parts, brand, num, linkman, email, message from DB_Kusearch where company='Co " + name + "'"));
+    }
 }
