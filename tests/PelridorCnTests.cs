@@ -286,4 +286,102 @@ public class PelridorCnTests
         Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
         Assert.Equal("S" + name + "-11|brand11|20|Qian|q@example.com|it's urgent", Browser.Sql("select parts, brand, num, linkman, email, message from DB_Kusearch where company='Co " + name + "'"));
     }
+
+    [Fact]
+    public void MemberRegistersAfterTheTermsThenEditsDataChangesPasswordAndGetsItBack()
+    {
+        string name = Unique();
+        Browser.Sql("update DB_Class set classcontent='terms " + name + "' where classid=16");
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/users_register.aspx");
+        Assert.Contains("terms " + name, browser.Html);
+        Assert.Contains("href=\"users_register_form.aspx\"", browser.Html);
+        browser.Get("/pelridor/cn/users_register_form.aspx");
+        browser.Post("Submit1", new() { ["memberlogin"] = "r" + name, ["Password1"] = "old", ["membername"] = "Zhou", ["memberemail"] = "r@example.com", ["city"] = "Hangzhou", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
+        Assert.Equal("old|男|Hangzhou|个人|1", Browser.Sql("select memberpwd, sex, city, usertype, state from DB_Member where memberlogin='r" + name + "'"));
+
+        browser.Get("/pelridor/cn/users_mydata.aspx");
+        Assert.Contains("<span id=\"memberlogin\">r" + name + "</span>", browser.Html);
+        Assert.Contains("value=\"Zhou\"", browser.Html);
+        Assert.Contains("<option value=\"Hangzhou\">Hangzhou</option>", browser.Html);
+        browser.Post("Submit1", new() { ["membername"] = "Zhou Yi", ["sex"] = "女", ["content"] = "about me" });
+        Assert.Contains("alert('修改成功！')", browser.Html);
+        Assert.Equal("Zhou Yi|女|Hangzhou|about me", Browser.Sql("select membername, sex, city, content from DB_Member where memberlogin='r" + name + "'"));
+
+        browser.Get("/pelridor/cn/users_ps.aspx");
+        browser.Post("Submit1", new() { ["Password1"] = "new" });
+        Assert.Contains("alert('密码修改成功！')", browser.Html);
+
+        var visitor = new Browser();
+        visitor.Get("/pelridor/cn/users_forget.aspx");
+        visitor.Post("Button1", new() { ["username"] = "r" + name, ["email"] = "r@example.com", ["question"] = "q", ["answer"] = "b" });
+        Assert.Contains("alert('您填写的资料不正确！')", visitor.Html);
+        visitor.Get("/pelridor/cn/users_forget.aspx");
+        visitor.Post("Button1", new() { ["username"] = "r" + name, ["email"] = "r@example.com", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("alert('您的密码是：new')", visitor.Html);
+        visitor.Get("/pelridor/cn/users.aspx");
+        visitor.Post("Button1", new() { ["username"] = "r" + name, ["userpwd"] = "old" });
+        Assert.Contains("alert('用户名或密码错误！')", visitor.Html);
+        visitor.Get("/pelridor/cn/users.aspx");
+        visitor.Post("Button1", new() { ["username"] = "r" + name, ["userpwd"] = "new" });
+        Assert.Contains("window.location.href='users_admin.aspx'", visitor.Html);
+        visitor.Get("/pelridor/cn/users.aspx");
+        Assert.EndsWith("/users_admin.aspx", visitor.Address);
+    }
+
+    [Theory]
+    [InlineData("", "pw", "资料填写不全！")]
+    [InlineData("taken", "pw", "对不起，用户名已存在！")]
+    public void RegistrationRefusesAnEmptyFieldOrATakenName(string login, string password, string alert)
+    {
+        Browser.Sql("delete from DB_Member where memberlogin='taken'; insert into DB_Member (memberlogin, memberpwd, state) values ('taken', 'x', 1)");
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/users_register_form.aspx");
+        browser.Post("Submit1", new() { ["memberlogin"] = login, ["Password1"] = password, ["membername"] = "Name" });
+        Assert.Equal("<script language='javascript'>alert('" + alert + "');window.history.go(-1);</script>", browser.Html);
+        Assert.Equal("1", Browser.Sql("select count(*) from DB_Member where memberlogin='taken'"));
+    }
+
+    [Theory]
+    [InlineData("users_mydata.aspx")]
+    [InlineData("users_ps.aspx")]
+    [InlineData("users_list.aspx")]
+    [InlineData("users_feedback.aspx?oid=1")]
+    public void MembersPagesSendAVisitorToLogIn(string page)
+    {
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/" + page);
+        Assert.Equal("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", browser.Html);
+    }
+
+    [Fact]
+    public void MemberSendsAnEnquiryAndSeesItsReplyAndChangesIt()
+    {
+        string name = Unique();
+        string memberid = Insert("insert into DB_Member (memberlogin, memberpwd, state) values ('e" + name + "', 'pw', 1)");
+        string pid = Insert("insert into DB_Product (typeid, productname, updatetime) values (5, 'ask " + name + "', '2024-01-01 00:00:00')");
+        var browser = new Browser();
+        browser.Get("/pelridor/cn/users.aspx");
+        browser.Post("Button1", new() { ["username"] = "e" + name, ["userpwd"] = "pw" });
+        browser.Get("/pelridor/cn/products_cart.aspx?pid=" + pid);
+        Assert.Equal(memberid + "|1|1", Browser.Sql("select memberid, flag, pronum from DB_Car where productid=" + pid));
+        browser.Post("Button2");
+        browser.Post("Button1", new() { ["asktime"] = "2", ["TextBox2"] = "first " + name });
+        string order = Browser.Sql("select orderid from DB_Order where content='first " + name + "'");
+        Browser.Sql("update DB_Order set state='reply " + name + "' where orderid=" + order);
+
+        browser.Get("/pelridor/cn/users_list.aspx");
+        Assert.Contains("href=\"users_feedback.aspx?oid=" + order + "\"", browser.Html);
+        Assert.Contains("reply " + name, browser.Html);
+        browser.Get("/pelridor/cn/users_feedback.aspx?oid=" + order);
+        Assert.Contains("ask " + name, browser.Html);
+        Assert.Contains("first " + name, browser.Html);
+        browser.Post("Button1", new() { ["asktime"] = "", ["content"] = "second " + name });
+        Assert.Contains("alert('资料填写不全！')", browser.Html);
+        browser.Get("/pelridor/cn/users_feedback.aspx?oid=" + order);
+        browser.Post("Button1", new() { ["asktime"] = "5", ["select2"] = "月内", ["content"] = "second " + name });
+        Assert.Contains("alert('更新成功！');window.location.href='users_feedback.aspx?oid=" + order + "'", browser.Html);
+        Assert.Equal("5|月内|second " + name, Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
+    }
 }
