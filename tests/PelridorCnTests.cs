@@ -42,8 +42,8 @@ public class PelridorCnTests
         Browser.Sql("update DB_Webinfo set isscroll=1, isopen=1, openinfo='<p>notice</p>', newsrows=8, homerows=4;"
             + "update DB_Class set classcontent='intro " + name + "' where classid=23; update DB_Class set classcontent='members " + name + "' where classid=15;"
             + "insert into DB_Member (memberlogin, memberpwd, state) values ('m" + name + "', 'pw', 1)");
-        string newsid = Insert("insert into DB_News (typeid, newsname, isnew, newsorder, updatetime) values (7, 'news " + name + "', 1, -1, '2024-01-01 00:00:00')");
-        string productid = Insert("insert into DB_Product (typeid, productname, ishot, productorder, updatetime) values (8, 'hot " + name + "', 1, -1, '2024-01-01 00:00:00')");
+        string newsid = Insert("insert into DB_News (typeid, newsname, isnew, newsorder, updatetime) values (7, 'news " + name + "', 1, -1000, '2024-01-01 00:00:00')");
+        string productid = Insert("insert into DB_Product (typeid, productname, ishot, productorder, updatetime) values (8, 'hot " + name + "', 1, -1000, '2024-01-01 00:00:00')");
 
         var browser = new Browser();
         browser.Get("/pelridor/cn/Default.aspx");
@@ -104,8 +104,8 @@ public class PelridorCnTests
         string type = Insert("insert into DB_Newsclass (parentid, classname) values (0, 'class " + name + "')");
         string sub = Insert("insert into DB_Newsclass (parentid, classname) values (" + type + ", 'sub " + name + "')");
         for (int i = 1; i <= 8; i++)
-            Browser.Sql("insert into DB_News (typeid, newsname, newscontent, updatetime) values (" + type + ", 'n" + i + " " + name + "', 'text " + i + "', '2024-01-0" + i + " 00:00:00')");
-        string first = Insert("insert into DB_News (typeid, newsname, newscontent, linkcn, updatetime) values (" + sub + ", 'n9 " + name + "', '<p>text 9</p>', 'pelridor_news1.html', '2023-01-01 00:00:00')");
+            Browser.Sql("insert into DB_News (typeid, newsname, newscontent, newsorder, updatetime) values (" + type + ", 'n" + i + " " + name + "', 'text " + i + "', -1000, '2024-01-0" + i + " 00:00:00')");
+        string first = Insert("insert into DB_News (typeid, newsname, newscontent, linkcn, newsorder, updatetime) values (" + sub + ", 'n9 " + name + "', '<p>text 9</p>', 'pelridor_news1.html', -999, '2023-01-01 00:00:00')");
 
         var browser = new Browser();
         browser.Get("/pelridor/cn/news.aspx?Nid=" + type);
@@ -131,8 +131,8 @@ public class PelridorCnTests
         string type = Insert("insert into DB_Productclass (parentid, classname) values (0, 'top " + name + "')");
         string sub = Insert("insert into DB_Productclass (parentid, classname) values (" + type + ", 'sub " + name + "')");
         for (int i = 1; i <= 12; i++)
-            Browser.Sql("insert into DB_Product (typeid, productname, productorder, updatetime) values (" + sub + ", 'p" + i + " " + name + "', " + i + ", '2024-01-01 00:00:00')");
-        string pid = Insert("insert into DB_Product (typeid, productname, productcode, price, productcontent, smallpic, bigpic, productorder, updatetime) values (" + sub + ", 'p13 " + name + "', 'C" + name + "', 9.5, '<p>about p13</p>', 's.jpg', 'b.jpg', 13, '2024-01-01 00:00:00')");
+            Browser.Sql("insert into DB_Product (typeid, productname, productorder, updatetime) values (" + sub + ", 'p" + i + " " + name + "', " + (i - 1000) + ", '2024-01-01 00:00:00')");
+        string pid = Insert("insert into DB_Product (typeid, productname, productcode, price, productcontent, smallpic, bigpic, productorder, updatetime) values (" + sub + ", 'p13 " + name + "', 'C" + name + "', 9.5, '<p>about p13</p>', 's.jpg', 'b.jpg', -987, '2024-01-01 00:00:00')");
 
         var browser = new Browser();
         browser.Get("/pelridor/cn/product.aspx");
@@ -143,7 +143,7 @@ public class PelridorCnTests
         Assert.Contains("<a href='products.aspx?typeid=" + sub + "'>sub " + name + "</a>", browser.Html);
         Assert.Contains("p12 " + name, browser.Html);
         Assert.DoesNotContain("p13 " + name, browser.Html);
-        browser.Post("__EVENTTARGET=lnkbtnLast");
+        browser.Post("__EVENTTARGET=lnkbtnNext");
         Assert.Contains("href=\"products_01.aspx?typeid=" + sub + "&amp;pid=" + pid + "\">p13 " + name + "</a>", browser.Html);
 
         browser.Get("/pelridor/cn/products.aspx?keyname=C" + name);
@@ -208,9 +208,9 @@ public class PelridorCnTests
     {
         string name = Unique();
         Browser.Sql("insert into DB_Member (memberlogin, memberpwd, state) values ('d" + name + "', 'pw', 1);"
-            + "insert into DB_Download (downloadname, downloadfile, downloadorder) values ('file " + name + "', 'f" + name + ".zip', -2);"
-            + "insert into DB_Download (downloadname, downloadfiles, downloadorder) values ('link " + name + "', 'http://example.com/" + name + "', -2);"
-            + "insert into DB_Download (downloadname, downloadfile, isuser, downloadorder) values ('members " + name + "', 'm.zip', 1, -1)");
+            + "insert into DB_Download (downloadname, downloadfile, downloadorder) values ('file " + name + "', 'f" + name + ".zip', -1000);"
+            + "insert into DB_Download (downloadname, downloadfiles, downloadorder) values ('link " + name + "', 'http://example.com/" + name + "', -1000);"
+            + "insert into DB_Download (downloadname, downloadfile, isuser, downloadorder) values ('members " + name + "', 'm.zip', 1, -1000)");
         var browser = new Browser();
         browser.Get("/pelridor/cn/services_download.aspx");
         Assert.Contains("href=\"../../uploadfile/download/f" + name + ".zip\">file " + name + "</a>", browser.Html);
@@ -234,7 +234,7 @@ public class PelridorCnTests
     public void JobListAndApplicationWithItsResumeUploaded()
     {
         string name = Unique();
-        string job = Insert("insert into DB_Job (jobcode, jobname, jobDesc, joborder, updatetime) values ('J" + name + "', 'job " + name + "', 'desc " + name + "', -1, '2024-01-01 00:00:00')");
+        string job = Insert("insert into DB_Job (jobcode, jobname, jobDesc, joborder, updatetime) values ('J" + name + "', 'job " + name + "', 'desc " + name + "', -1000, '2024-01-01 00:00:00')");
         var browser = new Browser();
         browser.Get("/pelridor/cn/resources_02.aspx");
         Assert.Contains("job " + name, browser.Html);
