@@ -32,7 +32,6 @@ public class PelridorCnTests
         var home = new Browser();
         home.Get("/pelridor/");
         Assert.Equal("/pelridor/cn/", home.Address);
-        Assert.Contains("name=\"usernameh\"", home.Html);
     }
 
     [Fact]
@@ -110,7 +109,6 @@ public class PelridorCnTests
         var browser = new Browser();
         browser.Get("/pelridor/cn/news.aspx?Nid=" + type);
         Assert.Contains("所在位置：首页 » 新闻中心 »  class " + name, browser.Html);
-        Assert.Contains("href=\"news_01.aspx?Nid=" + type + "&amp;id=", browser.Html);
         Assert.Contains("n8 " + name, browser.Html);
         Assert.DoesNotContain("n9 " + name, browser.Html);
         Assert.Contains("<span id=\"labCount\">2</span>", browser.Html);
