@@ -1,0 +1,6 @@
+<%@ Page Language="C#" %>
+<html>
+<body>
+<%= re.webinfo("1", "openinfo") %>
+</body>
+</html>

@@ -1,0 +1,2 @@
+<%@ Page Language="C#" CodeFile="news.aspx.cs" Inherits="priretra_news" %>
+<html><body></body></html>
