@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="banner.aspx.cs" Inherits="priretra_banner" %>
+<%@ Page Language="C#" CodeFile="banner.aspx.cs" Inherits="priretra_banner" EnableEventValidation="false" %>
 <html>
 <body>
 <form id="form1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="indexa.aspx.cs" Inherits="priretra_indexa" %>
+<%@ Page Language="C#" CodeFile="indexa.aspx.cs" Inherits="priretra_indexa" EnableEventValidation="false" %>
 <html>
 <body>
 <form id="form1" runat="server">

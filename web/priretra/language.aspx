@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="language.aspx.cs" Inherits="priretra_language" %>
+<%@ Page Language="C#" CodeFile="language.aspx.cs" Inherits="priretra_language" EnableEventValidation="false" %>
 <html>
 <body>
 <form id="form1" runat="server">

@@ -1,4 +1,4 @@
-<%@ Page Language="C#" CodeFile="template.aspx.cs" Inherits="priretra_template" %>
+<%@ Page Language="C#" CodeFile="template.aspx.cs" Inherits="priretra_template" EnableEventValidation="false" %>
 <html>
 <body>
 <form id="form1" runat="server">
