@@ -59,9 +59,9 @@ public partial class admin_db : System.Web.UI.Page
     }
     private string InApplicationPath(string fullPath)
     {
-        string root = Path.GetFullPath(Request.PhysicalApplicationPath).TrimEnd('\\') + "\\";
+        string root = Path.GetFullPath(Request.PhysicalApplicationPath).TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
         string path = Path.GetFullPath(fullPath);
-        if (!(path.TrimEnd('\\') + "\\").StartsWith(root, StringComparison.OrdinalIgnoreCase))
+        if (!(path.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar).StartsWith(root, StringComparison.OrdinalIgnoreCase))
         {
             Response.Write("<script language=javascript>alert('路径无效');window.history.go(-1);</script>");
             Response.End();
@@ -83,7 +83,7 @@ public partial class admin_db : System.Web.UI.Page
         tmpMdbPath = tmpMdbPath + System.DateTime.Now.Hour.ToString();
         tmpMdbPath = tmpMdbPath + System.DateTime.Now.Minute.ToString();
         tmpMdbPath = tmpMdbPath + System.DateTime.Now.Second.ToString() + ".bak";
-        tmpMdbPath = mdbPath.Substring(0, mdbPath.LastIndexOf("\\") + 1) + tmpMdbPath;
+        tmpMdbPath = mdbPath.Substring(0, mdbPath.LastIndexOf(Path.DirectorySeparatorChar) + 1) + tmpMdbPath;
         newConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + tmpMdbPath;
         oldConnStr = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + mdbPath;
         jroObj = new JRO.JetEngineClass();
