@@ -58,9 +58,9 @@ public class priretra_assistant_total : System.Web.UI.Page
         sw = new System.IO.StreamWriter(path, false);
         sw.WriteLine(TextSanitizer.replace(total1.Text));
         sw.Close();
-        c = TextSanitizer.replace(total1.Text);
-        // The in-memory counter is set to the same text written to the file, so both agree until
-        // the next hit.
+        c = uint.Parse(TextSanitizer.replace(total1.Text));
+        // The in-memory counter is set to the number written to the file, as the uint that
+        // Global's Session_Start unboxes, so both agree until the next hit.
         Application["counter"] = c;
         Response.Write("<script language='javascript'>;alert('设置成功');window.location.href='total.aspx';</script>");
     }
