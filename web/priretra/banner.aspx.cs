@@ -154,6 +154,7 @@ public partial class priretra_banner : System.Web.UI.Page
                 Label4.Text = "宽 × 高：" + ff.Rows[0]["width4"].ToString() + " × " + ff.Rows[0]["height4"].ToString();
                 Label5.Text = "宽 × 高：" + ff.Rows[0]["width5"].ToString() + " × " + ff.Rows[0]["height5"].ToString();
                 Label6.Text = "宽 × 高：" + ff.Rows[0]["width6"].ToString() + " × " + ff.Rows[0]["height6"].ToString();
+                Label7.Text = "宽 × 高：" + ff.Rows[0]["width7"].ToString() + " × " + ff.Rows[0]["height7"].ToString();
                 pic1.Text = ff.Rows[0]["pic1"].ToString();
                 pic2.Text = ff.Rows[0]["pic2"].ToString();
                 pic3.Text = ff.Rows[0]["pic3"].ToString();
