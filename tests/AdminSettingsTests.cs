@@ -121,23 +121,31 @@ public class AdminSettingsTests
         browser.Post("ImageButton1", new() { ["modelname"] = name + "b", ["width7"] = "700" });
         Assert.Contains("alert('模板信息修改成功')", browser.Html);
         Assert.Equal(name + "b|700|101", Browser.Sql("select modelname, width7, width1 from DB_Model where modelid=" + id));
+        Browser.Sql("delete from DB_Model where modelid=" + id);
     }
 
     [Fact]
     public void BannersSaveTheUploadedFilesOfTheActiveTemplate()
     {
-        Browser.Sql("update DB_Model set visible=(modelid=1), width7=960, height7=240");
-        var browser = Browser.Admin();
-        browser.Get("/priretra/banner.aspx");
-        Assert.Contains("宽 × 高：960 × 240", browser.Html);
-        browser.Post("Button7", null, new() { ["file7"] = ("home.gif", Gif) });
-        string home = browser.Fields()["pic"];
-        Assert.True(File.Exists(Path.Combine(Browser.Root, "uploadfile", "banner", home)), home);
-        browser.Post("ImageButton1", new() { ["pic2"] = "news.jpg" });
-        Assert.Contains("alert('横幅信息修改成功')", browser.Html);
-        Assert.Equal(home + "|news.jpg|1", Browser.Sql("select pic, pic2, visible from DB_Model where modelid=1"));
-        browser.Get("/priretra/banner.aspx");
-        Assert.Contains("href=\"../uploadfile/banner/" + home + "\"", browser.Html);
+        Browser.Sql("update DB_Model set visible=(modelid=1); update DB_Model set width7=960, height7=240 where modelid=1");
+        try
+        {
+            var browser = Browser.Admin();
+            browser.Get("/priretra/banner.aspx");
+            Assert.Contains("宽 × 高：960 × 240", browser.Html);
+            browser.Post("Button7", null, new() { ["file7"] = ("home.gif", Gif) });
+            string home = browser.Fields()["pic"];
+            Assert.True(File.Exists(Path.Combine(Browser.Root, "uploadfile", "banner", home)), home);
+            browser.Post("ImageButton1", new() { ["pic2"] = "news.jpg" });
+            Assert.Contains("alert('横幅信息修改成功')", browser.Html);
+            Assert.Equal(home + "|news.jpg|1", Browser.Sql("select pic, pic2, visible from DB_Model where modelid=1"));
+            browser.Get("/priretra/banner.aspx");
+            Assert.Contains("href=\"../uploadfile/banner/" + home + "\"", browser.Html);
+        }
+        finally
+        {
+            Browser.Sql("update DB_Model set pic='', pic2='', width7=980, height7=250 where modelid=1");
+        }
     }
 
     // Choosing another template shows its files and every size, the home banner's too, and saving
@@ -145,22 +153,24 @@ public class AdminSettingsTests
     [Fact]
     public void BannerChoiceShowsThatTemplatesFilesAndSizes()
     {
-        Browser.Sql("update DB_Model set visible=(modelid=1); update DB_Model set pic1='about06.jpg', width1=981, width7=990, height7=290 where modelid=2");
+        string name = Unique("banner");
+        string id = Browser.Sql("update DB_Model set visible=(modelid=1); insert into DB_Model (modelname, pic1, width1, height1, width7, height7) values ('" + name + "', 'about.jpg', 981, 151, 990, 290); select last_insert_rowid()");
+        string radio = "DataList1$ctl" + Browser.Sql("select count(*) from DB_Model where modelid<" + id).PadLeft(2, '0');
         try
         {
             var browser = Browser.Admin();
             browser.Get("/priretra/banner.aspx");
-            browser.Post("__EVENTTARGET=DataList1$ctl01$rbttruck", new() { ["DataList1$ctl01$2"] = "rbttruck" });
-            Assert.Equal("about06.jpg", browser.Fields()["pic1"]);
-            Assert.Contains("宽 × 高：981 × 150", browser.Html);
+            browser.Post("__EVENTTARGET=" + radio + "$rbttruck", new() { [radio + "$" + id] = "rbttruck" });
+            Assert.Equal("about.jpg", browser.Fields()["pic1"]);
+            Assert.Contains("宽 × 高：981 × 151", browser.Html);
             Assert.Contains("宽 × 高：990 × 290", browser.Html);
-            Assert.Contains("addtemplate.aspx?tid=2", browser.Html);
+            Assert.Contains("addtemplate.aspx?tid=" + id, browser.Html);
             browser.Post("ImageButton1");
-            Assert.Equal("2", Browser.Sql("select group_concat(modelid) from DB_Model where visible"));
+            Assert.Equal(id, Browser.Sql("select group_concat(modelid) from DB_Model where visible"));
         }
         finally
         {
-            Browser.Sql("update DB_Model set visible=(modelid=1)");
+            Browser.Sql("delete from DB_Model where modelid=" + id + "; update DB_Model set visible=(modelid=1)");
         }
     }
 
@@ -239,6 +249,7 @@ public class AdminSettingsTests
         Assert.Equal(qq + "|line<br/>three|<a href='x'>chat</a>|2", Browser.Sql("select qq, info3, feedback, isqq from DB_Webinfo where webinfoid=1"));
         browser.Get("/priretra/assistant/qq.aspx");
         Assert.Contains("value=\"2\" checked=\"checked\"", browser.Html);
+        Browser.Sql("update DB_Webinfo set isqq=0");
     }
 
     [Fact]
