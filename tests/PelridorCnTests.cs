@@ -1,6 +1,12 @@
 // The pelridor template's edition dispatcher and its Chinese edition (/pelridor/cn/).
 public class PelridorCnTests
 {
+    // Each test starts with pelridor as the active template.
+    public PelridorCnTests()
+    {
+        Browser.Sql("update DB_Model set visible=(path='pelridor')");
+    }
+
     private static string Unique()
     {
         return Guid.NewGuid().ToString("N").Substring(0, 8);

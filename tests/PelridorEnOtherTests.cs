@@ -2,6 +2,12 @@
 // ...en and ...other columns; rows no shipped page can create are written here as test data.
 public class PelridorEnOtherTests
 {
+    // Each test starts with pelridor as the active template.
+    public PelridorEnOtherTests()
+    {
+        Browser.Sql("update DB_Model set visible=(path='pelridor')");
+    }
+
     private static string Unique(string name)
     {
         return name + Guid.NewGuid().ToString("N").Substring(0, 8);
