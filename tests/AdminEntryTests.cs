@@ -26,12 +26,7 @@ public class AdminEntryTests
     [InlineData("admin", "admin", "0000", "验证码错误")]
     public void WrongPasswordOrCaptchaIsRefusedWithoutASession(string name, string password, string code, string alert)
     {
-        var browser = new Browser();
-        browser.Get("/priretra/login.aspx");
-        string page = browser.Html;
-        browser.Bytes("/priretra/CheckCode.aspx");
-        browser.Html = page;
-        browser.Post("Button1", new() { ["txtName"] = name, ["txtPwd"] = password, ["txtCheckCode"] = code ?? browser.Cookie("CheckCode") });
+        var browser = Browser.Login(name, password, code);
         Assert.Contains("alert('" + alert, browser.Html);
         browser.Get("/priretra/left.aspx");
         Assert.Contains("window.top.location.href='login.aspx'", browser.Html);
@@ -54,12 +49,7 @@ public class AdminEntryTests
         Assert.Contains("<ul style=\"display:\">", top.Html);
 
         Browser.Sql("delete from DB_Adminlogin where AdminUser='plain'; insert into DB_Adminlogin (AdminUser, AdminPwd, AdminName, AdminFlag) values ('plain', '21232F297A57A5A743894A0E4A801FC3', 'Plain', 0)");
-        var plain = new Browser();
-        plain.Get("/priretra/login.aspx");
-        string page = plain.Html;
-        plain.Bytes("/priretra/CheckCode.aspx");
-        plain.Html = page;
-        plain.Post("Button1", new() { ["txtName"] = "plain", ["txtPwd"] = "admin", ["txtCheckCode"] = plain.Cookie("CheckCode") });
+        var plain = Browser.Login("plain", "admin");
         plain.Get("/priretra/left.aspx");
         Assert.Contains("<ul style=\"display:none;\">", plain.Html);
     }

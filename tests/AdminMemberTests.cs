@@ -25,17 +25,6 @@ public class AdminMemberTests
         return Enumerable.Range(2, count).ToDictionary(i => "GridView1$ctl" + i.ToString("00") + "$CheckBox1", i => "on");
     }
 
-    private static Browser LogIn(string user, string password)
-    {
-        var browser = new Browser();
-        browser.Get("/priretra/login.aspx");
-        string page = browser.Html;
-        browser.Bytes("/priretra/CheckCode.aspx");
-        browser.Html = page;
-        browser.Post("Button1", new() { ["txtName"] = user, ["txtPwd"] = password, ["txtCheckCode"] = browser.Cookie("CheckCode") });
-        return browser;
-    }
-
     [Fact]
     public void MemberListOpensTheMemberWhoseStateTheAdminSaves()
     {
@@ -87,7 +76,7 @@ public class AdminMemberTests
         browser.Post("ImageButton1", new() { ["txtUser"] = user, ["txtName"] = "New", ["txtPwd"] = "secret", ["txtPwd2"] = "secret" });
         Assert.Contains("alert('添加成功')", browser.Html);
         Assert.Equal("5EBE2294ECD0E0F08EAB7690D2A6EE69|0", Browser.Sql("select AdminPwd, AdminFlag from DB_Adminlogin where AdminUser='" + user + "'"));
-        Assert.Contains("main.aspx", LogIn(user, "secret").Html);
+        Assert.Contains("main.aspx", Browser.Login(user, "secret").Html);
 
         string uid = Browser.Sql("select AdminId from DB_Adminlogin where AdminUser='" + user + "'");
         browser.Get("/priretra/user/adduser.aspx?uid=" + uid);

@@ -135,15 +135,22 @@ public class Browser
         return output.Trim();
     }
 
-    // A browser with the seeded administrator logged in.
-    public static Browser Admin()
+    // Posts the admin login form with the captcha the site set in its cookie, or with the code given.
+    public static Browser Login(string name, string password, string code = null)
     {
         var browser = new Browser();
         browser.Get("/priretra/login.aspx");
         string page = browser.Html;
         browser.Bytes("/priretra/CheckCode.aspx");
         browser.Html = page;
-        browser.Post("Button1", new() { ["txtName"] = "admin", ["txtPwd"] = "admin", ["txtCheckCode"] = browser.Cookie("CheckCode") });
+        browser.Post("Button1", new() { ["txtName"] = name, ["txtPwd"] = password, ["txtCheckCode"] = code ?? browser.Cookie("CheckCode") });
+        return browser;
+    }
+
+    // A browser with the seeded administrator logged in.
+    public static Browser Admin()
+    {
+        var browser = Login("admin", "admin");
         Assert.Contains("main.aspx", browser.Html);
         return browser;
     }
