@@ -135,6 +135,13 @@ public class Browser
         return output.Trim();
     }
 
+    // Hides the products, news and downloads that earlier tests left, so that a front-end list
+    // shows the rows its own test writes.
+    public static void HideEarlierRows()
+    {
+        Sql("update DB_Product set visible=0; update DB_News set visible=0; update DB_Download set visible=0");
+    }
+
     // Posts the admin login form with the captcha the site set in its cookie, or with the code given.
     public static Browser Login(string name, string password, string code = null)
     {

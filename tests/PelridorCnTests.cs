@@ -1,10 +1,11 @@
 // The pelridor template's edition dispatcher and its Chinese edition (/pelridor/cn/).
 public class PelridorCnTests
 {
-    // Each test starts with pelridor as the active template.
+    // Each test starts with pelridor as the active template and lists only its own rows.
     public PelridorCnTests()
     {
         Browser.Sql("update DB_Model set visible=(path='pelridor')");
+        Browser.HideEarlierRows();
     }
 
     private static string Unique()

@@ -2,10 +2,11 @@
 // ...en and ...other columns; rows no shipped page can create are written here as test data.
 public class PelridorEnOtherTests
 {
-    // Each test starts with pelridor as the active template.
+    // Each test starts with pelridor as the active template and lists only its own rows.
     public PelridorEnOtherTests()
     {
         Browser.Sql("update DB_Model set visible=(path='pelridor')");
+        Browser.HideEarlierRows();
     }
 
     private static string Unique(string name)

@@ -4,6 +4,12 @@ using System.Text.RegularExpressions;
 // ...other columns; the test rows carry a unique mark so that each test finds its own.
 public class Web02Tests
 {
+    // Each test lists only its own rows.
+    public Web02Tests()
+    {
+        Browser.HideEarlierRows();
+    }
+
     private static string Page(string name)
     {
         return "/web_02/other/" + name;
@@ -94,7 +100,6 @@ public class Web02Tests
     public void ProductsByCategoryAndSearchWordAndOneProduct()
     {
         string mark = Mark();
-        Browser.Sql("update DB_Product set visible=0");
         string parent = Insert("insert into DB_Productclass (classnameother) values ('P" + mark + "')");
         string type = Insert("insert into DB_Productclass (parentid, classnameother) values (" + parent + ", 'C" + mark + "')");
         Browser.Sql("insert into DB_Product (typeid, productnameen, updatetime) values (" + type + ", 'English" + mark + "', '2025-01-01 00:00:00')");
@@ -186,7 +191,7 @@ public class Web02Tests
     public void DownloadsShowFilesOrLinksAndHideMembersFilesFromGuests()
     {
         string mark = Mark();
-        Browser.Sql("update DB_Download set visible=0; insert into DB_Download (downloadnameother, downloadfile, downloadorder) values ('File" + mark + "', 'f" + mark + ".zip', -2); "
+        Browser.Sql("insert into DB_Download (downloadnameother, downloadfile, downloadorder) values ('File" + mark + "', 'f" + mark + ".zip', -2); "
             + "insert into DB_Download (downloadnameother, downloadfiles, downloadorder) values ('Link" + mark + "', 'http://example.com/" + mark + "', -1); "
             + "insert into DB_Download (downloadnameother, downloadfile, isuser, downloadorder) values ('Members" + mark + "', 'm.zip', 1, -3)");
         var browser = new Browser();

@@ -2,6 +2,12 @@
 // template first, then writes the rows no front page can create.
 public class Web06Tests
 {
+    // Each test lists only its own rows.
+    public Web06Tests()
+    {
+        Browser.HideEarlierRows();
+    }
+
     private const string Cn = "/web_06/cn/";
 
     private static string Unique(string prefix)
@@ -139,7 +145,7 @@ public class Web06Tests
     {
         Visible();
         string category = Unique("类"), code = Unique("C");
-        string parent = Browser.Sql("update DB_Product set visible=0; insert into DB_Productclass (parentid, classname, amount) values (0, '" + category + "', 1); select last_insert_rowid()");
+        string parent = Browser.Sql("insert into DB_Productclass (parentid, classname, amount) values (0, '" + category + "', 1); select last_insert_rowid()");
         string child = Browser.Sql("insert into DB_Productclass (parentid, classname) values (" + parent + ", '" + category + "sub'); select last_insert_rowid()");
         for (int i = 0; i < 11; i++)
             Browser.Sql("insert into DB_Product (typeid, productname, productcode, price, smallpic, bigpic, productorder, productcontent) values (" + child + ", 'p" + code + i + "', '" + code + i + "', 9.5, 's" + i + ".jpg', 'b" + i + ".jpg', " + i + ", '<p>about " + code + i + "</p>')");
