@@ -8,8 +8,6 @@ namespace CustomList
 {
     public class CustomList : DataList, IPostBackEventHandler
     {
-        private int pageCount = 1;
-
         public event DataGridPageChangedEventHandler PageIndexChanged;
 
         public int PageSize
@@ -34,8 +32,7 @@ namespace CustomList
                 paged.AllowPaging = true;
                 paged.PageSize = PageSize;
                 paged.CurrentPageIndex = CurrentPageIndex;
-                pageCount = paged.PageCount;
-                ViewState["PageCount"] = pageCount;
+                ViewState["PageCount"] = paged.PageCount;
                 base.DataSource = paged;
             }
         }
@@ -56,7 +53,7 @@ namespace CustomList
         protected override void Render(HtmlTextWriter writer)
         {
             base.Render(writer);
-            int pages = ViewState["PageCount"] == null ? pageCount : (int)ViewState["PageCount"];
+            int pages = ViewState["PageCount"] == null ? 1 : (int)ViewState["PageCount"];
             writer.Write("<div>");
             for (int i = 0; i < pages; i++)
                 writer.Write(i == CurrentPageIndex ? " " + (i + 1) : " <a href=\"" + Page.ClientScript.GetPostBackClientHyperlink(this, i.ToString(), true) + "\">" + (i + 1) + "</a>");
