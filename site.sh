@@ -32,6 +32,7 @@ http {
     server {
         listen 127.0.0.1:$2;
         root $site;
+        charset utf-8;
         index Default.aspx default.aspx index.aspx index.html;
         location ~ ^/(App_Data|App_Code|bin)/ { deny all; }
         location ~ \.(aspx|ashx|axd|asmx)\$ {

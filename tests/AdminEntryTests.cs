@@ -21,6 +21,18 @@ public class AdminEntryTests
         Assert.Contains("<script language=javascript src=website.aspx></script>", browser.Html);
     }
 
+    [Fact]
+    public void PagesAndStaticPagesAreServedAsUtf8()
+    {
+        var browser = new Browser();
+        Assert.Contains("用户名", browser.Get("/priretra/login.aspx"));
+        Assert.Equal("text/html; charset=utf-8", browser.ContentType);
+        File.WriteAllText(Path.Combine(Browser.Root, "utf8.html"), "<p>关于我们</p>");
+        Assert.Equal("<p>关于我们</p>", browser.Get("/utf8.html"));
+        Assert.Equal("text/html; charset=utf-8", browser.ContentType);
+        File.Delete(Path.Combine(Browser.Root, "utf8.html"));
+    }
+
     [Theory]
     [InlineData("admin", "wrong", null, "用户名或密码错误")]
     [InlineData("admin", "admin", "0000", "验证码错误")]

@@ -77,7 +77,7 @@ public class AdminFeedbackTests
         string code = Unique("J");
         var browser = Browser.Admin();
         browser.Get("/priretra/feedback/addjob.aspx");
-        Assert.Contains("<table id=\"ChineseTable\" lang=\"cn\" style=\"\">", browser.Html);
+        Assert.Contains("<div id=\"ChineseTable\" lang=\"cn\" style=\"\">", browser.Html);
         browser.Post("ImageButton1", new()
         {
             ["jobcode"] = code, ["txtCn"] = "销售" + code, ["txtEn"] = "Sales " + code, ["txtOther"] = "営業" + code,
@@ -90,12 +90,12 @@ public class AdminFeedbackTests
         browser.Get("/priretra/feedback/job.aspx");
         Assert.Contains($"<a href=\"addjob.aspx?jid={id}&amp;lan=en\">Sales {code}</a>", browser.Html);
         browser.Get($"/priretra/feedback/addjob.aspx?jid={id}&lan=en");
-        Assert.Contains("<table id=\"EnglishTable\" lang=\"en\" style=\"\">", browser.Html);
-        Assert.Contains("<table id=\"ChineseTable\" lang=\"cn\" style=\"display:none\">", browser.Html);
-        Assert.Equal("要求\n经验", browser.Fields()["txtdescCn"].Trim());
-        browser.Post("ImageButton1", new() { ["txtEn"] = "Sales manager " + code, ["txtdescCn"] = "要求\r\n经验", ["CheckBox1"] = "on" });
+        Assert.Contains("<div id=\"EnglishTable\" lang=\"en\" style=\"\">", browser.Html);
+        Assert.Contains("<div id=\"ChineseTable\" lang=\"cn\" style=\"display:none\">", browser.Html);
+        Assert.Equal("要求\n经验", browser.Fields()["txtdescCn"]);
+        browser.Post("ImageButton1", new() { ["txtEn"] = "Sales manager " + code, ["CheckBox1"] = "on" });
         Assert.Contains("alert('人才招聘信息修改成功')", browser.Html);
-        Assert.Equal($"销售{code}|Sales manager {code}|要求<br/>经验|1", Browser.Sql($"select jobname || '|' || jobnameen || '|' || jobDesc || '|' || visible from DB_Job where jobid={id}"));
+        Assert.Equal($"销售{code}|Sales manager {code}|要求<br/>经验||1", Browser.Sql($"select jobname || '|' || jobnameen || '|' || jobDesc || '|' || jobDescen || '|' || visible from DB_Job where jobid={id}"));
     }
 
     [Fact]

@@ -265,6 +265,9 @@ public class AdminSettingsTests
         Assert.Equal("1|" + notice, Browser.Sql("select isopen, openinfo from DB_Webinfo where webinfoid=1"));
         browser.Get("/priretra/assistant/opens.aspx");
         Assert.Contains("<table id=\"StatusTable\" style=\"\">", browser.Html);
+        Assert.Equal(notice, browser.Fields()["FCKeditor1"]);
+        browser.Post("ImageButton1");
+        Assert.Equal("1|" + notice, Browser.Sql("select isopen, openinfo from DB_Webinfo where webinfoid=1"));
         Assert.Contains(notice, new Browser().Get("/page.aspx"));
         Browser.Sql("update DB_Webinfo set isopen=0");
     }
@@ -285,14 +288,16 @@ public class AdminSettingsTests
     }
 
     [Fact]
-    public void CounterRefusesABadNumberAndSavesNothing()
+    public void CounterRefusesANegativeNumberAndSavesNothing()
     {
         Browser.Sql("update DB_Webinfo set total1=77, istotal2=0");
         var browser = Browser.Admin();
         browser.Get("/priretra/assistant/total.aspx");
-        Exception error = Record.Exception(() => browser.Post("ImageButton1", new() { ["total1"] = "12a", ["CheckBox2"] = "on" }));
-        Assert.Contains("FormatException", error?.Message);
+        string counter = File.ReadAllText(Path.Combine(Browser.Root, "counter.txt"));
+        Exception error = Record.Exception(() => browser.Post("ImageButton1", new() { ["total1"] = "-5", ["CheckBox2"] = "on" }));
+        Assert.Contains("OverflowException", error?.Message);
         Assert.Equal("77|0", Browser.Sql("select total1, istotal2 from DB_Webinfo where webinfoid=1"));
+        Assert.Equal(counter, File.ReadAllText(Path.Combine(Browser.Root, "counter.txt")));
     }
 
     [Theory]

@@ -17,6 +17,7 @@ public class Browser
     private readonly HttpClient client;
     public string Html = "";
     public string Address = "";
+    public string ContentType = "";
 
     public Browser()
     {
@@ -28,6 +29,7 @@ public class Browser
     {
         HttpResponseMessage response = client.Send(request);
         Address = response.RequestMessage.RequestUri.PathAndQuery;
+        ContentType = response.Content.Headers.ContentType?.ToString();
         Html = response.Content.ReadAsStringAsync().Result;
         Assert.False(Html.Contains("Server Error in") || Html.Contains("Application Exception"), Address + "\n" + Html);
         return Html;

@@ -4,7 +4,7 @@
 -- Conventions: Access AutoNumber -> INTEGER PRIMARY KEY AUTOINCREMENT;
 -- Access Yes/No -> INTEGER NOT NULL 0/1 (SQL text uses true/false/True/False, which
 -- SQLite >= 3.23 reads as 1/0); Text/Memo -> TEXT; Date/Time -> DATETIME (values are
--- whatever string the app writes, see the report); Number -> INTEGER; Currency -> NUMERIC.
+-- whatever string the app writes); Number -> INTEGER; Currency -> NUMERIC.
 
 CREATE TABLE DB_Adminlogin (                  -- back-office accounts (login.lo)
   AdminId    INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -380,7 +380,7 @@ CREATE TABLE DB_Link (                        -- friendly links
   updatetime DATETIME
 );
 
--- Minimal seed rows for a fresh install (see section 3 of the report for why each is needed)
+-- Minimal seed rows for a fresh install
 
 -- Back-office account: user "admin", password "admin" (upper-case hex MD5, as login.lo receives it)
 INSERT INTO DB_Adminlogin (AdminId, AdminUser, AdminPwd, AdminName, AdminFlag, AdminDesc)

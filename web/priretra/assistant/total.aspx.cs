@@ -49,9 +49,9 @@ public class priretra_assistant_total : System.Web.UI.Page
         string s, path;
         System.IO.StreamWriter sw;
         object c;
-        // Parsing total1 as a long before it goes unquoted into the SQL means non-numeric, empty
-        // or out-of-range input throws, so neither the database nor the counter file is changed.
-        s = "update DB_Webinfo set istotal1=" + CheckBox1.Checked + ",istotal2=" + CheckBox2.Checked + ",total1=" + long.Parse(TextSanitizer.replace(total1.Text).Trim()).ToString() + ",total2='" + FCKeditor1.Value.Replace("'", "''") + "'  where webinfoid=1";
+        // Parsing total1 as the uint the counter is before it goes unquoted into the SQL means negative,
+        // non-numeric, empty or out-of-range input throws, so neither the database nor the counter file is changed.
+        s = "update DB_Webinfo set istotal1=" + CheckBox1.Checked + ",istotal2=" + CheckBox2.Checked + ",total1=" + uint.Parse(TextSanitizer.replace(total1.Text).Trim()).ToString() + ",total2='" + FCKeditor1.Value.Replace("'", "''") + "'  where webinfoid=1";
         access.DoSql(s);
         // The counter file sits at the site root; false overwrites it rather than appending.
         path = Server.MapPath("/counter.txt");

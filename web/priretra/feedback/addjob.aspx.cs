@@ -15,13 +15,13 @@ public class JobEditor : System.Web.UI.Page
     protected TextBox jobcode;
     protected TextBox txtCn;
     protected TextBox txtdescCn;
-    protected HtmlTable ChineseTable;
+    protected HtmlGenericControl ChineseTable;
     protected TextBox txtEn;
     protected TextBox txtdescEn;
-    protected HtmlTable EnglishTable;
+    protected HtmlGenericControl EnglishTable;
     protected TextBox txtOther;
     protected TextBox txtdescOther;
-    protected HtmlTable other;
+    protected HtmlGenericControl other;
     protected TextBox txtOrder;
     protected TextBox enddate;
     protected TextBox degree;
