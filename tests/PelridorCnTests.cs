@@ -200,7 +200,14 @@ public class PelridorCnTests
         browser.Post("Button1", new() { ["asktime"] = "3", ["select2"] = "周内", ["TextBox2"] = "price " + name });
         string order = System.Text.RegularExpressions.Regex.Match(browser.Html, @"products_cart02\.aspx\?orderid=(\d+)").Groups[1].Value;
         Assert.Equal("1|" + order, Browser.Sql("select state, orderid from DB_Car where productid=" + first));
-        Assert.Equal("3|周内", Browser.Sql("select asktime, askdate from DB_Order where content='price " + name + "'"));
+        Assert.Equal("0|3|周内", Browser.Sql("select flag, asktime, askdate from DB_Order where content='price " + name + "'"));
+        string guest = Browser.Sql("select memberid from DB_Order where orderid=" + order);
+        Browser.Sql("insert or ignore into DB_Member (memberid, memberlogin, memberpwd) values (" + guest + ", 'g" + name + "', 'pw'); update DB_Member set state=1 where memberid=" + guest);
+        var member = new Browser();
+        member.Get("/pelridor/cn/users.aspx");
+        member.Post("Button1", new() { ["username"] = Browser.Sql("select memberlogin from DB_Member where memberid=" + guest), ["userpwd"] = Browser.Sql("select memberpwd from DB_Member where memberid=" + guest) });
+        Assert.DoesNotContain("users_feedback.aspx?oid=" + order + "\"", member.Get("/pelridor/cn/users_list.aspx"));
+        Assert.Contains("<span id=\"cname\">游客</span>", Browser.Admin().Get("/priretra/order/addorder.aspx?oid=" + order));
 
         browser.Get("/pelridor/cn/products_cart02.aspx?orderid=" + order);
         browser.Post("Button1", new() { ["name2"] = "Wang", ["name1"] = "Wu", ["email"] = "w@example.com", ["tel1"] = "010", ["tel2"] = "123", ["remart"] = "soon" });

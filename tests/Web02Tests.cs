@@ -171,7 +171,7 @@ public class Web02Tests
         browser.Post("Button1", new() { ["asktime"] = "3", ["select2"] = "Weeks", ["TextBox2"] = "Need" + mark });
         string order = Regex.Match(browser.Html, "products_cart02.aspx\\?orderid=(\\d+)").Groups[1].Value;
         Assert.Equal(order + "|1", Browser.Sql("select orderid, state from DB_Car where memberid=" + guest + " and flag=0"));
-        Assert.Equal(guest + "|3|Weeks", Browser.Sql("select memberid, asktime, askdate from DB_Order where content='Need" + mark + "'"));
+        Assert.Equal(guest + "|0|3|Weeks", Browser.Sql("select memberid, flag, asktime, askdate from DB_Order where content='Need" + mark + "'"));
         browser.Get(Page("products_cart02.aspx?orderid=" + order));
         browser.Post("Button1", new() { ["name1"] = "Ito", ["company"] = "Co" + mark, ["tel1"] = "03", ["tel2"] = "1234" });
         Assert.Contains("alert('Succeed!')", browser.Html);

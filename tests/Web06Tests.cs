@@ -1,3 +1,5 @@
+using System.Text.RegularExpressions;
+
 // The web_06 template's Chinese edition (web/web_06/cn/): each test makes web_06 the visible
 // template first, then writes the rows no front page can create.
 public class Web06Tests
@@ -28,6 +30,25 @@ public class Web06Tests
         browser.Post("Button1", new() { ["username"] = name, ["userpwd"] = "pw1" });
         Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
         return name;
+    }
+
+    // Every function that the page's click handlers call is defined in a script of the page.
+    private static void ClickScriptsAreDefined(string html)
+    {
+        var called = Regex.Matches(html, @"onclick=""(?:return )?(\w+)\(").Select(m => m.Groups[1].Value).ToList();
+        Assert.NotEmpty(called);
+        foreach (string function in called)
+            Assert.Contains("function " + function + "(", html);
+    }
+
+    [Theory]
+    [InlineData("services_feedback.aspx")]
+    [InlineData("users.aspx")]
+    [InlineData("users_forget.aspx")]
+    public void FormsDefineTheChecksTheirButtonsCall(string page)
+    {
+        Visible();
+        ClickScriptsAreDefined(new Browser().Get(Cn + page));
     }
 
     [Fact]
@@ -209,7 +230,7 @@ public class Web06Tests
         browser.Get(Cn + "products_cart.aspx?pid=" + pid[0]);
         Assert.Contains("alert('询盘中已有些产品！')", browser.Html);
 
-        browser.Get(Cn + "products_cart.aspx");
+        ClickScriptsAreDefined(browser.Get(Cn + "products_cart.aspx"));
         browser.Post("Button1", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl02$TextBox1"] = "5", ["GridView1$ctl03$TextBox1"] = "7" });
         Assert.Contains("alert('更新成功!')", browser.Html);
         Assert.Equal("5\n1", Browser.Sql("select pronum from DB_Car where memberid=" + guest + " and flag=0 order by carid"));
@@ -224,7 +245,7 @@ public class Web06Tests
         browser.Post("Button1", new() { ["asktime"] = "3", ["select2"] = "周", ["TextBox2"] = "soon" });
         string order = Browser.Sql("select orderid from DB_Car where memberid=" + guest + " and flag=0 and state=1");
         Assert.Equal("<script>window.location.href='products_cart02.aspx?orderid=" + order + "';</script>", browser.Html);
-        Assert.Equal(guest + "|3|周|soon", Browser.Sql("select memberid, asktime, askdate, content from DB_Order where orderid=" + order));
+        Assert.Equal(guest + "|0|3|周|soon", Browser.Sql("select memberid, flag, asktime, askdate, content from DB_Order where orderid=" + order));
 
         browser.Get(Cn + "products_cart02.aspx?orderid=" + order);
         browser.Post("Button1", new() { ["name2"] = "王", ["name1"] = "五", ["email"] = "w@x.cn", ["tel1"] = "86", ["tel2"] = "123", ["remart"] = "hi" });
@@ -278,7 +299,7 @@ public class Web06Tests
         Assert.Contains(code + " 工程师" + code, browser.Html);
         Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
 
-        browser.Get(Cn + "resources_03.aspx?jobid=" + job);
+        ClickScriptsAreDefined(browser.Get(Cn + "resources_03.aspx?jobid=" + job));
         Assert.Contains("value=\"" + code + "\" name=\"jobcode\"", browser.Html);
         browser.Post("Button1", files: new() { ["file1"] = ("cv.doc", new byte[] { 1, 2, 3 }) });
         Assert.StartsWith("<script language=javascript>alert('上传成功！');</script>", browser.Html);
@@ -305,6 +326,7 @@ public class Web06Tests
         browser.Post("left_aboutus2$Button2", new() { ["partsa"] = parts });
         Assert.Equal(Cn + "kucun.aspx?parts=" + parts, browser.Address);
         Assert.Contains("总计 12个记录", browser.Html);
+        ClickScriptsAreDefined(browser.Html);
         Assert.Contains("共 2页", browser.Html);
         Assert.Contains(parts + "09", browser.Html);
         Assert.DoesNotContain(parts + "10", browser.Html);
@@ -321,7 +343,7 @@ public class Web06Tests
 
         string id = Browser.Sql("select kuid from DB_ku where parts='" + parts + "03'");
         Assert.Contains("href=\"kucun_request.aspx?kuid=" + id + "\"", browser.Html);
-        browser.Get(Cn + "kucun_request.aspx?kuid=" + id);
+        ClickScriptsAreDefined(browser.Get(Cn + "kucun_request.aspx?kuid=" + id));
         Assert.Contains("<input name=\"parts\" type=\"text\" value=\"" + parts + "03\" />", browser.Html);
         browser.Post("Button1", new() { ["num"] = "30", ["company"] = "ACME", ["linkman"] = "Wang", ["emaila"] = "w@x.cn" });
         Assert.Contains("alert('询价成功!');window.location.href='kucun.aspx'", browser.Html);
@@ -342,9 +364,9 @@ public class Web06Tests
         browser.Post("Submit1", new() { ["memberlogin"] = name, ["Password1"] = "pw" });
         Assert.Contains("alert('资料填写不全！')", browser.Html);
         browser.Html = form;
-        browser.Post("Submit1", new() { ["memberlogin"] = name, ["Password1"] = "pw", ["membername"] = "Zhang", ["memberemail"] = "z@x.cn", ["city"] = "Xi'an", ["sex"] = "女" });
+        browser.Post("Submit1", new() { ["memberlogin"] = name, ["Password1"] = "pw", ["membername"] = "Zhang", ["memberemail"] = "z@x.cn", ["province"] = "广东", ["city"] = "Xi'an", ["sex"] = "女" });
         Assert.Equal("<script language=javascript>window.location.href='users_admin.aspx';</script>", browser.Html);
-        Assert.Equal("pw|Zhang|z@x.cn|Xi'an|女|个人|1", Browser.Sql("select memberpwd, membername, email, city, sex, usertype, state from DB_Member where memberlogin='" + name + "'"));
+        Assert.Equal("pw|Zhang|z@x.cn|广东|Xi'an|女|个人|1", Browser.Sql("select memberpwd, membername, email, province, city, sex, usertype, state from DB_Member where memberlogin='" + name + "'"));
         browser.Get(Cn + "users_admin.aspx");
         Assert.Contains("<span id=\"Labelcontent\">" + welcome + "</span>", browser.Html);
         browser.Get(Cn + "users.aspx");
@@ -395,12 +417,14 @@ public class Web06Tests
         Visible();
         var browser = new Browser();
         string name = Member(browser);
+        Browser.Sql("update DB_Member set province='广东' where memberlogin='" + name + "'");
         browser.Get(Cn + "users_mydata.aspx");
         Assert.Contains("<span id=\"memberlogin\">" + name + "</span>", browser.Html);
         Assert.Contains("value=\"Old\"", browser.Html);
-        browser.Post("Submit1", new() { ["membername"] = "New", ["sex"] = "女", ["age"] = "30", ["province"] = "陕西" });
+        Assert.Equal("广东", browser.Fields()["province"]);
+        browser.Post("Submit1", new() { ["membername"] = "New", ["sex"] = "女", ["age"] = "30" });
         Assert.Contains("alert('修改成功！')", browser.Html);
-        Assert.Equal("New|女|30|陕西|" + name + "@x.cn", Browser.Sql("select membername, sex, age, province, email from DB_Member where memberlogin='" + name + "'"));
+        Assert.Equal("New|女|30|广东|" + name + "@x.cn", Browser.Sql("select membername, sex, age, province, email from DB_Member where memberlogin='" + name + "'"));
 
         browser.Get(Cn + "users_ps.aspx");
         browser.Post("Submit1", new() { ["Password1"] = "pw2" });

@@ -60,7 +60,7 @@ public partial class pelridor_products_cart01 : System.Web.UI.Page
             }
             else if (Session["tempid"] != null)
             {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["tempid"].ToString() + ",'" + DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
+                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["tempid"].ToString() + ",'" + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
             }
 
             access.DoSql(sql);

@@ -71,7 +71,7 @@ public partial class web_02_cn_products_cart01 : System.Web.UI.Page
             {
                 sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values ("
                     + orderid + ",'" + ordercode + "'," + Session["tempid"].ToString() + ",'"
-                    + DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
+                    + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
             }
             access.DoSql(sql);
 

@@ -6,7 +6,11 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head id="Head1" runat="server"><title>库存查询</title></head>
+<head id="Head1" runat="server"><title>库存查询</title>
+<script type="text/javascript">
+function SelectAll(checked) { var e = document.forms[0].elements; for (var i = 0; i < e.length; i++) if (e[i].type == 'checkbox') e[i].checked = checked; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head2" runat="server" />

@@ -6,7 +6,11 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head id="Head1" runat="server"><title>库存询价</title></head>
+<head id="Head1" runat="server"><title>库存询价</title>
+<script type="text/javascript">
+function CheckFrma() { var f = document.forms[0]; if (f.parts.value == '' || f.linkman.value == '' || f.tel.value == '') { alert('请填写型号、联系人和电话！'); return false; } return true; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head2" runat="server" />

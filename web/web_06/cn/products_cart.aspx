@@ -6,7 +6,12 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head><title>询价单</title></head>
+<head><title>询价单</title>
+<script type="text/javascript">
+function SelectAll(checked) { var e = document.forms[0].elements; for (var i = 0; i < e.length; i++) if (e[i].type == 'checkbox') e[i].checked = checked; }
+function CheckSelect() { var e = document.forms[0].elements; for (var i = 0; i < e.length; i++) if (e[i].type == 'checkbox' && e[i].checked) return true; alert('请选择产品！'); return false; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head_1" runat="server" />

@@ -80,7 +80,7 @@ public class web_06_products_cart01 : System.Web.UI.Page, System.Web.SessionStat
             }
             else if (Session["tempid"] != null)
             {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + code + "'," + Session["tempid"].ToString() + ",'" + System.DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
+                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + code + "'," + Session["tempid"].ToString() + ",'" + System.DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
             }
             access.DoSql(sql);
 

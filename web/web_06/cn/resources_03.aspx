@@ -6,7 +6,11 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head><title>应聘职位</title></head>
+<head><title>应聘职位</title>
+<script type="text/javascript">
+function CheckFrm() { if (document.getElementById('names').value == '' || document.getElementById('email').value == '' || document.getElementById('address').value == '') { alert('资料填写不全。'); return false; } return true; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head_1" runat="server" />

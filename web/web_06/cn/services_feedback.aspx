@@ -6,7 +6,11 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head><title>在线留言</title></head>
+<head><title>在线留言</title>
+<script type="text/javascript">
+function CheckFrm() { if (document.getElementById('cname').value == '' || document.getElementById('tel').value == '' || document.getElementById('email').value == '') { alert('姓名、邮箱、电话号码不能为空'); return false; } return true; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head_1" runat="server" />

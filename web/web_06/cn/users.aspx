@@ -6,7 +6,11 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head><title>会员登录</title></head>
+<head><title>会员登录</title>
+<script type="text/javascript">
+function CheckFrm() { if (document.getElementById('username').value == '' || document.getElementById('userpwd').value == '') { alert('请输入用户名和密码！'); return false; } return true; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head_1" runat="server" />

@@ -6,7 +6,11 @@
 <%@ Register TagPrefix="uc" TagName="link" Src="link.ascx" %>
 <%@ Register TagPrefix="uc" TagName="bottom" Src="bottom.ascx" %>
 <html>
-<head><title>忘记密码</title></head>
+<head><title>忘记密码</title>
+<script type="text/javascript">
+function CheckFrm() { var f = ['username', 'email', 'question', 'answer']; for (var i = 0; i < f.length; i++) if (document.getElementById(f[i]).value == '') { alert('请填写完整！'); return false; } return true; }
+</script>
+</head>
 <body>
 <form id="form1" runat="server">
 <uc:head ID="head_1" runat="server" />

@@ -17,7 +17,7 @@
 <p>姓名：<input id="membername" runat="server" type="text" /> 年龄：<input id="age" runat="server" type="text" /></p>
 <p>性别：<asp:RadioButtonList ID="sex" runat="server" RepeatLayout="Flow"><asp:ListItem>男</asp:ListItem><asp:ListItem>女</asp:ListItem></asp:RadioButtonList></p>
 <p>类型：<asp:RadioButtonList ID="usertype" runat="server" RepeatLayout="Flow"><asp:ListItem>个人</asp:ListItem><asp:ListItem>企业</asp:ListItem></asp:RadioButtonList></p>
-<p>省份：<select id="province" runat="server"><option></option><option>北京</option><option>陕西</option></select> 城市：<select id="membercity" runat="server"></select></p>
+<p>省份：<select id="province" runat="server"><option></option><option>北京</option><option>天津</option><option>上海</option><option>重庆</option><option>河北</option><option>山西</option><option>辽宁</option><option>吉林</option><option>黑龙江</option><option>江苏</option><option>浙江</option><option>安徽</option><option>福建</option><option>江西</option><option>山东</option><option>河南</option><option>湖北</option><option>湖南</option><option>广东</option><option>海南</option><option>四川</option><option>贵州</option><option>云南</option><option>陕西</option><option>甘肃</option><option>青海</option><option>台湾</option><option>内蒙古</option><option>广西</option><option>西藏</option><option>宁夏</option><option>新疆</option><option>香港</option><option>澳门</option></select> 城市：<select id="membercity" runat="server"></select></p>
 <p>地址：<input id="address" runat="server" type="text" /> 邮编：<input id="post" runat="server" type="text" /> 电话：<input id="tel" runat="server" type="text" /></p>
 <p>QQ：<input id="qq" runat="server" type="text" /> 主页：<input id="homepage" runat="server" type="text" /></p>
 <p>简介：<asp:TextBox ID="content" runat="server" TextMode="MultiLine" /></p>
