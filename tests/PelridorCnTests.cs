@@ -203,9 +203,10 @@ public class PelridorCnTests
         Assert.Equal("0|3|周内", Browser.Sql("select flag, asktime, askdate from DB_Order where content='price " + name + "'"));
         string guest = Browser.Sql("select memberid from DB_Order where orderid=" + order);
         Browser.Sql("insert or ignore into DB_Member (memberid, memberlogin, memberpwd) values (" + guest + ", 'g" + name + "', 'pw'); update DB_Member set state=1 where memberid=" + guest);
+        string[] login = Browser.Sql("select memberlogin, memberpwd from DB_Member where memberid=" + guest).Split('|');
         var member = new Browser();
         member.Get("/pelridor/cn/users.aspx");
-        member.Post("Button1", new() { ["username"] = Browser.Sql("select memberlogin from DB_Member where memberid=" + guest), ["userpwd"] = Browser.Sql("select memberpwd from DB_Member where memberid=" + guest) });
+        member.Post("Button1", new() { ["username"] = login[0], ["userpwd"] = login[1] });
         Assert.DoesNotContain("users_feedback.aspx?oid=" + order + "\"", member.Get("/pelridor/cn/users_list.aspx"));
         Assert.Contains("<span id=\"cname\">游客</span>", Browser.Admin().Get("/priretra/order/addorder.aspx?oid=" + order));
 
