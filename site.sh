@@ -1,7 +1,7 @@
 #!/usr/bin/env bash
 # ./site.sh start [port]  builds, then serves web/ on 127.0.0.1:port (8080) until stopped
-# ./site.sh test          builds, serves a copy of web/ with a fresh database on a spare port,
-#                         runs `dotnet test tests` against it and stops the site
+# ./site.sh test [args]   builds, serves a copy of web/ with a fresh database on a spare port,
+#                         runs `dotnet test tests [args]` against it and stops the site
 set -euo pipefail
 cd "$(dirname "$0")"
 export MONO_IOMAP=all
@@ -76,7 +76,7 @@ test)
         curl -s -o /dev/null "http://127.0.0.1:$port/priretra/login.aspx" && break
         sleep 1
     done
-    SITE_URL="http://127.0.0.1:$port" SITE_ROOT="$run/web" dotnet test tests
+    SITE_URL="http://127.0.0.1:$port" SITE_ROOT="$run/web" dotnet test tests "${@:2}"
     ;;
 *)
     echo "usage: $0 start [port] | test" >&2
