@@ -11,6 +11,10 @@ using Mono.Data.Sqlite;
 /// </summary>
 public class access
 {
+    // Held by a page while it reads a table's largest id and writes the next one, so that two
+    // requests at once don't take the same id (the site runs in one process).
+    public static readonly object Lock = new object();
+
     public static string ConnectionString()
     {
         return ConfigurationManager.AppSettings.Get("DBDriver") + HttpContext.Current.Server.MapPath("~/App_Data/") + ConfigurationManager.AppSettings.Get("DBName");
