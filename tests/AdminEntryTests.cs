@@ -2,12 +2,17 @@
 public class AdminEntryTests
 {
     [Fact]
-    public void CaptchaServesAGifAndSetsItsCookie()
+    public void CaptchaServesAGifAndKeepsItsCodeOutOfTheCookies()
     {
         var browser = new Browser();
+        browser.Get("/priretra/login.aspx");
         byte[] image = browser.Bytes("/priretra/CheckCode.aspx");
         Assert.Equal("GIF8", System.Text.Encoding.ASCII.GetString(image, 0, 4));
-        Assert.Matches("^[0-9A-Z]{4}$", browser.Cookie("CheckCode"));
+        Assert.Null(browser.Cookie("CheckCode"));
+        // a CheckCode cookie of the browser's own making does not pass for the captcha
+        browser.Cookies.Add(new Uri(Browser.Url), new System.Net.Cookie("CheckCode", "AB12"));
+        browser.Post("Button1", new() { ["txtName"] = "admin", ["txtPwd"] = "admin", ["txtCheckCode"] = "AB12" });
+        Assert.Contains("alert('验证码错误", browser.Html);
     }
 
     [Fact]

@@ -144,15 +144,21 @@ public class Browser
         Sql("update DB_Product set visible=0; update DB_News set visible=0; update DB_Download set visible=0");
     }
 
-    // Posts the admin login form with the captcha the site set in its cookie, or with the code given.
+    // Posts the admin login form with the captcha the site keeps in the session, or with the code given.
     public static Browser Login(string name, string password, string code = null)
     {
         var browser = new Browser();
         browser.Get("/priretra/login.aspx");
-        string page = browser.Html;
+        string page = browser.Html, address = browser.Address;
         browser.Bytes("/priretra/CheckCode.aspx");
+        // The test's window on the session, written into the test copy of the site only.
+        string window = Path.Combine(Root, "priretra", "checkcode_test.aspx");
+        if (!File.Exists(window))
+            File.WriteAllText(window, "<%@ Page Language=\"C#\" %><%= Session[\"CheckCode\"] %>");
+        code ??= browser.Get("/priretra/checkcode_test.aspx").Trim();
         browser.Html = page;
-        browser.Post("Button1", new() { ["txtName"] = name, ["txtPwd"] = password, ["txtCheckCode"] = code ?? browser.Cookie("CheckCode") });
+        browser.Address = address;
+        browser.Post("Button1", new() { ["txtName"] = name, ["txtPwd"] = password, ["txtCheckCode"] = code });
         return browser;
     }
 

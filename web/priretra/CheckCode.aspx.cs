@@ -38,7 +38,7 @@ public partial class CheckCode : System.Web.UI.Page
 
             checkCode += code.ToString();
         }
-        Response.Cookies.Add(new HttpCookie("CheckCode", checkCode));
+        Session["CheckCode"] = checkCode;
         return checkCode;
     }
     private void CreateCheckCodeImage(string checkCode)

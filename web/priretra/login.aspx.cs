@@ -18,12 +18,12 @@ public partial class priretra_Login : System.Web.UI.Page
 
     protected void Button1_Click(object sender, System.EventArgs e)
     {
-        if (Request.Cookies["CheckCode"] == null)
+        if (Session["CheckCode"] == null)
         {
             Response.Write("<script language=javascript>alert('您的浏览器设置已被禁用Cookies,您必须设置浏览器允许使用Cookies选项后才能使用本系统。')</script>");
             return;
         }
-        if (String.Compare(Request.Cookies["CheckCode"].Value, this.txtCheckCode.Text.ToUpper(), true) != 0)
+        if (String.Compare(Session["CheckCode"].ToString(), this.txtCheckCode.Text.ToUpper(), true) != 0)
         {
             Response.Write("<script language=javascript>alert('验证码错误，请重新输入！');window.location.href='login.aspx';</script>");
             return;
