@@ -17,7 +17,7 @@ public partial class priretra_left : System.Web.UI.Page
         if (Session["Adminlogin"] == null)
         {
             Response.Write("<script language=javascript>window.top.location.href='login.aspx';</script>");
-            return;
+            Response.End();
         }
         if (!IsPostBack)
         {
