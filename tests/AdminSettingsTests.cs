@@ -156,6 +156,22 @@ public class AdminSettingsTests
         }
     }
 
+    [Fact]
+    public void BannerPageOpensWhenNoTemplateIsVisible()
+    {
+        Browser.Sql("update DB_Model set visible=0");
+        try
+        {
+            var browser = Browser.Admin();
+            browser.Get("/priretra/banner.aspx");
+            Assert.Contains("<a href=\"#\">修改尺寸</a>", browser.Html);
+        }
+        finally
+        {
+            Browser.Sql("update DB_Model set visible=(modelid=1)");
+        }
+    }
+
     // Choosing another template shows its files and every size, the home banner's too, and saving
     // makes it the visible one.
     [Fact]

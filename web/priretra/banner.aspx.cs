@@ -34,6 +34,8 @@ public partial class priretra_banner : System.Web.UI.Page
         string fd = "select top 1 * from DB_Model where visible=true";
         DataTable ff = new DataTable();
         ff = access.GreatDs(fd).Tables[0];
+        if (ff.Rows.Count == 0)   //no template visible: the page shows without a template's files and sizes
+            return;
         pic1.Text = ff.Rows[0]["pic1"].ToString();
         pic2.Text = ff.Rows[0]["pic2"].ToString();
         pic3.Text = ff.Rows[0]["pic3"].ToString();
