@@ -65,6 +65,10 @@ public class AdminMemberTests
         browser.Post("ImageButton1", new() { ["TextBox1"] = "已报价" });
         Assert.Contains("alert('更新成功')", browser.Html);
         Assert.Equal("已报价", Browser.Sql("select state from DB_Order where orderid=" + oid));
+        // the same form posted back without a login saves nothing
+        browser.Get("/priretra/order/addorder.aspx?oid=" + oid);
+        new Browser { Html = browser.Html, Address = browser.Address }.Post("ImageButton1", new() { ["TextBox1"] = "anonymous" });
+        Assert.Equal("已报价", Browser.Sql("select state from DB_Order where orderid=" + oid));
     }
 
     [Fact]

@@ -12,13 +12,13 @@ public partial class addorder : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["Adminlogin"] == null)
+        {
+            Response.Write("<script language=javascript>window.top.location.href='../login.aspx';</script>");
+            Response.End();
+        }
         if (!IsPostBack)
         {
-            if (Session["Adminlogin"] == null)
-            {
-                Response.Write("<script language=javascript>window.top.location.href='../login.aspx';</script>");
-                Response.End();
-            }
             if (Request.QueryString["oid"] != null)
             {
                 bind();
