@@ -101,12 +101,19 @@ public class AdminMemberTests
         Browser.Sql("delete from DB_Member where updatetime>='2999'");
         for (int i = 10; i <= 20; i++)
             Browser.Sql("insert into DB_Member (memberlogin, membername, updatetime) values ('" + prefix + i + "', 'N" + prefix + i + "', '2999-01-01 00:00:" + i + "')");
+        Browser.Sql("insert into DB_Member (memberlogin, membername, updatetime) values ('X" + prefix + "', 'X" + prefix + "', '2999-01-01 00:00:05')");
         var browser = Browser.Admin();
         browser.Get("/priretra/member/member.aspx");
         Assert.Contains(prefix + "20", browser.Html);
         Assert.DoesNotContain(prefix + "10", browser.Html);
         browser.Post("__EVENTTARGET=GridView1:Page$2");
         Assert.Contains(prefix + "10", browser.Html);
+        // the next page of a search is the search's
+        browser.Get("/priretra/member/member.aspx");
+        browser.Post("Button3", new() { ["DropDownList1"] = "2", ["keyname"] = "N" + prefix });
+        browser.Post("__EVENTTARGET=GridView1:Page$2");
+        Assert.Contains(prefix + "10", browser.Html);
+        Assert.DoesNotContain("X" + prefix, browser.Html);
 
         browser.Post("Button3", new() { ["DropDownList1"] = "2", ["keyname"] = "N" + prefix + "15" });
         Assert.Contains(prefix + "15", browser.Html);
@@ -129,12 +136,19 @@ public class AdminMemberTests
         string productid = Browser.Sql("insert into DB_Product (productname) values ('" + prefix + "'); select last_insert_rowid();");
         for (int i = 10; i <= 20; i++)
             Browser.Sql("insert into DB_Order (ordercode, cname, updatetime) values ('" + prefix + i + "', 'C" + prefix + i + "', '2999-01-01 00:00:" + i + "'); insert into DB_Car (productid, orderid) values (" + productid + ", last_insert_rowid())");
+        Browser.Sql("insert into DB_Order (ordercode, cname, updatetime) values ('X" + prefix + "', 'X" + prefix + "', '2999-01-01 00:00:05')");
         var browser = Browser.Admin();
         browser.Get("/priretra/order/order.aspx");
         Assert.Contains(prefix + "20", browser.Html);
         Assert.DoesNotContain(prefix + "10", browser.Html);
         browser.Post("__EVENTTARGET=GridView1:Page$2");
         Assert.Contains(prefix + "10", browser.Html);
+        // the next page of a search is the search's
+        browser.Get("/priretra/order/order.aspx");
+        browser.Post("Button3", new() { ["keyname"] = "C" + prefix });
+        browser.Post("__EVENTTARGET=GridView1:Page$2");
+        Assert.Contains(prefix + "10", browser.Html);
+        Assert.DoesNotContain("X" + prefix, browser.Html);
 
         browser.Post("Button3", new() { ["keyname"] = "C" + prefix + "15" });
         Assert.Contains(prefix + "15", browser.Html);

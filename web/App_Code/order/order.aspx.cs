@@ -47,7 +47,7 @@ public partial class order : System.Web.UI.Page
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        bind();
+        Button3_Click(sender, e);   //the search's rows, all of them when no keyword is given
     }
 
     //复选框的全选功能

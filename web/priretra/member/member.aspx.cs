@@ -41,7 +41,7 @@ public partial class member : System.Web.UI.Page
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        this.bind();
+        Button3_Click(sender, e);   //the search's rows, all of them when no keyword is given
     }
 
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
