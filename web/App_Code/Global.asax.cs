@@ -14,8 +14,8 @@ namespace counter2
             // Identify the physical directory on the server where the text data file resides
             string strFilepath = Server.MapPath("/counter.txt");
 
-            // Open the text file for reading
-            sr = File.OpenText(strFilepath);
+            // Open the text file for reading; a missing file (first deployment) reads as empty, so the counter starts at 0
+            sr = File.Exists(strFilepath) ? File.OpenText(strFilepath) : new StreamReader(Stream.Null);
 
 
             // Read data from the file and keep the last value read
