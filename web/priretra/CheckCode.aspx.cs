@@ -32,9 +32,9 @@ public partial class CheckCode : System.Web.UI.Page
             number = BitConverter.ToInt32(buffer, 0) & int.MaxValue;
 
             if (number % 2 == 0)
-                code = (char)('0' + (char)(number % 10));
+                code = (char)('0' + (char)(number / 2 % 10));
             else
-                code = (char)('A' + (char)(number % 26));
+                code = (char)('A' + (char)(number / 2 % 26));
 
             checkCode += code.ToString();
         }
@@ -61,21 +61,24 @@ public partial class CheckCode : System.Web.UI.Page
                 int y1 = random.Next(image.Height);
                 int y2 = random.Next(image.Height);
             }
-            Font font = new System.Drawing.Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic));
-            System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height), Color.Blue, Color.DarkRed, 1.2f, true);
-            g.DrawString(checkCode, font, brush, 2, 2);
+            using (Font font = new System.Drawing.Font("Arial", 12, (FontStyle.Bold | FontStyle.Italic)))
+            using (System.Drawing.Drawing2D.LinearGradientBrush brush = new System.Drawing.Drawing2D.LinearGradientBrush(new Rectangle(0, 0, image.Width, image.Height), Color.Blue, Color.DarkRed, 1.2f, true))
+                g.DrawString(checkCode, font, brush, 2, 2);
             for (int i = 0; i < 100; i++)
             {
                 int x = random.Next(image.Width);
                 int y = random.Next(image.Height);
             }
             //画图片的边框线
-            g.DrawRectangle(new Pen(Color.Silver), 0, 0, image.Width - 1, image.Height - 1);
-            System.IO.MemoryStream ms = new System.IO.MemoryStream();
-            image.Save(ms, System.Drawing.Imaging.ImageFormat.Gif);
-            Response.ClearContent();
-            Response.ContentType = "image/Gif";
-            Response.BinaryWrite(ms.ToArray());
+            using (Pen pen = new Pen(Color.Silver))
+                g.DrawRectangle(pen, 0, 0, image.Width - 1, image.Height - 1);
+            using (System.IO.MemoryStream ms = new System.IO.MemoryStream())
+            {
+                image.Save(ms, System.Drawing.Imaging.ImageFormat.Gif);
+                Response.ClearContent();
+                Response.ContentType = "image/Gif";
+                Response.BinaryWrite(ms.ToArray());
+            }
         }
         finally
         {

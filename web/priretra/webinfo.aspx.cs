@@ -157,11 +157,10 @@ public partial class priretra_webinfo : System.Web.UI.Page
             }
             finally
             {
-                streamCreateFile.Close();
-         
-                Response.Write("<font color=#ff0000>恭喜<a href="+file.Trim()+txtUrl1.SelectedValue+"/"+pathfile+" target=_blank>"+pathfile+"</a>已经生成，保存在"+file.Trim()+txtUrl1.SelectedValue+"文件夹下！</font>");
- 
+                if (streamCreateFile != null)
+                    streamCreateFile.Close();
             }
+            Response.Write("<font color=#ff0000>恭喜<a href="+file.Trim()+txtUrl1.SelectedValue+"/"+pathfile+" target=_blank>"+pathfile+"</a>已经生成，保存在"+file.Trim()+txtUrl1.SelectedValue+"文件夹下！</font>");
 
             if (txtUrl1.SelectedValue.ToString() == "cn")
             {

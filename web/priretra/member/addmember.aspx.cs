@@ -33,6 +33,8 @@ public partial class addmember : System.Web.UI.Page
         string sql = "select top 1 * from DB_Member where memberid=" + mid;
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
+        if (dt.Rows.Count == 0)
+            Response.Redirect("member.aspx");
         memberlogin.Text = dt.Rows[0]["memberlogin"].ToString();
         membername.Text = dt.Rows[0]["membername"].ToString();
         tel.Text = dt.Rows[0]["tel"].ToString();
