@@ -422,6 +422,9 @@ public class Web06Tests
         Assert.Contains("<span id=\"memberlogin\">" + name + "</span>", browser.Html);
         Assert.Contains("value=\"Old\"", browser.Html);
         Assert.Equal("广东", browser.Fields()["province"]);
+        var expired = new Browser { Html = browser.Html, Address = browser.Address };
+        expired.Post("Submit1", new() { ["membername"] = "X" });
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", expired.Html);
         browser.Post("Submit1", new() { ["membername"] = "New", ["sex"] = "女", ["age"] = "30" });
         Assert.Contains("alert('修改成功！')", browser.Html);
         Assert.Equal("New|女|30|广东|" + name + "@x.cn", Browser.Sql("select membername, sex, age, province, email from DB_Member where memberlogin='" + name + "'"));
@@ -459,6 +462,16 @@ public class Web06Tests
         browser.Html = page;
         browser.Post("Button1", new() { ["asktime"] = "9", ["select2"] = "月", ["content"] = "second" });
         Assert.Contains("alert('更新成功！')", browser.Html);
+        Assert.Equal("9|月|second", Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
+
+        var other = new Browser();
+        Member(other);
+        other.Get(Cn + "users_feedback.aspx?oid=" + order);
+        Assert.Equal(Cn + "users_list.aspx", other.Address);
+        Assert.DoesNotContain("second", other.Html);
+        other.Html = page;
+        other.Address = Cn + "users_feedback.aspx?oid=" + order;
+        other.Post("Button1", new() { ["asktime"] = "1", ["content"] = "third" });
         Assert.Equal("9|月|second", Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
     }
 }

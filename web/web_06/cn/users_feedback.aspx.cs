@@ -113,13 +113,13 @@
         
         #line 19 "E:\My software\VWD Solutions\web_06\users_feedback.aspx.cs"
         protected void Page_Load(object sender, System.EventArgs e) {
+            if (((Session["username"] == null) 
+                        || (Request["oid"] == null))) {
+                Response.Write("<script>alert(\'对不起，您还没有登录！\');window.location.href=\'users.aspx\';</script>");
+                Response.End();
+                return;
+            }
             if ((IsPostBack == false)) {
-                if (((Session["username"] == null) 
-                            || (Request["oid"] == null))) {
-                    Response.Write("<script>alert(\'对不起，您还没有登录！\');window.location.href=\'users.aspx\';</script>");
-                    Response.End();
-                    return;
-                }
                 Bind();
             }
         }
@@ -139,10 +139,13 @@
             this.GridView1.DataSource = access.GreatDs(strSql);
             #line 31 "E:\My software\VWD Solutions\web_06\users_feedback.aspx.cs"
             this.GridView1.DataBind();
-            sql = ("select top 1 * from DB_Order where orderid=" + (oid + ""));
+            sql = ("select top 1 * from DB_Order where orderid=" + (oid + " and memberid=@p0 and flag=true"));
             System.Data.DataTable dt;
             dt = new DataTable();
-            dt = access.GreatDs(sql).Tables[0];
+            dt = access.GreatDs(sql, Session["memberid"]).Tables[0];
+            if ((dt.Rows.Count == 0)) {
+                Response.Redirect("users_list.aspx");
+            }
             this.content.Text = dt.Rows[0]["content"].ToString();
             this.asktime.Text = dt.Rows[0]["asktime"].ToString();
             this.select2.Value = dt.Rows[0]["askdate"].ToString();
@@ -163,8 +166,8 @@
                             + (re.replace(select2.Value) 
                             + ("\',content=\'" 
                             + (re.replace(content.Text) 
-                            + ("\' where orderid=" + (oid + ""))))))));
-                access.DoSql(strSql);
+                            + ("\' where orderid=" + (oid + " and memberid=@p0 and flag=true"))))))));
+                access.DoSql(strSql, Session["memberid"]);
                 #line 55 "E:\My software\VWD Solutions\web_06\users_feedback.aspx.cs"
                 Response.Write(("<script language=\'javascript\'>;alert(\'更新成功！\');window.location.href=\'users_feedback.aspx?oid=" 
                                 + (oid + "\';</script>")));

@@ -137,11 +137,11 @@
         
         #line 13 "E:\My software\VWD Solutions\web_06\users_mydata.aspx.cs"
         protected void Page_Load(object sender, System.EventArgs e) {
+            if ((Session["username"] == null)) {
+                Response.Write("<script>alert(\'对不起，您还没有登录！\');window.location.href=\'users.aspx\';</script>");
+                Response.End();
+            }
             if ((IsPostBack == false)) {
-                if ((Session["username"] == null)) {
-                    Response.Write("<script>alert(\'对不起，您还没有登录！\');window.location.href=\'users.aspx\';</script>");
-                    Response.End();
-                }
                 if ((Session["username"] != null)) {
                     upbind();
                 }
