@@ -217,9 +217,13 @@ public class Web06Tests
     public void GuestCartAddsChangesRemovesAndSendsTheEnquiry()
     {
         Visible();
-        string[] pid = Products(2);
+        string[] pid = Products(3);
+        string guest1s = Browser.Sql("select productname from DB_Product where productid=" + pid[2]);
+        Browser.Sql("insert into DB_Car (productid, memberid, pronum, state, flag) values (" + pid[2] + ", 1, 1, 0, 0)");
         var browser = new Browser();
-        browser.Get(Cn + "products_cart01.aspx");
+        Assert.DoesNotContain(guest1s, browser.Get(Cn + "products_cart.aspx"));
+        Assert.DoesNotContain(guest1s, browser.Get(Cn + "products_cart01.aspx"));
+        Browser.Sql("delete from DB_Car where productid=" + pid[2]);
         browser.Post("Button1");
         Assert.Contains("alert('对不起，操作失败！')", browser.Html);
 
@@ -251,6 +255,11 @@ public class Web06Tests
         browser.Post("Button1", new() { ["name2"] = "王", ["name1"] = "五", ["email"] = "w@x.cn", ["tel1"] = "86", ["tel2"] = "123", ["remart"] = "hi" });
         Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
         Assert.Equal("王五|w@x.cn|86123|hi", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
+        var stranger = new Browser();
+        stranger.Get(Cn + "products_cart02.aspx?orderid=" + order);
+        stranger.Post("Button1", new() { ["name2"] = "李", ["remart"] = "x" });
+        Assert.Contains("alert('对不起，操作失败！')", stranger.Html);
+        Assert.Equal("王五|hi", Browser.Sql("select cname, remart from DB_Order where orderid=" + order));
 
         browser.Get(Cn + "products_cart.aspx");
         browser.Post("Button2");
