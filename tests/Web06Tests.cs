@@ -307,6 +307,8 @@ public class Web06Tests
         browser.Get(Cn + "resources_02.aspx");
         Assert.Contains(code + " 工程师" + code, browser.Html);
         Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
+        browser.Get(Cn + "resources_03.aspx?jobid=999999999");
+        Assert.Equal(Cn + "resources_02.aspx", browser.Address);
 
         ClickScriptsAreDefined(browser.Get(Cn + "resources_03.aspx?jobid=" + job));
         Assert.Contains("value=\"" + code + "\" name=\"jobcode\"", browser.Html);

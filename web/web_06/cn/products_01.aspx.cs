@@ -31,6 +31,7 @@ public partial class web_06_products_01 : System.Web.UI.Page
             selectstr1 = "select top 1 * from DB_Product where productid=" + pid + "";
             selectModel = new DataTable();
             selectModel = access.GreatDs(selectstr1).Tables[0];
+            if (selectModel.Rows.Count == 0) Response.Redirect("products.aspx");
             tid = selectModel.Rows[0]["typeid"].ToString();
             
         }
@@ -51,6 +52,7 @@ public partial class web_06_products_01 : System.Web.UI.Page
         strSql = "select top 1 * from DB_Product where productid=" + pid + "";
         DataTable selectModel2 = new DataTable();
         selectModel2 = access.GreatDs(strSql).Tables[0];
+        if (selectModel2.Rows.Count == 0) Response.Redirect("products.aspx");
 
 
                 Label1.Text += "<table width=98% border=0 cellspacing=0 cellpadding=0 height=100>";

@@ -31,6 +31,7 @@ public partial class web_06_resources_03 : System.Web.UI.Page
         }
         DataTable mydt = new DataTable();
         mydt = access.GreatDs(c_sql).Tables[0];
+        if (mydt.Rows.Count == 0) Response.Redirect("resources_02.aspx");
         jobcode.Text = mydt.Rows[0]["jobcode"].ToString();
         jobname.Text = mydt.Rows[0]["jobname"].ToString();
     }
