@@ -158,33 +158,36 @@
         
         #line 34 "E:\My software\VWD Solutions\web_06\cn\kucun_request.aspx.cs"
         protected void Button1_Click(object sender, System.EventArgs e) {
-            string strSql = ("insert into DB_Kusearch (kusearchid,parts,brand,num,packaging,dc,content,company,linkman,tel,email,message,updatetime) values (" 
-                        + (re.maxa("DB_kusearch", "kusearchid") 
-                        + (",\'" 
-                        + (SqlText(Request.Form["parts"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["brand"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["num"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["packaging"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["dc"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["content"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["company"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["linkman"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["tel"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["emaila"]) 
-                        + ("\',\'" 
-                        + (SqlText(Request.Form["message"]) 
-                        + ("\',\'" 
-                        + (System.DateTime.Now + "\')"))))))))))))))))))))))))));
-            access.DoSql(strSql);
+            lock (access.Lock)
+            {
+                string strSql = ("insert into DB_Kusearch (kusearchid,parts,brand,num,packaging,dc,content,company,linkman,tel,email,message,updatetime) values (" 
+                            + (re.maxa("DB_kusearch", "kusearchid") 
+                            + (",\'" 
+                            + (SqlText(Request.Form["parts"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["brand"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["num"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["packaging"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["dc"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["content"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["company"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["linkman"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["tel"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["emaila"]) 
+                            + ("\',\'" 
+                            + (SqlText(Request.Form["message"]) 
+                            + ("\',\'" 
+                            + (System.DateTime.Now + "\')"))))))))))))))))))))))))));
+                access.DoSql(strSql);
+            }
             #line 48 "E:\My software\VWD Solutions\web_06\cn\kucun_request.aspx.cs"
             Response.Write("<script language=javascript>alert(\'询价成功!\');window.location.href=\'kucun.aspx\';</script>");
             #line 50 "E:\My software\VWD Solutions\web_06\cn\kucun_request.aspx.cs"

@@ -82,20 +82,23 @@ public partial class web_06_products_cart : System.Web.UI.Page
         }
         else
         {
-            b_sql = "select * from DB_Temp";
-            mydt1 = new DataTable();
-            mydt1 = access.GreatDs(b_sql).Tables[0];
-            if (mydt1.Rows.Count > 0)
+            lock (access.Lock)
             {
-                Session["tempid"] = Convert.ToInt32(mydt1.Rows[0]["tempid"]) + 1;
-                string a = "update DB_Temp set tempid=tempid+1"; 
-                access.GreatDs(a);
-            }
-            else
-            {
-                Session["tempid"] = 1;
-                string a = "insert into DB_Temp (tempid) values (1)"; 
-                access.GreatDs(a);
+                b_sql = "select * from DB_Temp";
+                mydt1 = new DataTable();
+                mydt1 = access.GreatDs(b_sql).Tables[0];
+                if (mydt1.Rows.Count > 0)
+                {
+                    Session["tempid"] = Convert.ToInt32(mydt1.Rows[0]["tempid"]) + 1;
+                    string a = "update DB_Temp set tempid=tempid+1"; 
+                    access.GreatDs(a);
+                }
+                else
+                {
+                    Session["tempid"] = 1;
+                    string a = "insert into DB_Temp (tempid) values (1)"; 
+                    access.GreatDs(a);
+                }
             }
         }
         sql = "insert into DB_Car (productid,memberid,pronum,state,flag) values (" + re.replace(Request["pid"].ToString()) + "," + Session["tempid"].ToString() + ",1,false,false)";

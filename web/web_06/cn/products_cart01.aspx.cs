@@ -62,33 +62,36 @@ public class web_06_products_cart01 : System.Web.UI.Page, System.Web.SessionStat
 
             string code;
             int orderid;
-            DataTable c = new DataTable();
-            c = access.GreatDs(sql).Tables[0];
-            if (c.Rows.Count > 0)
+            lock (access.Lock)
             {
-                orderid = (int)c.Rows[0]["orderid"] + 1;
-            }
-            else
-            {
-                orderid = 1;
-            }
-            DateTime nowtime = System.DateTime.Now;
-            code = nowtime.ToShortDateString().Replace("-", "") + orderid;
-            if (Session["memberid"] != null)
-            {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + code + "'," + Session["memberid"].ToString() + ",'" + System.DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
-            }
-            else if (Session["tempid"] != null)
-            {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + code + "'," + Session["tempid"].ToString() + ",'" + System.DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
-            }
-            access.DoSql(sql);
+                DataTable c = new DataTable();
+                c = access.GreatDs(sql).Tables[0];
+                if (c.Rows.Count > 0)
+                {
+                    orderid = (int)c.Rows[0]["orderid"] + 1;
+                }
+                else
+                {
+                    orderid = 1;
+                }
+                DateTime nowtime = System.DateTime.Now;
+                code = nowtime.ToShortDateString().Replace("-", "") + orderid;
+                if (Session["memberid"] != null)
+                {
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + code + "'," + Session["memberid"].ToString() + ",'" + System.DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
+                }
+                else if (Session["tempid"] != null)
+                {
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + code + "'," + Session["tempid"].ToString() + ",'" + System.DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
+                }
+                access.DoSql(sql);
 
-            int i;
-            for (i = 0; i <=GridView1.Rows.Count-1; i++)
-            {
-                string sql1 = "update DB_Car set state=true,orderid="+orderid+"  where carid=" + this.GridView1.DataKeys[i].Value + "";
-                access.DoSql(sql1);
+                int i;
+                for (i = 0; i <=GridView1.Rows.Count-1; i++)
+                {
+                    string sql1 = "update DB_Car set state=true,orderid="+orderid+"  where carid=" + this.GridView1.DataKeys[i].Value + "";
+                    access.DoSql(sql1);
+                }
             }
             Response.Write("<script>window.location.href='products_cart02.aspx?orderid=" + orderid + "';</script>");
             Response.End();
