@@ -153,6 +153,9 @@
             }
             #line 44 "E:\My software\VWD Solutions\web_06\cn\kucun.aspx.cs"
             strSql = (strSql + " order by kuorder,parts");
+            if ((Sqlsort != "")) {
+                strSql = Sqlsort;
+            }
             dt = new DataTable();
             #line 45 "E:\My software\VWD Solutions\web_06\cn\kucun.aspx.cs"
             dt = access.GreatDs(strSql).Tables[0];
@@ -229,7 +232,7 @@
                             + (re.replace(Request.QueryString["parts"]) + "%\'")));
             }
             #line 89 "E:\My software\VWD Solutions\web_06\cn\kucun.aspx.cs"
-            strSql = (strSql + " order by kuorder,parts");
+            strSql = (strSql + (" order by " + e.SortExpression));
             #line 98 "E:\My software\VWD Solutions\web_06\cn\kucun.aspx.cs"
             GridViewBind(strSql);
         }
