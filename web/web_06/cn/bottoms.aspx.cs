@@ -16,9 +16,10 @@ public partial class web_06_cn_bottoms : System.Web.UI.Page
 
         string isss1 = re.webinfo("", "istotal1");
         string isss2 = re.webinfo("", "istotal2");
-        // total1 is converted here but not used afterwards; a value that is not numeric still
-        // throws.
-        long total1 = Convert.ToInt64(re.webinfo("", "total1"));
+        // total1 is converted here but not used afterwards; a value that is blank or not numeric
+        // reads as 0.
+        long total1;
+        long.TryParse(re.webinfo("", "total1"), out total1);
         string total2 = re.webinfo("", "total2");
         // The stored flag is compared as text, so only the exact string "True" turns the total
         // line on.
