@@ -35,7 +35,7 @@ public partial class web_06_left_news : System.Web.UI.UserControl
             {
                 string color;
                 color = "";
-                if (Request["typeid"] != null && Request.QueryString["typeid"].ToString() == MyRow["classid"].ToString())
+                if (Request.QueryString["typeid"] != null && Request.QueryString["typeid"].ToString() == MyRow["classid"].ToString())
                 {
                     color = "";
                 }

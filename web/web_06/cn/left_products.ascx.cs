@@ -38,7 +38,7 @@ public partial class web_06_left_products : System.Web.UI.UserControl
                 color = "";
                 // color ends up empty on both paths, so the highlight branch has no visible
                 // effect.
-                if (Request["typeid"] != null && Request.QueryString["typeid"].ToString() == MyRow["classid"].ToString())
+                if (Request.QueryString["typeid"] != null && Request.QueryString["typeid"].ToString() == MyRow["classid"].ToString())
                 {
                     color = "";
                 }
