@@ -97,7 +97,7 @@ public partial class Default : System.Web.UI.Page
     }
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
-        string d1 = "products.aspx?keyname=" + re.replace(keyname.Text);
+        string d1 = "products.aspx?keyname=" + Server.UrlEncode(re.replace(keyname.Text));
         Response.Redirect(d1); Response.End();
     }
 }

@@ -13,8 +13,7 @@ public partial class web_06_cn_left_kucun : System.Web.UI.UserControl
     }
     protected void Button2_Click(object sender, EventArgs e)
     {
-        // Forwards the raw posted part number to the stock page in the query string, with no
-        // encoding.
-        Response.Redirect("kucun.aspx?parts=" + Request.Form["partsa"] + "");
+        // Forwards the posted part number to the stock page in the query string.
+        Response.Redirect("kucun.aspx?parts=" + Server.UrlEncode(Request.Form["partsa"]) + "");
     }
 }

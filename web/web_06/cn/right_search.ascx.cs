@@ -17,7 +17,7 @@ public partial class web_06_search : System.Web.UI.UserControl
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
         // The keyword passes through re.replace before it goes into the products query string.
-        string url = "products.aspx?keyname=" + re.replace(keyname.Text);
+        string url = "products.aspx?keyname=" + Server.UrlEncode(re.replace(keyname.Text));
         Response.Redirect(url);
         Response.End();
     }
