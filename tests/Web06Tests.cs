@@ -217,9 +217,13 @@ public class Web06Tests
     public void GuestCartAddsChangesRemovesAndSendsTheEnquiry()
     {
         Visible();
-        string[] pid = Products(2);
+        string[] pid = Products(3);
+        string guest1s = Browser.Sql("select productname from DB_Product where productid=" + pid[2]);
+        Browser.Sql("insert into DB_Car (productid, memberid, pronum, state, flag) values (" + pid[2] + ", 1, 1, 0, 0)");
         var browser = new Browser();
-        browser.Get(Cn + "products_cart01.aspx");
+        Assert.DoesNotContain(guest1s, browser.Get(Cn + "products_cart.aspx"));
+        Assert.DoesNotContain(guest1s, browser.Get(Cn + "products_cart01.aspx"));
+        Browser.Sql("delete from DB_Car where productid=" + pid[2]);
         browser.Post("Button1");
         Assert.Contains("alert('对不起，操作失败！')", browser.Html);
 
@@ -251,6 +255,11 @@ public class Web06Tests
         browser.Post("Button1", new() { ["name2"] = "王", ["name1"] = "五", ["email"] = "w@x.cn", ["tel1"] = "86", ["tel2"] = "123", ["remart"] = "hi" });
         Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
         Assert.Equal("王五|w@x.cn|86123|hi", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
+        var stranger = new Browser();
+        stranger.Get(Cn + "products_cart02.aspx?orderid=" + order);
+        stranger.Post("Button1", new() { ["name2"] = "李", ["remart"] = "x" });
+        Assert.Contains("alert('对不起，操作失败！')", stranger.Html);
+        Assert.Equal("王五|hi", Browser.Sql("select cname, remart from DB_Order where orderid=" + order));
 
         browser.Get(Cn + "products_cart.aspx");
         browser.Post("Button2");
@@ -298,6 +307,8 @@ public class Web06Tests
         browser.Get(Cn + "resources_02.aspx");
         Assert.Contains(code + " 工程师" + code, browser.Html);
         Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
+        browser.Get(Cn + "resources_03.aspx?jobid=999999999");
+        Assert.Equal(Cn + "resources_02.aspx", browser.Address);
 
         ClickScriptsAreDefined(browser.Get(Cn + "resources_03.aspx?jobid=" + job));
         Assert.Contains("value=\"" + code + "\" name=\"jobcode\"", browser.Html);
@@ -422,6 +433,9 @@ public class Web06Tests
         Assert.Contains("<span id=\"memberlogin\">" + name + "</span>", browser.Html);
         Assert.Contains("value=\"Old\"", browser.Html);
         Assert.Equal("广东", browser.Fields()["province"]);
+        var expired = new Browser { Html = browser.Html, Address = browser.Address };
+        expired.Post("Submit1", new() { ["membername"] = "X" });
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", expired.Html);
         browser.Post("Submit1", new() { ["membername"] = "New", ["sex"] = "女", ["age"] = "30" });
         Assert.Contains("alert('修改成功！')", browser.Html);
         Assert.Equal("New|女|30|广东|" + name + "@x.cn", Browser.Sql("select membername, sex, age, province, email from DB_Member where memberlogin='" + name + "'"));
@@ -459,6 +473,16 @@ public class Web06Tests
         browser.Html = page;
         browser.Post("Button1", new() { ["asktime"] = "9", ["select2"] = "月", ["content"] = "second" });
         Assert.Contains("alert('更新成功！')", browser.Html);
+        Assert.Equal("9|月|second", Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
+
+        var other = new Browser();
+        Member(other);
+        other.Get(Cn + "users_feedback.aspx?oid=" + order);
+        Assert.Equal(Cn + "users_list.aspx", other.Address);
+        Assert.DoesNotContain("second", other.Html);
+        other.Html = page;
+        other.Address = Cn + "users_feedback.aspx?oid=" + order;
+        other.Post("Button1", new() { ["asktime"] = "1", ["content"] = "third" });
         Assert.Equal("9|月|second", Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
     }
 }

@@ -43,7 +43,7 @@ public partial class web_06_products_cart : System.Web.UI.Page
         }
         else
         {
-            c_sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=1 and DB_Car.flag=false";
+            c_sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid is null and DB_Car.flag=false";
         }
         GridView1.DataSource = access.GreatDs(c_sql);
         GridView1.DataBind();
@@ -82,20 +82,23 @@ public partial class web_06_products_cart : System.Web.UI.Page
         }
         else
         {
-            b_sql = "select * from DB_Temp";
-            mydt1 = new DataTable();
-            mydt1 = access.GreatDs(b_sql).Tables[0];
-            if (mydt1.Rows.Count > 0)
+            lock (access.Lock)
             {
-                Session["tempid"] = Convert.ToInt32(mydt1.Rows[0]["tempid"]) + 1;
-                string a = "update DB_Temp set tempid=tempid+1"; 
-                access.GreatDs(a);
-            }
-            else
-            {
-                Session["tempid"] = 1;
-                string a = "insert into DB_Temp (tempid) values (1)"; 
-                access.GreatDs(a);
+                b_sql = "select * from DB_Temp";
+                mydt1 = new DataTable();
+                mydt1 = access.GreatDs(b_sql).Tables[0];
+                if (mydt1.Rows.Count > 0)
+                {
+                    Session["tempid"] = Convert.ToInt32(mydt1.Rows[0]["tempid"]) + 1;
+                    string a = "update DB_Temp set tempid=tempid+1"; 
+                    access.GreatDs(a);
+                }
+                else
+                {
+                    Session["tempid"] = 1;
+                    string a = "insert into DB_Temp (tempid) values (1)"; 
+                    access.GreatDs(a);
+                }
             }
         }
         sql = "insert into DB_Car (productid,memberid,pronum,state,flag) values (" + re.replace(Request["pid"].ToString()) + "," + Session["tempid"].ToString() + ",1,false,false)";
@@ -160,7 +163,7 @@ public partial class web_06_products_cart : System.Web.UI.Page
             c_sql = "select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + "";
         }
         else {
-            c_sql = "select * from DB_Car where state=false and memberid=1";
+            c_sql = "select * from DB_Car where state=false and memberid is null";
         }
         DataTable mydt = new DataTable();
         mydt = access.GreatDs(c_sql).Tables[0];
