@@ -11,13 +11,13 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["username"] == null || Request["oid"] == null)
+        {
+            Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
+            Response.End();
+        }
         if (!IsPostBack)
         {
-            if (Session["username"] == null || Request["oid"] == null)
-            {
-                Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
-                Response.End();
-            }
             Bind();
         }
     }
@@ -36,10 +36,12 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
         GridView1.DataSource = access.GreatDs(SQLMember);
         GridView1.DataBind();
         string SQSQLMemberl;
-        SQSQLMemberl = "select top 1 * from DB_Order where orderid=" + OrderId();
+        SQSQLMemberl = "select top 1 * from DB_Order where orderid=" + OrderId() + " and memberid=@p0 and flag=true";
         DataTable dtableMember;
         dtableMember = new DataTable();
-        dtableMember = access.GreatDs(SQSQLMemberl).Tables[0];
+        dtableMember = access.GreatDs(SQSQLMemberl, Session["memberid"]).Tables[0];
+        if (dtableMember.Rows.Count == 0)
+            Response.Redirect("users_list.aspx");
         content.Text = dtableMember.Rows[0]["content"].ToString();
         asktime.Text = dtableMember.Rows[0]["asktime"].ToString();
         select2.Value = dtableMember.Rows[0]["askdate"].ToString();
@@ -49,8 +51,8 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
         if (re.replace(asktime.Text) != "" && re.replace(content.Text) != "")
         {
             string SQL;
-            SQL = "update DB_Order set asktime='" + re.replace(asktime.Text) + "',askdate='" + re.replace(select2.Value) + "',content='" + re.replace(content.Text) + "' where orderid=" + OrderId();
-            access.DoSql(SQL);
+            SQL = "update DB_Order set asktime='" + re.replace(asktime.Text) + "',askdate='" + re.replace(select2.Value) + "',content='" + re.replace(content.Text) + "' where orderid=" + OrderId() + " and memberid=@p0 and flag=true";
+            access.DoSql(SQL, Session["memberid"]);
             Response.Write("<script language='javascript'>;alert('更新成功！');window.location.href='users_feedback.aspx?oid=" + re.replace(Request["oid"].ToString()) + "';</script>");
         }
         else

@@ -11,14 +11,14 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["username"] == null || Request["oid"] == null)
+        {
+            Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
+            Response.End();
+            return;
+        }
         if (!IsPostBack)
         {
-            if (Session["username"] == null || Request["oid"] == null)
-            {
-                Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
-                Response.End();
-                return;
-            }
             Bind();
         }
     }
@@ -33,9 +33,11 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
         sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=true and DB_Car.orderid=" + oid + " and DB_Car.memberid=" + Session["memberid"].ToString() + " and DB_Car.flag=true";
         GridView1.DataSource = access.GreatDs(sql);
         GridView1.DataBind();
-        sql1 = "select top 1 * from DB_Order where orderid=" + oid;
+        sql1 = "select top 1 * from DB_Order where orderid=" + oid + " and memberid=@p0 and flag=true";
         DataTable dt = new DataTable();
-        dt = access.GreatDs(sql1).Tables[0];
+        dt = access.GreatDs(sql1, Session["memberid"]).Tables[0];
+        if (dt.Rows.Count == 0)
+            Response.Redirect("users_list.aspx");
         content.Text = dt.Rows[0]["content"].ToString();
         asktime.Text = dt.Rows[0]["asktime"].ToString();
         select2.Value = dt.Rows[0]["askdate"].ToString();
@@ -46,8 +48,8 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
         if (int.TryParse(Request["oid"], out oid) && (re.replace(asktime.Text) != "") && (re.replace(content.Text) != ""))
         {
             string sql;
-            sql = "update DB_Order set asktime='" + re.replace(asktime.Text) + "',askdate='" + re.replace(select2.Value) + "',content='" + re.replace(content.Text) + "' where orderid=" + oid + "";
-            access.DoSql(sql);
+            sql = "update DB_Order set asktime='" + re.replace(asktime.Text) + "',askdate='" + re.replace(select2.Value) + "',content='" + re.replace(content.Text) + "' where orderid=" + oid + " and memberid=@p0 and flag=true";
+            access.DoSql(sql, Session["memberid"]);
             Response.Write("<script language='javascript'>;alert('Succeed!');window.location.href='users_feedback.aspx?oid=" + oid + "';</script>");
         }
         else

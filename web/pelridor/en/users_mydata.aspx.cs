@@ -11,13 +11,13 @@ public partial class pelridor_users_mydata : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["username"] == null)
+        {
+            Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
+            Response.End();
+        }
         if (!IsPostBack)
         {
-            if (Session["username"] == null)
-            {
-                Response.Write("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>");
-                Response.End();
-            }
             if (Session["username"] != null)
             {
                 upbind();
