@@ -220,6 +220,17 @@ public class PelridorCnTests
         browser.Post("Button1", new() { ["name2"] = "Wang", ["name1"] = "Wu", ["email"] = "w@example.com", ["tel1"] = "010", ["tel2"] = "123", ["remart"] = "soon" });
         Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
         Assert.Equal("WangWu|w@example.com|010123|soon", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
+        foreach (var other in new[] { member, new Browser() })
+        {
+            other.Get("/pelridor/cn/products_cart02.aspx?orderid=" + order);
+            Assert.Contains("alert('对不起，操作失败！')", other.Post("Button1", new() { ["name2"] = "Li", ["email"] = "l@example.com" }));
+        }
+        Assert.Equal("WangWu|w@example.com", Browser.Sql("select cname, email from DB_Order where orderid=" + order));
+
+        Browser.Sql("insert into DB_Car (productid, memberid, pronum, state, flag) values (" + first + ", 1, 1, 0, 0)");
+        var visitor = new Browser();
+        Assert.DoesNotContain("cart1 " + name, visitor.Get("/pelridor/cn/products_cart.aspx"));
+        Assert.DoesNotContain("cart1 " + name, visitor.Get("/pelridor/cn/products_cart01.aspx"));
     }
 
     [Fact]

@@ -45,9 +45,9 @@ public partial class pelridor_products_cart : System.Web.UI.Page
         {
             sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=" + Session["tempid"].ToString() + " and DB_Car.flag=false";
         }
-        else
+        else//既未登录又无临时ID：询盘为空
         {
-            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=1 and DB_Car.flag=false";
+            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where 1=0";
         }
         GridView1.DataSource = access.GreatDs(sql);
         GridView1.DataBind();
@@ -95,20 +95,23 @@ public partial class pelridor_products_cart : System.Web.UI.Page
         }
         else
         {
-            sql = "select * from DB_Temp";
-            dt1 = new DataTable();
-            dt1 = access.GreatDs(sql).Tables[0];
-            if (dt1.Rows.Count > 0)
+            lock (access.Lock)
             {
-                Session["tempid"] = (int)dt1.Rows[0]["tempid"] + 1;
-                str = "update DB_Temp set tempid=tempid+1";
-                access.GreatDs(str);
-            }
-            else
-            {
-                Session["tempid"] = 1;
-                str1 = "insert into DB_Temp (tempid) values (1)";
-                access.GreatDs(str1);
+                sql = "select * from DB_Temp";
+                dt1 = new DataTable();
+                dt1 = access.GreatDs(sql).Tables[0];
+                if (dt1.Rows.Count > 0)
+                {
+                    Session["tempid"] = (int)dt1.Rows[0]["tempid"] + 1;
+                    str = "update DB_Temp set tempid=tempid+1";
+                    access.GreatDs(str);
+                }
+                else
+                {
+                    Session["tempid"] = 1;
+                    str1 = "insert into DB_Temp (tempid) values (1)";
+                    access.GreatDs(str1);
+                }
             }
         }
         SqlA = "insert into DB_Car (productid,memberid,pronum,state,flag) values (" + pid + "," + Session["tempid"].ToString() + ",1,false,false)";
@@ -172,15 +175,15 @@ public partial class pelridor_products_cart : System.Web.UI.Page
         string sql;
         if (Session["memberid"] != null)
         {
-            sql = "select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + "";
+            sql = "select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + " and flag=true";
         }
         else if (Session["tempid"] != null)
         {
-            sql = "select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + "";
+            sql = "select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + " and flag=false";
         }
-        else
+        else//既未登录又无临时ID：询盘为空
         {
-            sql = "select * from DB_Car where state=false and memberid=1";
+            sql = "select * from DB_Car where 1=0";
         }
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];

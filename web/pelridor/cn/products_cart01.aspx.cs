@@ -29,9 +29,9 @@ public partial class pelridor_products_cart01 : System.Web.UI.Page
         {
             sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=" + Session["tempid"].ToString() + " and DB_Car.flag=false";
         }
-        else
+        else//既未登录又无临时ID：询盘为空
         {
-            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=1 and DB_Car.flag=false";
+            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where 1=0";
         }
         GridView1.DataSource = access.GreatDs(sql);
         GridView1.DataBind();
@@ -43,32 +43,35 @@ public partial class pelridor_products_cart01 : System.Web.UI.Page
             string sql = "select * from DB_Order order by orderid desc";
             string ordercode2;
             int orderid;
-            DataTable dt1 = new DataTable();
-            dt1 = access.GreatDs(sql).Tables[0];
-            if (dt1.Rows.Count > 0)
+            lock (access.Lock)
             {
-                orderid = Convert.ToInt32(dt1.Rows[0]["orderid"]) + 1;
-            }
-            else
-            {
-                orderid = 1;
-            }
-            ordercode2 = DateTime.Now.ToShortDateString().Replace("-", "") + orderid;
-            if (Session["memberid"] != null)
-            {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["memberid"].ToString() + ",'" + DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
-            }
-            else if (Session["tempid"] != null)
-            {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["tempid"].ToString() + ",'" + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
-            }
+                DataTable dt1 = new DataTable();
+                dt1 = access.GreatDs(sql).Tables[0];
+                if (dt1.Rows.Count > 0)
+                {
+                    orderid = Convert.ToInt32(dt1.Rows[0]["orderid"]) + 1;
+                }
+                else
+                {
+                    orderid = 1;
+                }
+                ordercode2 = DateTime.Now.ToShortDateString().Replace("-", "") + orderid;
+                if (Session["memberid"] != null)
+                {
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["memberid"].ToString() + ",'" + DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
+                }
+                else if (Session["tempid"] != null)
+                {
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["tempid"].ToString() + ",'" + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
+                }
 
-            access.DoSql(sql);
-            for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
-            {
-                string sql1;
-                sql1 = "update DB_Car set state=true,orderid=" + orderid + "  where carid=" + GridView1.DataKeys[i].Value + "";
-                access.DoSql(sql1);
+                access.DoSql(sql);
+                for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
+                {
+                    string sql1;
+                    sql1 = "update DB_Car set state=true,orderid=" + orderid + "  where carid=" + GridView1.DataKeys[i].Value + "";
+                    access.DoSql(sql1);
+                }
             }
             Response.Write("<script>window.location.href='products_cart02.aspx?orderid=" + orderid + "';</script>");
             Response.End();

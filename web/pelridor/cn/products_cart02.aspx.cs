@@ -26,6 +26,12 @@ public partial class pelridor_products_cart02 : System.Web.UI.Page
     {
         int orderNumber;
         int.TryParse(orderid.Text, out orderNumber);
+        //只能补充自己的询盘：会员的(flag=true)，或游客临时ID下的(flag=false)
+        if (access.GreatDs("select orderid from DB_Order where orderid=" + orderNumber + " and memberid=@p0 and flag=" + (Session["memberid"] != null ? "true" : "false"), Session["memberid"] ?? Session["tempid"]).Tables[0].Rows.Count == 0)
+        {
+            Response.Write("<script>alert('对不起，操作失败！');window.history.go(-1);</script>");
+            Response.End();
+        }
         string susername;
         susername = "update DB_Order set sex='" + re.replace(sex.Value) + "',cname='" + re.replace(name2.Value)+re.replace(name1.Value) + "',company='" + re.replace(company.Value) + "',email='" + re.replace(email.Value) + "',address='"+re.replace(address.Value)+"',city='"+re.replace(city.Value)+"',area='"+re.replace(area.Value)+"',post='"+re.replace(post.Value)+"',country='" + re.replace(country.Value) + "',jobname='" + re.replace(jobname.Value) + "',tel='" + re.replace(tel1.Value) + re.replace(tel2.Value)+re.replace(tel3.Value) + re.replace(tel4.Value) + "',fax='" + re.replace(fax1.Value) +re.replace(fax2.Value)+re.replace(fax3.Value) + "',companyurl='" + re.replace(companyurl.Value) + "',companydate='" + re.replace(companydate.Value) + "',totals='"+re.replace(totals.Value)+"',business='" + re.replace(business.Value) + "',remart='" + re.replace(remart.Text) + "'  where orderid="+orderNumber.ToString()+"";
         access.DoSql(susername);
