@@ -164,6 +164,11 @@ public class PelridorCnTests
         browser.Get("/pelridor/cn/products.aspx?keyname=none" + name);
         Assert.Contains("没有你要找的产品。", browser.Html);
 
+        foreach (string missing in new[] { "?pid=0", "?typeid=" + sub + "&pid=0" })
+        {
+            browser.Get("/pelridor/cn/products_01.aspx" + missing);
+            Assert.EndsWith("/pelridor/cn/products.aspx", browser.Address);
+        }
         browser.Get("/pelridor/cn/products_01.aspx?typeid=" + sub + "&pid=" + pid);
         Assert.Contains("<img id=\"Image1\" src=\"../../uploadfile/product/s.jpg\" style=\"height:300px;width:300px;\" />", browser.Html);
         Assert.Contains("href=\"../../uploadfile/product/b.jpg\"", browser.Html);

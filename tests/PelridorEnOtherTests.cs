@@ -281,6 +281,11 @@ public class PelridorEnOtherTests
             + $" insert into DB_Product (typeid, productnameen, productno, price, productcontenten, smallpic, bigpic) values (last_insert_rowid(), '{name}', 'N7', 12.5, 'Bright lamp', 's.jpg', 'b.jpg'); select last_insert_rowid();"
             + $" insert into DB_Product (typeid, productnameen) values ((select typeid from DB_Product where productid=last_insert_rowid()), 'Mate{name}')").Split('\n');
         var browser = new Browser();
+        foreach (string missing in new[] { "pid=0", $"typeid={id[0]}&pid=0" })
+        {
+            browser.Get("/pelridor/en/products_01.aspx?" + missing);
+            Assert.EndsWith("/pelridor/en/products.aspx", browser.Address);
+        }
         browser.Get($"/pelridor/en/products_01.aspx?pid={id[1]}");
         Assert.Contains($"<title>{leaf} {name}</title>", browser.Html);
         Assert.Contains($"<b>Name</b>：</td><td width=80% align=left>{name}</td>", browser.Html);

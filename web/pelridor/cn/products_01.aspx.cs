@@ -31,6 +31,8 @@ public partial class pelridor_products_01 : System.Web.UI.Page
             sqla = "select top 1 * from DB_Product where productid=" + pid + "";
             DataTable dt = new DataTable();
             dt = access.GreatDs(sqla).Tables[0];
+            if (dt.Rows.Count == 0)
+                Response.Redirect("products.aspx");
             typeid = dt.Rows[0]["typeid"].ToString();
         }
         else
@@ -56,6 +58,8 @@ public partial class pelridor_products_01 : System.Web.UI.Page
         sql = "select top 1 * from DB_Product where productid=" + pid + "";
         DataTable dt1 = new DataTable();
         dt1 = access.GreatDs(sql).Tables[0];
+        if (dt1.Rows.Count == 0)
+            Response.Redirect("products.aspx");
         Label1.Text += "<table width=95% border=0 cellspacing=0 cellpadding=0 height=100>";
         Label1.Text += "<tr><td width=20% height=25 align=left>&nbsp;&nbsp;&nbsp;&nbsp;<b>产品名称</b>：</td><td width=80% align=left>"+dt1.Rows[0]["productname"].ToString()+"</td></tr>";
         if (dt1.Rows[0]["productno"].ToString() != "")

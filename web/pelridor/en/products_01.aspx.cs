@@ -40,6 +40,8 @@ public partial class pelridor_products_01 : System.Web.UI.Page
             sql1 = "select top 1 * from DB_Product where productid=" + ToId(re.replace(Request["pid"].ToString())) + "";
             DataTable dt1 = new DataTable();
             dt1 = access.GreatDs(sql1).Tables[0];
+            if (dt1.Rows.Count == 0)
+                Response.Redirect("products.aspx");
             typeid = dt1.Rows[0]["typeid"].ToString();
 
         }
@@ -59,6 +61,8 @@ public partial class pelridor_products_01 : System.Web.UI.Page
         DataTable dt;
         dt = new DataTable();
         dt = access.GreatDs(sqlview).Tables[0];
+        if (dt.Rows.Count == 0)
+            Response.Redirect("products.aspx");
         Label1.Text += "<table width=95% border=0 cellspacing=0 cellpadding=0 height=100>";
         Label1.Text += "<tr><td width=20% height=25 align=left>&nbsp;&nbsp;&nbsp;&nbsp;<b>Name</b>：</td><td width=80% align=left>" + dt.Rows[0]["productnameen"].ToString() + "</td></tr>";
         if (dt.Rows[0]["productno"].ToString() != "")
