@@ -372,7 +372,7 @@ public class PelridorEnOtherTests
         string sql = "";
         for (int i = 1; i <= 12; i++)
             sql += $" insert into DB_ku (parts, brand, dc, qty, packaging, content) values ('{part}-{i:00}', 'TI', '24+', {i}, 'Reel', 'New');";
-        Browser.Sql(sql);
+        Browser.Sql(sql + $" update DB_ku set qty=0 where parts='{part}-12'");
         var browser = new Browser();
         browser.Get($"/pelridor/en/kucun.aspx?parts={part}");
         Assert.Contains("page 1 of 2   12templates found", System.Text.RegularExpressions.Regex.Replace(browser.Html, "<[^>]+>", ""));
@@ -380,6 +380,9 @@ public class PelridorEnOtherTests
         Assert.DoesNotContain($">{part}-11</a>", browser.Html);
         browser.Post("__EVENTTARGET=GridView1:Sort$parts");
         Assert.Contains($">{part}-10</a>", browser.Html);
+        browser.Post("__EVENTTARGET=GridView1:Sort$qty");
+        Assert.Contains($">{part}-12</a>", browser.Html);
+        Assert.DoesNotContain($">{part}-10</a>", browser.Html);
         browser.Post("__EVENTTARGET=btnNext");
         Assert.Contains($">{part}-11</a>", browser.Html);
         Assert.DoesNotContain($">{part}-10</a>", browser.Html);

@@ -28,6 +28,8 @@ public partial class pelridor_kucun : System.Web.UI.Page
         }
 
         strSql += " order by kuorder,parts";
+        if (Sqlsort != "")
+            strSql = Sqlsort;
 
         DataTable dt = new DataTable();
        
@@ -92,7 +94,7 @@ public partial class pelridor_kucun : System.Web.UI.Page
             strSql = strSql + " where parts like '%" + re.replace(Request.QueryString["parts"]) + "%'";
         }
 
-        strSql += " order by kuorder,parts";
+        strSql += " order by [" + e.SortExpression.Replace("]", "]]") + "],kuorder,parts";
 
         GridViewBind(strSql);
     }

@@ -32,6 +32,8 @@ public partial class pelridor_kucun : System.Web.UI.Page
             sql = sql + " where parts like '%" + re.replace(Request.QueryString["parts"]) + "%'";
         }
         sql = sql + " order by kuorder,parts";
+        if (Sqlsort != "")
+            sql = Sqlsort;
         DataTable da = new DataTable();
         da = access.GreatDs(sql).Tables[0];
         GridView1.DataSource = da.DefaultView;
@@ -83,7 +85,7 @@ public partial class pelridor_kucun : System.Web.UI.Page
         {
             sql = sql + " where parts like '%" + re.replace(Request.QueryString["parts"]) + "%'";
         }
-        sql = sql + " order by kuorder,parts";
+        sql = sql + " order by [" + e.SortExpression.Replace("]", "]]") + "],kuorder,parts";
         GridViewBind(sql);
     }
     protected void DropDownList1_SelectedIndexChanged(object sender, EventArgs e)
