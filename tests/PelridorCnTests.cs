@@ -18,6 +18,12 @@ public class PelridorCnTests
         return Browser.Sql(sql + "; select last_insert_rowid();");
     }
 
+    // The form of the page last opened, posted back by a visitor whose session has ended.
+    private static string PostExpired(Browser page, string button, Dictionary<string, string> changes)
+    {
+        return new Browser { Html = page.Html, Address = page.Address }.Post(button, changes);
+    }
+
     [Fact]
     public void DispatcherSendsToTheDefaultEditionElseTheFirstVisibleOne()
     {
@@ -158,6 +164,11 @@ public class PelridorCnTests
         browser.Get("/pelridor/cn/products.aspx?keyname=none" + name);
         Assert.Contains("没有你要找的产品。", browser.Html);
 
+        foreach (string missing in new[] { "?pid=0", "?typeid=" + sub + "&pid=0" })
+        {
+            browser.Get("/pelridor/cn/products_01.aspx" + missing);
+            Assert.EndsWith("/pelridor/cn/products.aspx", browser.Address);
+        }
         browser.Get("/pelridor/cn/products_01.aspx?typeid=" + sub + "&pid=" + pid);
         Assert.Contains("<img id=\"Image1\" src=\"../../uploadfile/product/s.jpg\" style=\"height:300px;width:300px;\" />", browser.Html);
         Assert.Contains("href=\"../../uploadfile/product/b.jpg\"", browser.Html);
@@ -214,6 +225,17 @@ public class PelridorCnTests
         browser.Post("Button1", new() { ["name2"] = "Wang", ["name1"] = "Wu", ["email"] = "w@example.com", ["tel1"] = "010", ["tel2"] = "123", ["remart"] = "soon" });
         Assert.Contains("alert('询盘留言成功！');window.location.href='products.aspx'", browser.Html);
         Assert.Equal("WangWu|w@example.com|010123|soon", Browser.Sql("select cname, email, tel, remart from DB_Order where orderid=" + order));
+        foreach (var other in new[] { member, new Browser() })
+        {
+            other.Get("/pelridor/cn/products_cart02.aspx?orderid=" + order);
+            Assert.Contains("alert('对不起，操作失败！')", other.Post("Button1", new() { ["name2"] = "Li", ["email"] = "l@example.com" }));
+        }
+        Assert.Equal("WangWu|w@example.com", Browser.Sql("select cname, email from DB_Order where orderid=" + order));
+
+        Browser.Sql("insert into DB_Car (productid, memberid, pronum, state, flag) values (" + first + ", 1, 1, 0, 0)");
+        var visitor = new Browser();
+        Assert.DoesNotContain("cart1 " + name, visitor.Get("/pelridor/cn/products_cart.aspx"));
+        Assert.DoesNotContain("cart1 " + name, visitor.Get("/pelridor/cn/products_cart01.aspx"));
     }
 
     [Fact]
@@ -321,6 +343,8 @@ public class PelridorCnTests
         browser.Post("Submit1", new() { ["membername"] = "Zhou Yi", ["sex"] = "女", ["content"] = "about me" });
         Assert.Contains("alert('修改成功！')", browser.Html);
         Assert.Equal("Zhou Yi|女|Hangzhou|about me", Browser.Sql("select membername, sex, city, content from DB_Member where memberlogin='r" + name + "'"));
+        browser.Get("/pelridor/cn/users_mydata.aspx");
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
 
         browser.Get("/pelridor/cn/users_ps.aspx");
         browser.Post("Submit1", new() { ["Password1"] = "new" });
@@ -396,5 +420,13 @@ public class PelridorCnTests
         browser.Post("Button1", new() { ["asktime"] = "5", ["select2"] = "月内", ["content"] = "second " + name });
         Assert.Contains("alert('更新成功！');window.location.href='users_feedback.aspx?oid=" + order + "'", browser.Html);
         Assert.Equal("5|月内|second " + name, Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
+        browser.Get("/pelridor/cn/users_feedback.aspx?oid=" + order);
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Button1", new() { ["asktime"] = "9", ["content"] = "third " + name }));
+        Assert.Equal("5|second " + name, Browser.Sql("select asktime, content from DB_Order where orderid=" + order));
+
+        string other = Insert("insert into DB_Order (memberid, flag, content) values (0, 1, 'other " + name + "')");
+        browser.Get("/pelridor/cn/users_feedback.aspx?oid=" + other);
+        Assert.EndsWith("/pelridor/cn/users_list.aspx", browser.Address);
+        Assert.DoesNotContain("other " + name, browser.Html);
     }
 }

@@ -79,6 +79,8 @@ public class PelridorEnOtherTests
         browser.Post("Submit1", new() { ["membername"] = "Bob", ["membercity"] = "Oslo", ["content"] = "hello" });
         Assert.Contains("alert('Succeed!')", browser.Html);
         Assert.Equal("second|Bob|Oslo|hello", Browser.Sql($"select memberpwd, membername, city, content from DB_Member where memberlogin='{member}'"));
+        browser.Get("/pelridor/en/users_mydata.aspx");
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
 
         var again = new Browser();
         again.Get("/pelridor/en/users.aspx");
@@ -96,6 +98,12 @@ public class PelridorEnOtherTests
         browser.Get("/pelridor/en/users.aspx");
         browser.Post("Button1", new() { ["username"] = login, ["userpwd"] = "pw" });
         return (browser, id);
+    }
+
+    // The form of the page last opened, posted back by a visitor whose session has ended.
+    private static string PostExpired(Browser page, string button, Dictionary<string, string> changes)
+    {
+        return new Browser { Html = page.Html, Address = page.Address }.Post(button, changes);
     }
 
     [Fact]
@@ -118,6 +126,14 @@ public class PelridorEnOtherTests
         browser.Post("Button1", new() { ["asktime"] = "" });
         Assert.Contains("alert('Sorry!')", browser.Html);
         Assert.Equal("7|second", Browser.Sql($"select asktime, content from DB_Order where orderid={order}"));
+        browser.Get($"/pelridor/en/users_feedback.aspx?oid={order}");
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Button1", new() { ["asktime"] = "9", ["content"] = "third" }));
+        Assert.Equal("7|second", Browser.Sql($"select asktime, content from DB_Order where orderid={order}"));
+
+        string other = Browser.Sql($"insert into DB_Order (memberid, flag, content) values (0, 1, 'other{code}'); select last_insert_rowid()");
+        browser.Get($"/pelridor/en/users_feedback.aspx?oid={other}");
+        Assert.EndsWith("/pelridor/en/users_list.aspx", browser.Address);
+        Assert.DoesNotContain($"other{code}", browser.Html);
     }
 
     [Fact]
@@ -265,6 +281,11 @@ public class PelridorEnOtherTests
             + $" insert into DB_Product (typeid, productnameen, productno, price, productcontenten, smallpic, bigpic) values (last_insert_rowid(), '{name}', 'N7', 12.5, 'Bright lamp', 's.jpg', 'b.jpg'); select last_insert_rowid();"
             + $" insert into DB_Product (typeid, productnameen) values ((select typeid from DB_Product where productid=last_insert_rowid()), 'Mate{name}')").Split('\n');
         var browser = new Browser();
+        foreach (string missing in new[] { "pid=0", $"typeid={id[0]}&pid=0" })
+        {
+            browser.Get("/pelridor/en/products_01.aspx?" + missing);
+            Assert.EndsWith("/pelridor/en/products.aspx", browser.Address);
+        }
         browser.Get($"/pelridor/en/products_01.aspx?pid={id[1]}");
         Assert.Contains($"<title>{leaf} {name}</title>", browser.Html);
         Assert.Contains($"<b>Name</b>：</td><td width=80% align=left>{name}</td>", browser.Html);
@@ -351,7 +372,7 @@ public class PelridorEnOtherTests
         string sql = "";
         for (int i = 1; i <= 12; i++)
             sql += $" insert into DB_ku (parts, brand, dc, qty, packaging, content) values ('{part}-{i:00}', 'TI', '24+', {i}, 'Reel', 'New');";
-        Browser.Sql(sql);
+        Browser.Sql(sql + $" update DB_ku set qty=0 where parts='{part}-12'");
         var browser = new Browser();
         browser.Get($"/pelridor/en/kucun.aspx?parts={part}");
         Assert.Contains("page 1 of 2   12templates found", System.Text.RegularExpressions.Regex.Replace(browser.Html, "<[^>]+>", ""));
@@ -359,6 +380,9 @@ public class PelridorEnOtherTests
         Assert.DoesNotContain($">{part}-11</a>", browser.Html);
         browser.Post("__EVENTTARGET=GridView1:Sort$parts");
         Assert.Contains($">{part}-10</a>", browser.Html);
+        browser.Post("__EVENTTARGET=GridView1:Sort$qty");
+        Assert.Contains($">{part}-12</a>", browser.Html);
+        Assert.DoesNotContain($">{part}-10</a>", browser.Html);
         browser.Post("__EVENTTARGET=btnNext");
         Assert.Contains($">{part}-11</a>", browser.Html);
         Assert.DoesNotContain($">{part}-10</a>", browser.Html);
@@ -391,6 +415,8 @@ public class PelridorEnOtherTests
         browser.Post("Submit1", new() { ["membername"] = "Yuki", ["city"] = "Kyoto" });
         Assert.Contains("alert('Succeed!');window.location.href='users_mydata.aspx'", browser.Html);
         Assert.Equal("Yuki|Kyoto", Browser.Sql($"select membername, city from DB_Member where memberlogin='{login}'"));
+        browser.Get("/pelridor/other/users_mydata.aspx");
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
         browser.Get("/pelridor/other/users_forget.aspx");
         browser.Post("Button1", new() { ["username"] = login, ["email"] = "e@x", ["question"] = "q", ["answer"] = "a" });
         Assert.Contains("alert('您的密码是：pw')", browser.Html);
