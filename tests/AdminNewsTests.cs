@@ -150,16 +150,16 @@ public class AdminNewsTests
             browser.Get("/priretra/news/newslist.aspx");
             Assert.Contains($"<a href=addnews.aspx?nid={id}&lan=cn>{u}</a> <font color=#ff0000>简体√</font>", browser.Html);
 
-            // Cancelling all marks every page as not new, and keeps the links.
-            browser.Post("Button3");
-            Assert.Contains("alert('取消成功!')", browser.Html);
-            Assert.Equal($"{path}_news{id}.html|0", Browser.Sql($"select linkcn, isnewcn from DB_News where newsid={id}"));
-            browser.Get("/priretra/news/newslist.aspx");
-            Assert.Contains($"{u}</a> <font color=#ff0000>简体*</font>", browser.Html);
-
             browser.Post("Button1", new() { [RowField(browser.Html, u, "CheckBox1")] = "on", [RowField(browser.Html, u, "DropDownList1")] = "cn" });
             Assert.Contains("alert('取消成功!')", browser.Html);
             Assert.Equal("|0", Browser.Sql($"select linkcn, isnewcn from DB_News where newsid={id}"));
+
+            // Cancelling all clears every page's link and new mark.
+            Browser.Sql($"update DB_News set linken='{path}_news{id}.html', isnewen=1 where newsid={id}");
+            browser.Get("/priretra/news/newslist.aspx");
+            browser.Post("Button3");
+            Assert.Contains("alert('取消成功!')", browser.Html);
+            Assert.Equal("|0", Browser.Sql($"select linken, isnewen from DB_News where newsid={id}"));
         }
         finally
         {

@@ -139,7 +139,7 @@ CREATE TABLE DB_News (
   isnewhr          BIT NOT NULL DEFAULT 0, -- bool
   isnewen          BIT NOT NULL DEFAULT 0, -- bool
   isnewother       BIT NOT NULL DEFAULT 0, -- bool
-  classlinkcn      TEXT    DEFAULT '',         -- only cleared by 003/newslist.aspx.cs:216
+  classlinkcn      TEXT    DEFAULT '',         -- unused
   classlinkhr      TEXT    DEFAULT '',
   classlinken      TEXT    DEFAULT '',
   classlinkother   TEXT    DEFAULT ''

@@ -213,7 +213,7 @@ public partial class priretra_news_newslist : System.Web.UI.Page
 	}
 	protected void Button3_Click(object sender, EventArgs e)
 	{
-		string sql="update DB_News set classlinkcn='',classlinken='',classlinkhr='',classlinkother='',isnewcn=0,isnewen=0,isnewhr=0,isnewother=0";
+		string sql="update DB_News set linkcn='',linken='',linkhr='',linkother='',isnewcn=0,isnewen=0,isnewhr=0,isnewother=0";
 		access.DoSql(sql);
 		Response.Write("<script language=javascript>alert('取消成功!');window.location.href='newslist.aspx';</script>");
 		Response.End();
