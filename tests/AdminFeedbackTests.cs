@@ -68,6 +68,15 @@ public class AdminFeedbackTests
         browser.Post("Button1", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl03$CheckBox1"] = "on" });
         Assert.Contains("alert('删除成功!')", browser.Html);
         Assert.Equal("0", Browser.Sql($"select count(*) from {table} where {nameColumn} like '{prefix}%'"));
+
+        // the next page of a search holds the one hit left, not the rest of the whole list
+        for (int i = 0; i < 22; i++)
+            Browser.Sql($"insert into {table} ({columns}, updatetime) values ({string.Format(values, prefix + (i < 21 ? "P" : "x") + i)}, '2025-03-01 00:00:00')");
+        browser.Get("/priretra/feedback/" + page);
+        browser.Post("Button3", new() { ["keyname"] = prefix + "P" });
+        browser.Post("__EVENTTARGET=GridView1:Page$2");
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(browser.Html, @"Delete\$"));
+        Browser.Sql($"delete from {table} where {nameColumn} like '{prefix}%'");
     }
 
     [Fact]

@@ -57,7 +57,8 @@ public class AdminNewsTests
         Browser.Sql($"insert into DB_News (typeid, newsname, newsnameen, newsorder) values ({classid}, '{u}a', '{u}en', -1000), ({classid}, '{u}b', '', -999), (0, '{u}c', '', -998), (0, 'O''{u}', '', -997)");
         for (int i = 0; i < 17; i++)
             Browser.Sql($"insert into DB_News (newsname, newsorder) values ('{u}{i}', -997)");
-        Browser.Sql($"insert into DB_News (newsname, newsorder) values ('{u}last', -990)");
+        string other = Unique("other");
+        Browser.Sql($"insert into DB_News (newsname, newsorder) values ('{u}last', -990), ('{other}', -995)");
         try
         {
             var browser = Browser.Admin();
@@ -77,6 +78,11 @@ public class AdminNewsTests
             Assert.DoesNotContain($">{u}c<", browser.Html);
             browser.Post("Button3", new() { ["keyname"] = $"O'{u}", ["DropDownList1"] = "0" });
             Assert.Contains($">O&#39;{u}<", browser.Html);
+            // the next page keeps the search
+            browser.Post("Button3", new() { ["keyname"] = u });
+            browser.Post("__EVENTTARGET=GridView1:Page$2");
+            Assert.Contains($">{u}last<", browser.Html);
+            Assert.DoesNotContain(other, browser.Html);
 
             // An edition switched off loses its column.
             Browser.Sql("update DB_Language set visible=0 where languageid=3");
@@ -87,7 +93,7 @@ public class AdminNewsTests
         finally
         {
             AllLanguages();
-            Browser.Sql($"delete from DB_News where newsname like '%{u}%'");
+            Browser.Sql($"delete from DB_News where newsname like '%{u}%' or newsname='{other}'");
         }
     }
 
@@ -234,7 +240,8 @@ public class AdminNewsTests
         Browser.Sql($"insert into DB_Download (downloadname, downloadDescen, downloadorder) values ('{u}a', '', -1000), ('{u}b', '{u}key', -999), ('{u}c', '', -998)");
         for (int i = 0; i < 17; i++)
             Browser.Sql($"insert into DB_Download (downloadname, downloadorder) values ('{u}{i}', -997)");
-        Browser.Sql($"insert into DB_Download (downloadname, downloadorder) values ('{u}last', -990)");
+        string other = Unique("other");
+        Browser.Sql($"insert into DB_Download (downloadname, downloadorder) values ('{u}last', -990), ('{other}', -995)");
         try
         {
             var browser = Browser.Admin();
@@ -247,6 +254,10 @@ public class AdminNewsTests
             browser.Post("Button3", new() { ["keyname"] = u + "key" });
             Assert.Contains($">{u}b<", browser.Html);
             Assert.DoesNotContain($">{u}a<", browser.Html);
+            browser.Post("Button3", new() { ["keyname"] = u });
+            browser.Post("__EVENTTARGET=GridView1:Page$2");
+            Assert.Contains($">{u}last<", browser.Html);
+            Assert.DoesNotContain(other, browser.Html);
 
             browser.Get("/priretra/news/downloadlist.aspx");
             browser.Post("Button2", new() { [RowField(browser.Html, u + "a", "CheckBox1")] = "on", [RowField(browser.Html, u + "a", "TextBox1")] = "-500" });
@@ -263,7 +274,7 @@ public class AdminNewsTests
         }
         finally
         {
-            Browser.Sql($"delete from DB_Download where downloadname like '{u}%'");
+            Browser.Sql($"delete from DB_Download where downloadname like '{u}%' or downloadname='{other}'");
         }
     }
 
@@ -321,7 +332,8 @@ public class AdminNewsTests
         Browser.Sql($"insert into DB_Link (linkname, linkorder) values ('{u}a', -1000), ('{u}b', -999), ('{u}c', -998)");
         for (int i = 0; i < 17; i++)
             Browser.Sql($"insert into DB_Link (linkname, linkorder) values ('{u}{i}', -997)");
-        Browser.Sql($"insert into DB_Link (linkname, linkorder) values ('{u}last', -990)");
+        string other = Unique("other");
+        Browser.Sql($"insert into DB_Link (linkname, linkorder) values ('{u}last', -990), ('{other}', -995)");
         try
         {
             var browser = Browser.Admin();
@@ -334,6 +346,10 @@ public class AdminNewsTests
             browser.Post("Button3", new() { ["keyname"] = u + "b" });
             Assert.Contains($">{u}b<", browser.Html);
             Assert.DoesNotContain($">{u}a<", browser.Html);
+            browser.Post("Button3", new() { ["keyname"] = u });
+            browser.Post("__EVENTTARGET=GridView1:Page$2");
+            Assert.Contains($">{u}last<", browser.Html);
+            Assert.DoesNotContain(other, browser.Html);
 
             browser.Get("/priretra/link/link.aspx");
             browser.Post("Button2", new() { [RowField(browser.Html, u + "a", "CheckBox1")] = "on", [RowField(browser.Html, u + "a", "TextBox1")] = "-500" });
@@ -350,7 +366,7 @@ public class AdminNewsTests
         }
         finally
         {
-            Browser.Sql($"delete from DB_Link where linkname like '{u}%'");
+            Browser.Sql($"delete from DB_Link where linkname like '{u}%' or linkname='{other}'");
         }
     }
 }

@@ -47,7 +47,7 @@ public class feedback : System.Web.UI.Page,IRequiresSessionState
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        this.bind();
+        if (keyname.Text != "") Button3_Click(sender, e); else this.bind();
     }
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
     {

@@ -47,7 +47,7 @@ public class Hrlist : System.Web.UI.Page
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        bind();
+        if (keyname.Text != "") Button3_Click(sender, e); else bind();
     }
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
     {

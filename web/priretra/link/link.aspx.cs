@@ -46,7 +46,7 @@ public class priretra_link : System.Web.UI.Page
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        bind();
+        if (keyname.Text != "") Button3_Click(sender, e); else bind();
     }
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
     {

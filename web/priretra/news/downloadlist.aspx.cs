@@ -44,7 +44,7 @@ public partial class priretra_user_downloadlist : System.Web.UI.Page
     protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
     {
         GridView1.PageIndex = e.NewPageIndex;
-        bind();
+        if (keyname.Text != "") Button3_Click(sender, e); else bind();
     }
     protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
     {

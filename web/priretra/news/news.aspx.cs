@@ -88,7 +88,7 @@ public partial class news : System.Web.UI.Page
 	protected void GridView1_PageIndexChanging(object sender, GridViewPageEventArgs e)
 	{
 		GridView1.PageIndex=e.NewPageIndex;
-		bind();
+		if(keyname.Text!=""||DropDownList1.SelectedItem.Value.ToString()!="0") Button3_Click(sender, e); else bind();
 	}
 	protected void GridView1_RowDataBound(object sender, GridViewRowEventArgs e)
 	{
