@@ -45,6 +45,11 @@ public class AdminMenuTests
         Assert.Contains("alert('栏目修改成功')", browser.Html);
         Assert.Equal($"{next}|renamed{name}|<p>it's here</p>|3|0|1|1", Browser.Sql($"select parentid || '|' || classnameen || '|' || classcontent || '|' || classorder || '|' || isnewen || '|' || isnewcn || '|' || system from DB_Class where classid={id}"));
         Assert.Equal("0|1", Browser.Sql($"select group_concat(amount, '|') from (select amount from DB_Class where classid in ({parent}, {next}) order by classid)"));
+
+        // moved to the top level, it leaves its old parent's count
+        browser.Get($"/priretra/menu/addmenu.aspx?mid={id}&lan=en");
+        browser.Post("ImageButton1", new() { ["typeiden"] = "0" });
+        Assert.Equal("0|0", Browser.Sql($"select parentid || '|' || (select amount from DB_Class where classid={next}) from DB_Class where classid={id}"));
     }
 
     [Fact]

@@ -233,7 +233,7 @@ public partial class priretra_addmenu : System.Web.UI.Page
         }
         // Child counts are kept in step: a new category adds one to its parent, and moving one
         // adds to the new parent and subtracts from the old.
-        if (parentid.ToString() != "0")
+        if (parentid.ToString() != "0" || Request.QueryString["mid"] != null)
         {
             if (Request.QueryString["mid"] != null)
             {
