@@ -96,9 +96,12 @@ public class AdminMenuTests
         string id = Browser.Sql($"select classid from DB_Class where classname='{name}'");
         Assert.Equal("0|0|<b>page</b>|2", Browser.Sql($"select parentid || '|' || location || '|' || classcontent || '|' || classorder from DB_Class where classid={id}"));
 
+        string withSub = Column("WithSub" + name, 0, 0, 1);
         browser.Get("/priretra/menu/menua.aspx");
         Assert.Contains($"<a href='addmenua.aspx?mid={id}&lan=cn'>{name}</a>", browser.Html);
+        Assert.Contains($"<a href='addmenua.aspx?mid={withSub}'>修改</a>", browser.Html);
         Assert.DoesNotContain("addmenua.aspx?mid=15&", browser.Html);
+        Browser.Sql($"delete from DB_Class where classid={withSub}");
         browser.Get($"/priretra/menu/addmenua.aspx?mid={id}");
         Assert.Equal("<b>page</b>", browser.Fields()["FCKeditor1"]);
         browser.Post("ImageButton1", new() { ["txtCn"] = "renamed" + name });

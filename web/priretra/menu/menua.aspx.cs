@@ -44,7 +44,7 @@ public partial class menua : System.Web.UI.Page
             {
                 Label1.Text += " | 栏目日文名称";
             }
-            Label1.Text += "</b></td><!--td width=7%  align='center'><b>排序</b></td--><td width=5%  align='center'><b>修改</b></td><td width=8%  align='center'><b>对应序号</b></td></tr></table>";
+            Label1.Text += "</b></td><td width=7%  align='center'><b>排序</b></td><td width=5%  align='center'><b>修改</b></td><td width=8%  align='center'><b>对应序号</b></td></tr></table>";
             Display("0", "|--");
         }
     }
@@ -102,7 +102,7 @@ public partial class menua : System.Web.UI.Page
                         {
                             Label1.Text += " |" + dr["classnameother"].ToString() + "";
                         }
-                        Label1.Text += "</a></td><!--td width=7%><input id='Text1' type='text' name='order_" + dr["classid"].ToString() + "' size='3' value='" + dr["classorder"].ToString() + "' /></td--><td width=5%  align='center'><a href='addmenu.aspx?mid=" + dr["classid"].ToString() + "'>修改</a></td><td width=8%  align='center'>" + dr["classid"].ToString() + "</td></tr></table><table width='100%' border='0' cellspacing='0' cellpadding='0'><tr id='tr_" + dr["classid"].ToString() + "' style='display:; '><td>";
+                        Label1.Text += "</a></td><td width=7%><input id='Text1' type='text' name='order_" + dr["classid"].ToString() + "' size='3' value='" + dr["classorder"].ToString() + "' /></td><td width=5%  align='center'><a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "'>修改</a></td><td width=8%  align='center'>" + dr["classid"].ToString() + "</td></tr></table><table width='100%' border='0' cellspacing='0' cellpadding='0'><tr id='tr_" + dr["classid"].ToString() + "' style='display:; '><td>";
                     }
                     // The children are written between the opening of tr_ and the closing tags
                     // below, so this call must stay between them or the tables no longer nest.
@@ -127,7 +127,7 @@ public partial class menua : System.Web.UI.Page
                             Label1.Text += " |<a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "&lan=other'>" + dr["classnameother"].ToString() + "</a>";
                         }
 
-                        Label1.Text += "</td><!--td width=7%><input id='Text1' type='text' name='order_" + dr["classid"].ToString() + "' size='3' value='" + dr["classorder"].ToString() + "'/></td--><td width=5%  align='center'><a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "'>修改</a></td><td width=8%  align='center'>" + dr["classid"].ToString() + "</td></tr></table>";
+                        Label1.Text += "</td><td width=7%><input id='Text1' type='text' name='order_" + dr["classid"].ToString() + "' size='3' value='" + dr["classorder"].ToString() + "'/></td><td width=5%  align='center'><a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "'>修改</a></td><td width=8%  align='center'>" + dr["classid"].ToString() + "</td></tr></table>";
                     }
                     else
                     {
@@ -145,7 +145,7 @@ public partial class menua : System.Web.UI.Page
                             Label1.Text += " |<a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "&lan=other'>" + dr["classnameother"].ToString() + "</a>";
                         }
 
-                        Label1.Text += "</td><!--td width=7%><input id='Text1' type='text' name='order_" + dr["classid"].ToString() + "' size='3' value='" + dr["classorder"].ToString() + "'/></td--><td width=5%  align='center'><a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "'>修改</a></td><td width=8%  align='center'>" + dr["classid"].ToString() + "</td></tr></table>";
+                        Label1.Text += "</td><td width=7%><input id='Text1' type='text' name='order_" + dr["classid"].ToString() + "' size='3' value='" + dr["classorder"].ToString() + "'/></td><td width=5%  align='center'><a href='addmenua.aspx?mid=" + dr["classid"].ToString() + "'>修改</a></td><td width=8%  align='center'>" + dr["classid"].ToString() + "</td></tr></table>";
                     }
                 }
             }
@@ -158,7 +158,7 @@ public partial class menua : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         string array = Request.Form["chk"];//获取选中的项的值 
-        if (array.ToString() != "")
+        if (array != null && array.ToString() != "")
         {
             string[] arrayid = array.Split(',');
             // The list starts with "0" so the IN clause is never empty; each returnclass result is
@@ -206,7 +206,7 @@ public partial class menua : System.Web.UI.Page
     protected void Button2_Click(object sender, EventArgs e)
     {
         string array = Request.Form["chk"];//获取选中的项的值 
-        if (array.ToString() != "")
+        if (array != null && array.ToString() != "")
         {
             string cn;
             string[] arrayid = array.Split(',');
