@@ -173,7 +173,7 @@ public partial class menu : System.Web.UI.Page
     {        
         string del = Request.Form["chk"];
         // Request.Form["chk"] is a comma-separated list of the checked values.
-        if (del.ToString() != "")
+        if (del != null && del.ToString() != "")
         {
             string[] arr = del.Split(',');
             // The list is seeded with "0" so the IN clause is never empty; each accepted id
@@ -221,7 +221,7 @@ public partial class menu : System.Web.UI.Page
     protected void Button2_Click(object sender, EventArgs e)
     {
         string del = Request.Form["chk"];
-        if (del.ToString() != "")
+        if (del != null && del.ToString() != "")
         {
             string[] arr = del.Split(',');
             string orderValue,sqlupdate;
