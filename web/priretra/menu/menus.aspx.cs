@@ -115,7 +115,7 @@ public partial class priretra_menu_menus : System.Web.UI.Page
                         }
                         finally
                         {
-                            sw.Close();
+                            if (sw != null) sw.Close();
                         }
                         // Codes other than cn, hr and en all go to the "other" columns.
                         if (DList.SelectedValue.ToString() == "cn")

@@ -82,7 +82,7 @@ public partial class priretra_news_newslist : System.Web.UI.Page
                     }
                     finally
                     {
-                        sw.Close();
+                        if (sw != null) sw.Close();
                     }
                     if (dd.SelectedValue.ToString() == "cn")
                     {

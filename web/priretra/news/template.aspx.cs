@@ -83,7 +83,7 @@ public partial class priretra_news_template : System.Web.UI.Page
 		   }
 		   finally
 		   {
-			   sw.Close();
+			   if (sw != null) sw.Close();
 			   Response.Write("恭喜<a href=" + strLink + DropDownList1.SelectedValue + "/" + temppath + " target=_blank>" + temppath + "</a>已经生成！");
 			}
 		}
