@@ -58,6 +58,7 @@ public class HrResumeDetail : System.Web.UI.Page
         string sqlstr = "select top 1 * from DB_Hr where hrid=" + hid;
         DataTable dt = new DataTable();
         dt = access.GreatDs(sqlstr).Tables[0];
+        if (dt.Rows.Count == 0) Response.Redirect("hrlist.aspx");
         cname.Text = dt.Rows[0]["cname"].ToString();
         Telephone.Text = dt.Rows[0]["tel"].ToString();
         Fax.Text = dt.Rows[0]["fax"].ToString();

@@ -74,6 +74,7 @@ public class JobEditor : System.Web.UI.Page
         string sqlstr = "select top 1 * from DB_Job where jobid=" + jid;
         DataTable dt = new DataTable();
         dt = access.GreatDs(sqlstr).Tables[0];
+        if (dt.Rows.Count == 0) Response.Redirect("job.aspx");
         txtCn.Text = dt.Rows[0]["jobname"].ToString();
         txtdescCn.Text = dt.Rows[0]["jobDesc"].ToString().Replace("<br/>", "\n");
         txtEn.Text = dt.Rows[0]["jobnameen"].ToString();

@@ -43,6 +43,7 @@ public class priretra_feedback_feed : System.Web.UI.Page, IRequiresSessionState
         string sql = "select top 1 * from DB_Feedback where feedbackid=" + fid;
         DataTable dt1 = new DataTable();
         dt1 = access.GreatDs(sql).Tables[0];
+        if (dt1.Rows.Count == 0) Response.Redirect("feedback.aspx");
         cname.Text = dt1.Rows[0]["cname"].ToString();
         tel.Text = dt1.Rows[0]["tel"].ToString();
         email.Text = dt1.Rows[0]["email"].ToString();

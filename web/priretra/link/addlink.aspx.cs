@@ -43,6 +43,7 @@ public class priretra_addlink : System.Web.UI.Page
         string sql = "select top 1 * from DB_Link where linkid=" + Convert.ToInt32(Request.QueryString["lid"]);
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
+        if (dt.Rows.Count == 0) Response.Redirect("link.aspx");
         txtCn.Text = dt.Rows[0]["linkname"].ToString();
         txtOrder.Text = dt.Rows[0]["linkorder"].ToString();
         linkfile.Text = dt.Rows[0]["linkfile"].ToString();

@@ -77,14 +77,14 @@ public partial class priretra_addmenu : System.Web.UI.Page
         return id.ToString();
     }
     /// <summary>
-    /// Loads the category given by mid into the form; the select must find a row, because Rows[0]
-    /// is read directly.
+    /// Loads the category given by mid into the form; a mid with no row goes back to the list.
     /// </summary>
     private void upbind()
     {
         string selectsql = "select top 1 * from DB_Class where classid=" + MenuId();
         DataTable getcn = new DataTable();
         getcn = access.GreatDs(selectsql).Tables[0];
+        if (getcn.Rows.Count == 0) Response.Redirect("menu.aspx");
         typeid.SelectedValue = getcn.Rows[0]["parentid"].ToString();
         typeiden.SelectedValue = getcn.Rows[0]["parentid"].ToString();
         typeidother.SelectedValue = getcn.Rows[0]["parentid"].ToString();

@@ -66,6 +66,7 @@ public partial class priretra_addmenua : System.Web.UI.Page
         string sqlstr = "select top 1 * from DB_Class where classid=" + MenuId();
         DataTable dt = new DataTable();
         dt = access.GreatDs(sqlstr).Tables[0];
+        if (dt.Rows.Count == 0) Response.Redirect("menua.aspx");
 
         typeid.SelectedValue = dt.Rows[0]["parentid"].ToString();
         typeiden.SelectedValue = dt.Rows[0]["parentid"].ToString();

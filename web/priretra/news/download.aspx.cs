@@ -53,6 +53,7 @@ public partial class priretra_news_download : System.Web.UI.Page
         string sqlstr = "select top 1 * from DB_Download where downloadid=" + Convert.ToInt32(Request.QueryString["did"]);
         DataTable dt = new DataTable();
         dt = access.GreatDs(sqlstr).Tables[0];
+        if (dt.Rows.Count == 0) Response.Redirect("downloadlist.aspx");
         txtCn.Text = dt.Rows[0]["downloadname"].ToString();
         txtdescCn.Text = dt.Rows[0]["downloadDesc"].ToString().Replace("<br/>","\n");
 
