@@ -73,7 +73,7 @@ test)
     serve "$run/web" "$port" "$run/run"
     trap 'stop "$run/run"' EXIT INT TERM
     for i in $(seq 1 120); do
-        curl -s -o /dev/null "http://127.0.0.1:$port/priretra/login.aspx" && break
+        curl -sf -o /dev/null "http://127.0.0.1:$port/priretra/login.aspx" && break
         sleep 1
     done
     SITE_URL="http://127.0.0.1:$port" SITE_ROOT="$run/web" dotnet test tests "${@:2}"

@@ -275,6 +275,8 @@ public class PelridorCnTests
         Assert.Contains("job " + name, browser.Html);
         Assert.Contains("href='resources_03.aspx?jobid=" + job + "'", browser.Html);
 
+        browser.Get("/pelridor/cn/resources_03.aspx?jobid=999999999");
+        Assert.Equal("/pelridor/cn/resources_02.aspx", browser.Address);
         browser.Get("/pelridor/cn/resources_03.aspx?jobid=" + job);
         Assert.Contains("<span id=\"jobname\">job " + name + "</span>", browser.Html);
         browser.Post("Button2", new() { ["names"] = "Sun", ["email"] = "", ["address"] = "Road 1" });

@@ -36,6 +36,7 @@ public partial class pelridor_resources_03 : System.Web.UI.Page
         }
         DataTable Dt = new DataTable();
         Dt = access.GreatDs(sql).Tables[0];
+        if (Dt.Rows.Count == 0) Response.Redirect("resources_02.aspx");
         jobcode.Text = Dt.Rows[0]["jobcode"].ToString();
         jobname.Text = Dt.Rows[0]["jobname"].ToString();
     }

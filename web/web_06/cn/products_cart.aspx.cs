@@ -156,11 +156,11 @@ public partial class web_06_products_cart : System.Web.UI.Page
         string c_sql;
         if (Session["memberid"] != null)
         {
-            c_sql = "select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + "";
+            c_sql = "select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + " and flag=true";
         }
         else if (Session["tempid"] != null)
         {
-            c_sql = "select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + "";
+            c_sql = "select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + " and flag=false";
         }
         else {
             c_sql = "select * from DB_Car where state=false and memberid is null";
