@@ -94,6 +94,8 @@ public class Web02Tests
         browser.Get(Page(link));
         Assert.Contains("<title>N" + mark + " Item11x" + mark + "</title>", browser.Html);
         Assert.Contains("<span id=\"Labelcontent\">Text11</span>", browser.Html);
+        browser.Get(Page("news_01.aspx?id=x"));
+        Assert.EndsWith("/news.aspx", browser.Address);
     }
 
     [Fact]
@@ -135,6 +137,13 @@ public class Web02Tests
         browser.Post("Button2", new() { ["cname"] = "Reviewer" + mark, ["title"] = "Good" });
         Assert.Contains("alert('Succeed!')", browser.Html);
         Assert.Equal(pid + "|Good", Browser.Sql("select productid, title from DB_Productpj where cname='Reviewer" + mark + "'"));
+
+        Browser.Sql("delete from DB_Product where productid=" + pid);
+        foreach (string link in new[] { "products_01.aspx?typeid=" + type + "&pid=" + pid, "products_01.aspx?pid=" + pid })
+        {
+            browser.Get(Page(link));
+            Assert.EndsWith("/products.aspx", browser.Address);
+        }
     }
 
     private static string Product(string mark)
@@ -162,6 +171,10 @@ public class Web02Tests
         Assert.Contains("alert('Succeed!!')", browser.Html);
         Assert.Equal("3\n1", Browser.Sql("select pronum from DB_Car where memberid=" + guest + " and flag=0 order by carid"));
         browser.Get(Page("products_cart.aspx"));
+        browser.Post("Button1", new() { ["GridView1$ctl02$CheckBox1"] = "on", ["GridView1$ctl02$TextBox1"] = "", ["GridView1$ctl03$CheckBox1"] = "on", ["GridView1$ctl03$TextBox1"] = "x" });
+        Assert.Contains("alert('Succeed!!')", browser.Html);
+        Assert.Equal("3\n1", Browser.Sql("select pronum from DB_Car where memberid=" + guest + " and flag=0 order by carid"));
+        browser.Get(Page("products_cart.aspx"));
         browser.Post("__EVENTTARGET=GridView1:Delete$1");
         Assert.DoesNotContain("pid=" + second, browser.Html);
         Assert.Equal(first, Browser.Sql("select productid from DB_Car where memberid=" + guest + " and flag=0"));
@@ -176,6 +189,12 @@ public class Web02Tests
         browser.Post("Button1", new() { ["name1"] = "Ito", ["company"] = "Co" + mark, ["tel1"] = "03", ["tel2"] = "1234" });
         Assert.Contains("alert('Succeed!')", browser.Html);
         Assert.Equal("Mr.|Ito|031234", Browser.Sql("select sex, cname, tel from DB_Order where company='Co" + mark + "'"));
+
+        var stranger = new Browser();
+        stranger.Get(Page("products_cart02.aspx?orderid=" + order));
+        stranger.Post("Button1", new() { ["name1"] = "Other" });
+        Assert.Contains("alert('Sorry!')", stranger.Html);
+        Assert.Equal("Ito", Browser.Sql("select cname from DB_Order where orderid=" + order));
     }
 
     [Fact]
@@ -282,6 +301,7 @@ public class Web02Tests
 
         browser.Get(Page("users_mydata.aspx"));
         Assert.Contains("value=\"Kyoto\"", browser.Html);
+        Assert.Equal(LoginAnswer, Expired(browser, "Submit1").Html);
         Assert.Matches("value=\"Female\" checked", browser.Html);
         browser.Post("Submit1", new() { ["membercity"] = "Nara", ["age"] = "30" });
         Assert.Contains("alert('Succeed!')", browser.Html);
@@ -289,6 +309,7 @@ public class Web02Tests
 
         browser.Get(Page("users_ps.aspx"));
         Assert.Contains("<span id=\"memberlogin\">u" + mark + "</span>", browser.Html);
+        Assert.Equal(LoginAnswer, Expired(browser, "Submit1", new() { ["Password1"] = "other" }).Html);
         browser.Post("Submit1", new() { ["Password1"] = "new" });
         Assert.Equal("new", Browser.Sql("select memberpwd from DB_Member where memberlogin='u" + mark + "'"));
 
@@ -299,6 +320,17 @@ public class Web02Tests
         browser.Post("Submit1", new() { ["memberlogin"] = "v" + mark, ["Password1"] = "pw" });
         Assert.Contains("alert('Sorry!')", browser.Html);
         Assert.Equal("1", Browser.Sql("select count(*) from DB_Member where memberlogin in ('u" + mark + "', 'v" + mark + "')"));
+
+    }
+
+    private const string LoginAnswer = "<script>alert('Sorry,please login!');window.location.href='users.aspx';</script>";
+
+    // Posts the last page's form again from a browser without its session (as once the session has expired).
+    private static Browser Expired(Browser browser, string button, Dictionary<string, string> changes = null)
+    {
+        var expired = new Browser { Html = browser.Html, Address = browser.Address };
+        expired.Post(button, changes);
+        return expired;
     }
 
     private static Browser Member(string mark)
@@ -352,6 +384,9 @@ public class Web02Tests
         browser.Post("Button2");
         browser.Post("Button1", new() { ["asktime"] = "2", ["TextBox2"] = "Ask" + mark });
         string order = Regex.Match(browser.Html, "orderid=(\\d+)").Groups[1].Value;
+        browser.Get(Page("products_cart02.aspx?orderid=" + order));
+        browser.Post("Button1", new() { ["company"] = "Co" + mark });
+        Assert.Contains("alert('Succeed!')", browser.Html);
         Browser.Sql("update DB_Order set state='Reply" + mark + "' where orderid=" + order);
 
         browser.Get(Page("users_list.aspx"));
@@ -362,6 +397,17 @@ public class Web02Tests
         Assert.Contains("Ask" + mark, browser.Html);
         browser.Post("Button1", new() { ["asktime"] = "5", ["content"] = "More" + mark });
         Assert.Contains("alert('Succeed!')", browser.Html);
-        Assert.Equal("5|More" + mark, Browser.Sql("select asktime, content from DB_Order where orderid=" + order));
+        Assert.Equal("5|More" + mark + "|Co" + mark, Browser.Sql("select asktime, content, company from DB_Order where orderid=" + order));
+
+        browser.Get(Page("users_feedback.aspx?oid=" + order));
+        Assert.Equal(LoginAnswer, Expired(browser, "Button1", new() { ["content"] = "Expired" }).Html);
+        var other = Member(Mark());
+        other.Get(Page("users_feedback.aspx?oid=" + order));
+        Assert.EndsWith("/users_list.aspx", other.Address);
+        Assert.DoesNotContain("More" + mark, other.Html);
+        other.Html = browser.Html;
+        other.Address = browser.Address;
+        other.Post("Button1", new() { ["content"] = "Other" });
+        Assert.Equal("More" + mark, Browser.Sql("select content from DB_Order where orderid=" + order));
     }
 }

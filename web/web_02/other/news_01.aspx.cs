@@ -29,6 +29,8 @@ public partial class web_02_cn_news_01 : System.Web.UI.Page
 
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
+        if (dt.Rows.Count == 0)
+            Response.Redirect("news.aspx");
 
         Labeltitle1.Text = dt.Rows[0]["newsnameother"].ToString();
         Labelupdate.Text = dt.Rows[0]["updatetime"].ToString();

@@ -33,6 +33,8 @@ public partial class web_02_cn_products_01 : System.Web.UI.Page
             string sql1 = "select top 1 * from DB_Product where productid=" + pid + "";
             DataTable aaa = new DataTable();
             aaa = access.GreatDs(sql1).Tables[0];
+            if (aaa.Rows.Count == 0)
+                Response.Redirect("products.aspx");
             typeid = aaa.Rows[0]["typeid"].ToString();
         }
         else
@@ -49,6 +51,8 @@ public partial class web_02_cn_products_01 : System.Web.UI.Page
         string sql = "select top 1 * from DB_Product where productid=" + pid + "";
         DataTable dt2 = new DataTable();
         dt2 = access.GreatDs(sql).Tables[0];
+        if (dt2.Rows.Count == 0)
+            Response.Redirect("products.aspx");
         Label1.Text = Label1.Text.ToString() + "<table width=85% border=0 cellspacing=1 cellpadding=0 height=100>";
         Label1.Text = Label1.Text.ToString() + "<tr><td height=25 align=left>&nbsp;&nbsp;&nbsp;<b>名前</b>：" + dt2.Rows[0]["productnameother"].ToString() + "</td></tr>";
         if (dt2.Rows[0]["productno"].ToString() != "")

@@ -118,9 +118,10 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
         {
             CheckBox chk = (CheckBox)GridView1.Rows[i].FindControl("CheckBox1");
             TextBox pronum = (TextBox)GridView1.Rows[i].FindControl("TextBox1");
-            if(chk.Checked==true)
+            long num;
+            if(chk.Checked==true && long.TryParse(pronum.Text.Trim(), out num))
             {
-	            string sql="update DB_Car set pronum=" + ToId(pronum.Text) + "  where carid=" + GridView1.DataKeys[i].Value + "";
+	            string sql="update DB_Car set pronum=" + num + "  where carid=" + GridView1.DataKeys[i].Value + "";
 	            access.DoSql(sql);
             }
         }

@@ -27,6 +27,12 @@ public partial class web_02_cn_products_cart02 : System.Web.UI.Page
         string sql;
         int id;
         int.TryParse(orderid.Text, out id);
+        // only the visitor's own enquiry: a member's is filed under the member id (flag true), a guest's under the temp id (flag false)
+        if (access.GreatDs("select * from DB_Order where orderid=@p0 and memberid=@p1 and flag=@p2", id, Session["memberid"] ?? Session["tempid"], Session["memberid"] != null).Tables[0].Rows.Count == 0)
+        {
+            Response.Write("<script>alert('Sorry!');window.history.go(-1);</script>");
+            Response.End();
+        }
         sql = "update DB_Order set sex='" + re.replace(sex.Value) + "',cname='" + re.replace(name2.Value) + re.replace(name1.Value) +
             "',company='" + re.replace(company.Value) + "',email='" + re.replace(email.Value) + "',address='"
             + re.replace(address.Value) + "',city='" + re.replace(city.Value) + "',area='" + re.replace(area.Value) + "',post='" + re.replace(post.Value) + "',country='"

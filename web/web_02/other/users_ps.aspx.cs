@@ -11,14 +11,13 @@ public partial class web_02_cn_users_ps : System.Web.UI.Page
 {
     protected void Page_Load(object sender, EventArgs e)
     {
+        if (Session["username"] == null)
+        {
+            Response.Write("<script>alert('Sorry,please login!');window.location.href='users.aspx';</script>");
+            Response.End();
+        }
         if (!IsPostBack)
         {
-            if (Session["username"] == null)
-            {
-                Response.Write("<script>alert('Sorry,please login!');window.location.href='users.aspx';</script>");
-                Response.End();
-            }
-
             if (Session["username"] != null)
             {
                 upbind();
