@@ -58,8 +58,11 @@ public partial class web_02_cn_kucunrequest : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         // The form field for email is named "emaila", not "email".
-        string strintb = "insert into DB_Kusearch (kusearchid,parts,brand,num,packaging,dc,content,company,linkman,tel,email,message,updatetime) values (" + re.maxa("DB_kusearch", "kusearchid") + ",'" + SqlText(Request.Form["parts"]) + "','" + SqlText(Request.Form["brand"]) + "','" + SqlText(Request.Form["num"]) + "','" + SqlText(Request.Form["packaging"]) + "','" + SqlText(Request.Form["dc"]) + "','" + SqlText(Request.Form["content"]) + "','" + SqlText(Request.Form["company"]) + "','" + SqlText(Request.Form["linkman"]) + "','" + SqlText(Request.Form["tel"]) + "','" + SqlText(Request.Form["emaila"]) + "','" + SqlText(Request.Form["message"]) + "','" + DateTime.Now + "')";
-        access.DoSql(strintb);
+        lock (access.Lock)
+        {
+            string strintb = "insert into DB_Kusearch (kusearchid,parts,brand,num,packaging,dc,content,company,linkman,tel,email,message,updatetime) values (" + re.maxa("DB_kusearch", "kusearchid") + ",'" + SqlText(Request.Form["parts"]) + "','" + SqlText(Request.Form["brand"]) + "','" + SqlText(Request.Form["num"]) + "','" + SqlText(Request.Form["packaging"]) + "','" + SqlText(Request.Form["dc"]) + "','" + SqlText(Request.Form["content"]) + "','" + SqlText(Request.Form["company"]) + "','" + SqlText(Request.Form["linkman"]) + "','" + SqlText(Request.Form["tel"]) + "','" + SqlText(Request.Form["emaila"]) + "','" + SqlText(Request.Form["message"]) + "','" + DateTime.Now + "')";
+            access.DoSql(strintb);
+        }
         Response.Write("<script language=javascript>alert('询价成功!');window.location.href='kucun.aspx';</script>");
         // Ending the response here sends only the alert-and-redirect script, not the rest of the
         // page.

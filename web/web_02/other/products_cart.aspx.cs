@@ -91,20 +91,23 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
     	}
     	else
     	{
-    		sql="select * from DB_Temp";
-    		dt=new DataTable();
-    		dt=access.GreatDs(sql).Tables[0];
-    		if(dt.Rows.Count>0)
+    		lock (access.Lock)
     		{
-    			Session["tempid"]=Convert.ToInt32(dt.Rows[0]["tempid"])+1;
-    			sql="update DB_Temp set tempid=tempid+1";
-    			access.GreatDs(sql);
-    		}
-    		else
-    		{
-    			Session["tempid"]=1;
-    			sql="insert into DB_Temp (tempid) values (1)";
-    			access.GreatDs(sql);
+    			sql="select * from DB_Temp";
+    			dt=new DataTable();
+    			dt=access.GreatDs(sql).Tables[0];
+    			if(dt.Rows.Count>0)
+    			{
+    				Session["tempid"]=Convert.ToInt32(dt.Rows[0]["tempid"])+1;
+    				sql="update DB_Temp set tempid=tempid+1";
+    				access.GreatDs(sql);
+    			}
+    			else
+    			{
+    				Session["tempid"]=1;
+    				sql="insert into DB_Temp (tempid) values (1)";
+    				access.GreatDs(sql);
+    			}
     		}
     	}
     	    		string sql2 = "insert into DB_Car (productid,memberid,pronum,state,flag) values (" + ToId(Request["pid"].ToString()) + "," + Session["tempid"].ToString() + ",1,false,false)";

@@ -47,43 +47,46 @@ public partial class web_02_cn_products_cart01 : System.Web.UI.Page
 
         if (Session["memberid"] != null||Session["tempid"]!=null)
         {
-            string sql = "select * from DB_Order order by orderid desc";
-            DataTable dt = new DataTable();
-            dt = access.GreatDs(sql).Tables[0];
-            string ordercode;
-            int orderid;
+            lock (access.Lock)
+            {
+                string sql = "select * from DB_Order order by orderid desc";
+                DataTable dt = new DataTable();
+                dt = access.GreatDs(sql).Tables[0];
+                string ordercode;
+                int orderid;
  
-            if (dt.Rows.Count > 0)
-            {
-                orderid = (int)dt.Rows[0]["orderid"] + 1;
-            }
-            else { orderid = 1; }
+                if (dt.Rows.Count > 0)
+                {
+                    orderid = (int)dt.Rows[0]["orderid"] + 1;
+                }
+                else { orderid = 1; }
 
-            ordercode = DateTime.Now.ToShortDateString().Replace("-", "") + orderid;
+                ordercode = DateTime.Now.ToShortDateString().Replace("-", "") + orderid;
         
-            if (Session["memberid"] != null)
-            {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values ("
-                    + orderid + ",'" + ordercode + "'," + Session["memberid"].ToString() + ",'"
-                    + DateTime.Now + "',true,'"+re.replace(asktime.Value)+"','"+re.replace(select2.Value)+"','"+re.replace(TextBox2.Text)+"')";
-            }
-            else if (Session["tempid"] != null)
-            {
-                sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values ("
-                    + orderid + ",'" + ordercode + "'," + Session["tempid"].ToString() + ",'"
-                    + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
-            }
-            access.DoSql(sql);
+                if (Session["memberid"] != null)
+                {
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values ("
+                        + orderid + ",'" + ordercode + "'," + Session["memberid"].ToString() + ",'"
+                        + DateTime.Now + "',true,'"+re.replace(asktime.Value)+"','"+re.replace(select2.Value)+"','"+re.replace(TextBox2.Text)+"')";
+                }
+                else if (Session["tempid"] != null)
+                {
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values ("
+                        + orderid + ",'" + ordercode + "'," + Session["tempid"].ToString() + ",'"
+                        + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(TextBox2.Text) + "')";
+                }
+                access.DoSql(sql);
 
-            //修改购物车里面的状态为已生成订单
-            for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
-            {
-                string sql1 = "update DB_Car set state=true,orderid=" + orderid + "  where carid=" + GridView1.DataKeys[i].Value + "";
+                //修改购物车里面的状态为已生成订单
+                for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
+                {
+                    string sql1 = "update DB_Car set state=true,orderid=" + orderid + "  where carid=" + GridView1.DataKeys[i].Value + "";
 
-                access.DoSql(sql1);
+                    access.DoSql(sql1);
+                }
+                Response.Write("<script>window.location.href='products_cart02.aspx?orderid="+orderid+"';</script>");
+                Response.End();
             }
-            Response.Write("<script>window.location.href='products_cart02.aspx?orderid="+orderid+"';</script>");
-            Response.End();
         }
         else
         {
