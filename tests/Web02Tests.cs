@@ -200,7 +200,12 @@ public class Web02Tests
     [Fact]
     public void AnOrderWithoutACartVisitorIsRefused()
     {
+        string mark = Mark();
+        string car = Insert("insert into DB_Car (productid, memberid, flag) values (" + Product(mark) + ", 1, 0)");
         var browser = new Browser();
+        string pages = browser.Get(Page("products_cart.aspx")) + browser.Get(Page("products_cart01.aspx"));
+        Browser.Sql("delete from DB_Car where carid=" + car);
+        Assert.DoesNotContain("Cart" + mark, pages);
         browser.Get(Page("products_cart01.aspx"));
         browser.Post("Button1");
         Assert.Contains("alert('Sorry!');window.history.go(-1)", browser.Html);

@@ -48,7 +48,8 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
         	}
         	else
         	{
-        		sql="select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=1 and DB_Car.flag=false";
+        		// a visitor without a guest id has no cart yet: no guest is 0
+        		sql="select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
         	}
         }
         GridView1.DataSource = access.GreatDs(sql);
@@ -158,17 +159,17 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
     	string sql;
     	if (Session["memberid"] != null)
         {
-        	sql="select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + "";
+        	sql="select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + " and flag=true";
         }
         else
         {
         	if(Session["tempid"]!=null)
         	{
-        		sql="select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + "";
+        		sql="select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + " and flag=false";
         	}
         	else
         	{
-        		sql="select * from DB_Car where state=false and memberid=1";
+        		sql="select * from DB_Car where state=false and memberid=0 and flag=false";
         	}
         }
         DataTable dt=new DataTable();

@@ -34,8 +34,9 @@ public partial class web_02_cn_products_cart01 : System.Web.UI.Page
         }
         else
         {
+            // a visitor without a guest id has no cart yet: no guest is 0
             sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where " +
-              "DB_Car.state=false and DB_Car.memberid=1 and DB_Car.flag=false";
+              "DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
         }
 
         GridView1.DataSource = access.GreatDs(sql);
