@@ -48,7 +48,8 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
         	}
         	else
         	{
-        		sql="select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=1 and DB_Car.flag=false";
+        		// a visitor without a guest id has no cart yet: no guest is 0
+        		sql="select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
         	}
         }
         GridView1.DataSource = access.GreatDs(sql);
@@ -91,20 +92,23 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
     	}
     	else
     	{
-    		sql="select * from DB_Temp";
-    		dt=new DataTable();
-    		dt=access.GreatDs(sql).Tables[0];
-    		if(dt.Rows.Count>0)
+    		lock (access.Lock)
     		{
-    			Session["tempid"]=Convert.ToInt32(dt.Rows[0]["tempid"])+1;
-    			sql="update DB_Temp set tempid=tempid+1";
-    			access.GreatDs(sql);
-    		}
-    		else
-    		{
-    			Session["tempid"]=1;
-    			sql="insert into DB_Temp (tempid) values (1)";
-    			access.GreatDs(sql);
+    			sql="select * from DB_Temp";
+    			dt=new DataTable();
+    			dt=access.GreatDs(sql).Tables[0];
+    			if(dt.Rows.Count>0)
+    			{
+    				Session["tempid"]=Convert.ToInt32(dt.Rows[0]["tempid"])+1;
+    				sql="update DB_Temp set tempid=tempid+1";
+    				access.GreatDs(sql);
+    			}
+    			else
+    			{
+    				Session["tempid"]=1;
+    				sql="insert into DB_Temp (tempid) values (1)";
+    				access.GreatDs(sql);
+    			}
     		}
     	}
     	    		string sql2 = "insert into DB_Car (productid,memberid,pronum,state,flag) values (" + ToId(Request["pid"].ToString()) + "," + Session["tempid"].ToString() + ",1,false,false)";
@@ -118,9 +122,10 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
         {
             CheckBox chk = (CheckBox)GridView1.Rows[i].FindControl("CheckBox1");
             TextBox pronum = (TextBox)GridView1.Rows[i].FindControl("TextBox1");
-            if(chk.Checked==true)
+            long num;
+            if(chk.Checked==true && long.TryParse(pronum.Text.Trim(), out num))
             {
-	            string sql="update DB_Car set pronum=" + ToId(pronum.Text) + "  where carid=" + GridView1.DataKeys[i].Value + "";
+	            string sql="update DB_Car set pronum=" + num + "  where carid=" + GridView1.DataKeys[i].Value + "";
 	            access.DoSql(sql);
             }
         }
@@ -154,17 +159,17 @@ public partial class web_02_cn_products_cart : System.Web.UI.Page
     	string sql;
     	if (Session["memberid"] != null)
         {
-        	sql="select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + "";
+        	sql="select * from DB_Car where state=false and memberid=" + Session["memberid"].ToString() + " and flag=true";
         }
         else
         {
         	if(Session["tempid"]!=null)
         	{
-        		sql="select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + "";
+        		sql="select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + " and flag=false";
         	}
         	else
         	{
-        		sql="select * from DB_Car where state=false and memberid=1";
+        		sql="select * from DB_Car where state=false and memberid=0 and flag=false";
         	}
         }
         DataTable dt=new DataTable();
