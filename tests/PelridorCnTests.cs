@@ -334,36 +334,36 @@ public class PelridorCnTests
         Assert.Contains("terms " + name, browser.Html);
         Assert.Contains("href=\"users_register_form.aspx\"", browser.Html);
         browser.Get("/pelridor/cn/users_register_form.aspx");
-        browser.Post("Submit1", new() { ["memberlogin"] = "r" + name, ["Password1"] = "old", ["membername"] = "Zhou", ["memberemail"] = "r@example.com", ["city"] = "Hangzhou", ["question"] = "q", ["answer"] = "a" });
+        browser.Post("Submit1", new() { ["memberlogin"] = "r'" + name, ["Password1"] = "o'ld", ["membername"] = "Zhou", ["memberemail"] = "r@example.com", ["city"] = "Hangzhou", ["question"] = "q", ["answer"] = "a" });
         Assert.Contains("window.location.href='users_admin.aspx'", browser.Html);
-        Assert.Equal("old|男|Hangzhou|个人|1", Browser.Sql("select memberpwd, sex, city, usertype, state from DB_Member where memberlogin='r" + name + "'"));
+        Assert.Equal("o'ld|男|Hangzhou|个人|1", Browser.Sql("select memberpwd, sex, city, usertype, state from DB_Member where memberlogin='r''" + name + "'"));
 
         browser.Get("/pelridor/cn/users_mydata.aspx");
-        Assert.Contains("<span id=\"memberlogin\">r" + name + "</span>", browser.Html);
+        Assert.Contains("<span id=\"memberlogin\">r'" + name + "</span>", browser.Html);
         Assert.Contains("value=\"Zhou\"", browser.Html);
         Assert.Contains("<option value=\"Hangzhou\">Hangzhou</option>", browser.Html);
         browser.Post("Submit1", new() { ["membername"] = "Zhou Yi", ["sex"] = "女", ["content"] = "about me" });
         Assert.Contains("alert('修改成功！')", browser.Html);
-        Assert.Equal("Zhou Yi|女|Hangzhou|about me", Browser.Sql("select membername, sex, city, content from DB_Member where memberlogin='r" + name + "'"));
+        Assert.Equal("Zhou Yi|女|Hangzhou|about me", Browser.Sql("select membername, sex, city, content from DB_Member where memberlogin='r''" + name + "'"));
         browser.Get("/pelridor/cn/users_mydata.aspx");
         Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
 
         browser.Get("/pelridor/cn/users_ps.aspx");
-        browser.Post("Submit1", new() { ["Password1"] = "new" });
+        browser.Post("Submit1", new() { ["Password1"] = "n'ew" });
         Assert.Contains("alert('密码修改成功！')", browser.Html);
 
         var visitor = new Browser();
         visitor.Get("/pelridor/cn/users_forget.aspx");
-        visitor.Post("Button1", new() { ["username"] = "r" + name, ["email"] = "r@example.com", ["question"] = "q", ["answer"] = "b" });
+        visitor.Post("Button1", new() { ["username"] = "r'" + name, ["email"] = "r@example.com", ["question"] = "q", ["answer"] = "b" });
         Assert.Contains("alert('您填写的资料不正确！')", visitor.Html);
         visitor.Get("/pelridor/cn/users_forget.aspx");
-        visitor.Post("Button1", new() { ["username"] = "r" + name, ["email"] = "r@example.com", ["question"] = "q", ["answer"] = "a" });
-        Assert.Contains("alert('您的密码是：new')", visitor.Html);
+        visitor.Post("Button1", new() { ["username"] = "r'" + name, ["email"] = "r@example.com", ["question"] = "q", ["answer"] = "a" });
+        Assert.Contains("alert('您的密码是：n\\u0027ew')", visitor.Html);
         visitor.Get("/pelridor/cn/users.aspx");
-        visitor.Post("Button1", new() { ["username"] = "r" + name, ["userpwd"] = "old" });
+        visitor.Post("Button1", new() { ["username"] = "r'" + name, ["userpwd"] = "o'ld" });
         Assert.Contains("alert('用户名或密码错误！')", visitor.Html);
         visitor.Get("/pelridor/cn/users.aspx");
-        visitor.Post("Button1", new() { ["username"] = "r" + name, ["userpwd"] = "new" });
+        visitor.Post("Button1", new() { ["username"] = "r'" + name, ["userpwd"] = "n'ew" });
         Assert.Contains("window.location.href='users_admin.aspx'", visitor.Html);
         visitor.Get("/pelridor/cn/users.aspx");
         Assert.EndsWith("/users_admin.aspx", visitor.Address);

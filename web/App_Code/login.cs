@@ -13,10 +13,18 @@ public class login
         get { return HttpContext.Current; }
     }
 
+    // The pages hand in text made ready for a SQL literal by re.replace (quotes doubled); bound as a
+    // parameter it must read as the pages' SQL stored it, with single quotes. (An admin password
+    // arrives hashed from that same text, as adduser.aspx stores it, and is bound as it is.)
+    private static string Stored(string text)
+    {
+        return text.Replace("''", "'");
+    }
+
     // Ends the request on a wrong name or password; else sets the admin's session and opens the admin frames.
     public static void lo(string user, string password)
     {
-        DataTable dt = access.GreatDs("select top 1 * from DB_Adminlogin where AdminUser=@p0 and AdminPwd=@p1", user, password).Tables[0];
+        DataTable dt = access.GreatDs("select top 1 * from DB_Adminlogin where AdminUser=@p0 and AdminPwd=@p1", Stored(user), password).Tables[0];
         if (dt.Rows.Count == 0)
         {
             Context.Response.Write("<script language=javascript>alert('用户名或密码错误！');window.location.href='login.aspx';</script>");
@@ -30,7 +38,7 @@ public class login
     // A member whose account is on logs in and goes to the members' page.
     public static void usercenter(string memberlogin, string password)
     {
-        DataTable dt = access.GreatDs("select top 1 * from DB_Member where memberlogin=@p0 and memberpwd=@p1 and state=true", memberlogin, password).Tables[0];
+        DataTable dt = access.GreatDs("select top 1 * from DB_Member where memberlogin=@p0 and memberpwd=@p1 and state=true", Stored(memberlogin), Stored(password)).Tables[0];
         if (dt.Rows.Count == 0)
         {
             Context.Response.Write("<script language=javascript>alert('用户名或密码错误！');history.go(-1);</script>");
@@ -44,7 +52,7 @@ public class login
     // Tells a member the password when the name, e-mail, question and answer all match.
     public static void getpass(string memberlogin, string email, string question, string answer)
     {
-        DataTable dt = access.GreatDs("select top 1 * from DB_Member where memberlogin=@p0 and email=@p1 and question=@p2 and answer=@p3", memberlogin, email, question, answer).Tables[0];
+        DataTable dt = access.GreatDs("select top 1 * from DB_Member where memberlogin=@p0 and email=@p1 and question=@p2 and answer=@p3", Stored(memberlogin), Stored(email), Stored(question), Stored(answer)).Tables[0];
         if (dt.Rows.Count == 0)
             Context.Response.Write("<script language=javascript>alert('您填写的资料不正确！');history.go(-1);</script>");
         else

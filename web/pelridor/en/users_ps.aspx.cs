@@ -24,7 +24,7 @@ public partial class pelridor_users_ps : System.Web.UI.Page
 
     private void upbind()
     {
-        string sql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString() + "'";
+        string sql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
         memberlogin.Text = dt.Rows[0]["memberlogin"].ToString();
@@ -34,7 +34,7 @@ public partial class pelridor_users_ps : System.Web.UI.Page
         if (re.replace(Password1.Value) != "")
         {
             string sqlup;
-            sqlup = "update DB_Member set memberpwd='" + re.replace(Password1.Value) + "' where memberlogin='" + Session["username"].ToString() + "'";
+            sqlup = "update DB_Member set memberpwd='" + re.replace(Password1.Value) + "' where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
             access.DoSql(sqlup);
             Response.Write("<script language='javascript'>;alert('Succeed!');window.location.href='users_ps.aspx';</script>");
         }

@@ -23,7 +23,7 @@ public partial class web_02_cn_users_mydata : System.Web.UI.Page
     }
     private void upbind()
     {
-        string sql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString() + "'";
+        string sql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];
 
@@ -46,7 +46,7 @@ public partial class web_02_cn_users_mydata : System.Web.UI.Page
     }
     protected void Submit1_ServerClick(object sender, EventArgs e)
     {
-        string sql = "update DB_Member set membername='" + re.replace(membername.Value) + "',email='" + re.replace(memberemail.Value) + "',question='" + re.replace(question.Value) + "',answer='" + re.replace(answer.Value) + "',address='" + re.replace(address.Value) + "',post='" + re.replace(post.Value) + "',province='" + re.replace(province.Value) + "',city='" + re.replace(Request["membercity"]) + "',tel='" + re.replace(tel.Value) + "',qq='" + re.replace(qq.Value) + "',homepage='" + re.replace(homepage.Value) + "',content='" + re.replace(content.Text) + "',age='" + re.replace(age.Value) + "',sex='" + re.replace(sex.SelectedValue) + "',usertype='" + re.replace(usertype.SelectedValue) + "'  where memberlogin='" + Session["username"].ToString() + "'";
+        string sql = "update DB_Member set membername='" + re.replace(membername.Value) + "',email='" + re.replace(memberemail.Value) + "',question='" + re.replace(question.Value) + "',answer='" + re.replace(answer.Value) + "',address='" + re.replace(address.Value) + "',post='" + re.replace(post.Value) + "',province='" + re.replace(province.Value) + "',city='" + re.replace(Request["membercity"]) + "',tel='" + re.replace(tel.Value) + "',qq='" + re.replace(qq.Value) + "',homepage='" + re.replace(homepage.Value) + "',content='" + re.replace(content.Text) + "',age='" + re.replace(age.Value) + "',sex='" + re.replace(sex.SelectedValue) + "',usertype='" + re.replace(usertype.SelectedValue) + "'  where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
         access.DoSql(sql);
         
         Response.Write("<script language='javascript'>;alert('Succeed!');window.location.href='users_mydata.aspx';</script>");

@@ -27,7 +27,7 @@ public partial class web_06_users_ps : System.Web.UI.Page
 
     private void upbind()
     {
-        string strSql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString() + "'";
+        string strSql = "select top 1 * from DB_Member where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
         DataTable selectModel = new DataTable();
         selectModel = access.GreatDs(strSql).Tables[0];
         memberlogin.Text = selectModel.Rows[0]["memberlogin"].ToString();
@@ -38,7 +38,7 @@ public partial class web_06_users_ps : System.Web.UI.Page
         if (re.replace(Password1.Value) != "" )
         {
             string strSql;
-            strSql = "update DB_Member set memberpwd='" + re.replace(Password1.Value) + "' where memberlogin='" + Session["username"].ToString() + "'";
+            strSql = "update DB_Member set memberpwd='" + re.replace(Password1.Value) + "' where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
             access.DoSql(strSql);
             Response.Write("<script language='javascript'>;alert('密码修改成功！');window.location.href='users_ps.aspx';</script>");
            
