@@ -47,7 +47,7 @@ public partial class pelridor_products_cart : System.Web.UI.Page
         }
         else//既未登录又无临时ID：询盘为空
         {
-            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where 1=0";
+            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
         }
         GridView1.DataSource = access.GreatDs(sql);
         GridView1.DataBind();
@@ -183,7 +183,7 @@ public partial class pelridor_products_cart : System.Web.UI.Page
         }
         else//既未登录又无临时ID：询盘为空
         {
-            sql = "select * from DB_Car where 1=0";
+            sql = "select * from DB_Car where state=false and memberid=0";
         }
         DataTable dt = new DataTable();
         dt = access.GreatDs(sql).Tables[0];

@@ -31,7 +31,7 @@ public partial class pelridor_products_cart01 : System.Web.UI.Page
         }
         else//既未登录又无临时ID：询盘为空
         {
-            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where 1=0";
+            sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
         }
         GridView1.DataSource = access.GreatDs(sql);
         GridView1.DataBind();

@@ -43,7 +43,7 @@ public partial class web_06_products_cart : System.Web.UI.Page
         }
         else
         {
-            c_sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid is null and DB_Car.flag=false";
+            c_sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
         }
         GridView1.DataSource = access.GreatDs(c_sql);
         GridView1.DataBind();
@@ -163,7 +163,7 @@ public partial class web_06_products_cart : System.Web.UI.Page
             c_sql = "select * from DB_Car where state=false and memberid=" + Session["tempid"].ToString() + " and flag=false";
         }
         else {
-            c_sql = "select * from DB_Car where state=false and memberid is null";
+            c_sql = "select * from DB_Car where state=false and memberid=0";
         }
         DataTable mydt = new DataTable();
         mydt = access.GreatDs(c_sql).Tables[0];

@@ -45,7 +45,7 @@ public class web_06_products_cart01 : System.Web.UI.Page, System.Web.SessionStat
          }
          else
          {
-             sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid is null and DB_Car.flag=false";
+             sql = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=false and DB_Car.memberid=0 and DB_Car.flag=false";
          }
         this.GridView1.DataSource = access.GreatDs(sql);
         this.GridView1.DataBind();
