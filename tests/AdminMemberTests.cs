@@ -67,7 +67,7 @@ public class AdminMemberTests
         Assert.Equal("已报价", Browser.Sql("select state from DB_Order where orderid=" + oid));
         // the same form posted back without a login saves nothing
         browser.Get("/priretra/order/addorder.aspx?oid=" + oid);
-        new Browser { Html = browser.Html, Address = browser.Address }.Post("ImageButton1", new() { ["TextBox1"] = "anonymous" });
+        browser.PostWithoutSession("ImageButton1", new() { ["TextBox1"] = "anonymous" });
         Assert.Equal("已报价", Browser.Sql("select state from DB_Order where orderid=" + oid));
     }
 

@@ -25,7 +25,7 @@ public class AdminSettingsTests
         Assert.Equal(name + "|a'b|6|1|" + logo, Browser.Sql("select webname, webkey, homerows, isscroll, flashfile from DB_Webinfo where webinfoid=1"));
         // the same form posted back without a login saves nothing
         browser.Get("/priretra/webinfo.aspx");
-        new Browser { Html = browser.Html, Address = browser.Address }.Post("ImageButton1", new() { ["TextBox1"] = "anonymous" });
+        browser.PostWithoutSession("ImageButton1", new() { ["TextBox1"] = "anonymous" });
         Assert.Equal(name, Browser.Sql("select webname from DB_Webinfo where webinfoid=1"));
     }
 
@@ -73,7 +73,7 @@ public class AdminSettingsTests
             Assert.Equal("/pelridor/en/", browser.Address);
             // the same form posted back without a login saves nothing
             browser.Get("/priretra/language.aspx");
-            new Browser { Html = browser.Html, Address = browser.Address }.Post("ImageButton1", new() { ["DataList1$ctl03$CheckBox1"] = null });
+            browser.PostWithoutSession("ImageButton1", new() { ["DataList1$ctl03$CheckBox1"] = null });
             Assert.Equal("1|1|0\n2|0|0\n3|1|1\n4|1|0", Browser.Sql("select languageid, visible, istrue from DB_Language order by languageid"));
         }
         finally

@@ -125,6 +125,13 @@ public class Browser
         return Send(new HttpRequestMessage(HttpMethod.Post, target) { Content = content });
     }
 
+    // Posts the last page's form back from a browser without this one's cookies: a visitor who
+    // never logged in, or whose session has ended.
+    public string PostWithoutSession(string button, Dictionary<string, string> changes = null)
+    {
+        return new Browser { Html = Html, Address = Address }.Post(button, changes);
+    }
+
     // Runs SQL on the site's database with the sqlite3 shell; returns its output, one row a line.
     public static string Sql(string sql)
     {

@@ -18,12 +18,6 @@ public class PelridorCnTests
         return Browser.Sql(sql + "; select last_insert_rowid();");
     }
 
-    // The form of the page last opened, posted back by a visitor whose session has ended.
-    private static string PostExpired(Browser page, string button, Dictionary<string, string> changes)
-    {
-        return new Browser { Html = page.Html, Address = page.Address }.Post(button, changes);
-    }
-
     [Fact]
     public void DispatcherSendsToTheDefaultEditionElseTheFirstVisibleOne()
     {
@@ -346,7 +340,7 @@ public class PelridorCnTests
         Assert.Contains("alert('修改成功！')", browser.Html);
         Assert.Equal("Zhou Yi|女|Hangzhou|about me", Browser.Sql("select membername, sex, city, content from DB_Member where memberlogin='r''" + name + "'"));
         browser.Get("/pelridor/cn/users_mydata.aspx");
-        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", browser.PostWithoutSession("Submit1", new() { ["membername"] = "Gone" }));
 
         browser.Get("/pelridor/cn/users_ps.aspx");
         browser.Post("Submit1", new() { ["Password1"] = "n'ew" });
@@ -423,7 +417,7 @@ public class PelridorCnTests
         Assert.Contains("alert('更新成功！');window.location.href='users_feedback.aspx?oid=" + order + "'", browser.Html);
         Assert.Equal("5|月内|second " + name, Browser.Sql("select asktime, askdate, content from DB_Order where orderid=" + order));
         browser.Get("/pelridor/cn/users_feedback.aspx?oid=" + order);
-        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Button1", new() { ["asktime"] = "9", ["content"] = "third " + name }));
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", browser.PostWithoutSession("Button1", new() { ["asktime"] = "9", ["content"] = "third " + name }));
         Assert.Equal("5|second " + name, Browser.Sql("select asktime, content from DB_Order where orderid=" + order));
 
         string other = Insert("insert into DB_Order (memberid, flag, content) values (0, 1, 'other " + name + "')");

@@ -80,7 +80,7 @@ public class PelridorEnOtherTests
         Assert.Contains("alert('Succeed!')", browser.Html);
         Assert.Equal("second|Bob|Oslo|hello", Browser.Sql($"select memberpwd, membername, city, content from DB_Member where memberlogin='{member}'"));
         browser.Get("/pelridor/en/users_mydata.aspx");
-        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", browser.PostWithoutSession("Submit1", new() { ["membername"] = "Gone" }));
 
         var again = new Browser();
         again.Get("/pelridor/en/users.aspx");
@@ -98,12 +98,6 @@ public class PelridorEnOtherTests
         browser.Get("/pelridor/en/users.aspx");
         browser.Post("Button1", new() { ["username"] = login, ["userpwd"] = "pw" });
         return (browser, id);
-    }
-
-    // The form of the page last opened, posted back by a visitor whose session has ended.
-    private static string PostExpired(Browser page, string button, Dictionary<string, string> changes)
-    {
-        return new Browser { Html = page.Html, Address = page.Address }.Post(button, changes);
     }
 
     [Fact]
@@ -127,7 +121,7 @@ public class PelridorEnOtherTests
         Assert.Contains("alert('Sorry!')", browser.Html);
         Assert.Equal("7|second", Browser.Sql($"select asktime, content from DB_Order where orderid={order}"));
         browser.Get($"/pelridor/en/users_feedback.aspx?oid={order}");
-        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Button1", new() { ["asktime"] = "9", ["content"] = "third" }));
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", browser.PostWithoutSession("Button1", new() { ["asktime"] = "9", ["content"] = "third" }));
         Assert.Equal("7|second", Browser.Sql($"select asktime, content from DB_Order where orderid={order}"));
 
         string other = Browser.Sql($"insert into DB_Order (memberid, flag, content) values (0, 1, 'other{code}'); select last_insert_rowid()");
@@ -416,7 +410,7 @@ public class PelridorEnOtherTests
         Assert.Contains("alert('Succeed!');window.location.href='users_mydata.aspx'", browser.Html);
         Assert.Equal("Yuki|Kyoto", Browser.Sql($"select membername, city from DB_Member where memberlogin='{login}'"));
         browser.Get("/pelridor/other/users_mydata.aspx");
-        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", PostExpired(browser, "Submit1", new() { ["membername"] = "Gone" }));
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');", browser.PostWithoutSession("Submit1", new() { ["membername"] = "Gone" }));
         browser.Get("/pelridor/other/users_forget.aspx");
         browser.Post("Button1", new() { ["username"] = login, ["email"] = "e@x", ["question"] = "q", ["answer"] = "a" });
         Assert.Contains("alert('您的密码是：pw')", browser.Html);

@@ -306,7 +306,7 @@ public class Web02Tests
 
         browser.Get(Page("users_mydata.aspx"));
         Assert.Contains("value=\"Kyoto\"", browser.Html);
-        Assert.Equal(LoginAnswer, Expired(browser, "Submit1").Html);
+        Assert.Equal(LoginAnswer, browser.PostWithoutSession("Submit1"));
         Assert.Matches("value=\"Female\" checked", browser.Html);
         browser.Post("Submit1", new() { ["membercity"] = "Nara", ["age"] = "30" });
         Assert.Contains("alert('Succeed!')", browser.Html);
@@ -314,7 +314,7 @@ public class Web02Tests
 
         browser.Get(Page("users_ps.aspx"));
         Assert.Contains("<span id=\"memberlogin\">u" + mark + "</span>", browser.Html);
-        Assert.Equal(LoginAnswer, Expired(browser, "Submit1", new() { ["Password1"] = "other" }).Html);
+        Assert.Equal(LoginAnswer, browser.PostWithoutSession("Submit1", new() { ["Password1"] = "other" }));
         browser.Post("Submit1", new() { ["Password1"] = "new" });
         Assert.Equal("new", Browser.Sql("select memberpwd from DB_Member where memberlogin='u" + mark + "'"));
 
@@ -329,14 +329,6 @@ public class Web02Tests
     }
 
     private const string LoginAnswer = "<script>alert('Sorry,please login!');window.location.href='users.aspx';</script>";
-
-    // Posts the last page's form again from a browser without its session (as once the session has expired).
-    private static Browser Expired(Browser browser, string button, Dictionary<string, string> changes = null)
-    {
-        var expired = new Browser { Html = browser.Html, Address = browser.Address };
-        expired.Post(button, changes);
-        return expired;
-    }
 
     private static Browser Member(string mark)
     {
@@ -405,7 +397,7 @@ public class Web02Tests
         Assert.Equal("5|More" + mark + "|Co" + mark, Browser.Sql("select asktime, content, company from DB_Order where orderid=" + order));
 
         browser.Get(Page("users_feedback.aspx?oid=" + order));
-        Assert.Equal(LoginAnswer, Expired(browser, "Button1", new() { ["content"] = "Expired" }).Html);
+        Assert.Equal(LoginAnswer, browser.PostWithoutSession("Button1", new() { ["content"] = "Expired" }));
         var other = Member(Mark());
         other.Get(Page("users_feedback.aspx?oid=" + order));
         Assert.EndsWith("/users_list.aspx", other.Address);

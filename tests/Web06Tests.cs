@@ -433,9 +433,7 @@ public class Web06Tests
         Assert.Contains("<span id=\"memberlogin\">" + name + "</span>", browser.Html);
         Assert.Contains("value=\"Old\"", browser.Html);
         Assert.Equal("广东", browser.Fields()["province"]);
-        var expired = new Browser { Html = browser.Html, Address = browser.Address };
-        expired.Post("Submit1", new() { ["membername"] = "X" });
-        Assert.StartsWith("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", expired.Html);
+        Assert.StartsWith("<script>alert('对不起，您还没有登录！');window.location.href='users.aspx';</script>", browser.PostWithoutSession("Submit1", new() { ["membername"] = "X" }));
         browser.Post("Submit1", new() { ["membername"] = "New", ["sex"] = "女", ["age"] = "30" });
         Assert.Contains("alert('修改成功！')", browser.Html);
         Assert.Equal("New|女|30|广东|" + name + "@x.cn", Browser.Sql("select membername, sex, age, province, email from DB_Member where memberlogin='" + name + "'"));
