@@ -27,7 +27,7 @@ public partial class pelridor_products_cart02 : System.Web.UI.Page
         int orderNumber;
         int.TryParse(orderid.Text, out orderNumber);
         //只能补充自己的询盘：会员的(flag=true)，或游客临时ID下的(flag=false)
-        if (access.GreatDs("select orderid from DB_Order where orderid=" + orderNumber + " and memberid=@p0 and flag=" + (Session["memberid"] != null ? "true" : "false"), Session["memberid"] ?? Session["tempid"]).Tables[0].Rows.Count == 0)
+        if (access.GreatDs("select orderid from DB_Order where orderid=@p0 and memberid=@p1 and flag=@p2", orderNumber, Session["memberid"] ?? Session["tempid"], Session["memberid"] != null).Tables[0].Rows.Count == 0)
         {
             Response.Write("<script>alert('对不起，操作失败！');window.history.go(-1);</script>");
             Response.End();

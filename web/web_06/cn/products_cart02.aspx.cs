@@ -29,7 +29,7 @@ public partial class web_06_products_cart02 : System.Web.UI.Page
         int id;
         int.TryParse(orderid.Text, out id);
         // only the member's or guest's own order
-        if (access.GreatDs("select orderid from DB_Order where orderid=" + id + " and ((memberid=@p0 and flag=true) or (memberid=@p1 and flag=false))", Session["memberid"], Session["tempid"]).Tables[0].Rows.Count == 0)
+        if (access.GreatDs("select orderid from DB_Order where orderid=@p0 and ((memberid=@p1 and flag=true) or (memberid=@p2 and flag=false))", id, Session["memberid"], Session["tempid"]).Tables[0].Rows.Count == 0)
         {
             Response.Write("<script>alert('对不起，操作失败！');window.history.go(-1);</script>");
             Response.End();
