@@ -23,10 +23,10 @@ namespace counter2
             // Else: continue to read lines in the file
             while (sr.Peek() != -1)
             {
-                string Pkg = sr.ReadLine();
+                string line = sr.ReadLine();
                 // Only the last line counts; a file of "5" then "9" starts at 9, and an empty file
                 // leaves 0.
-                counter = uint.Parse(Pkg);
+                counter = uint.Parse(line);
             }
 
             object o = counter;
