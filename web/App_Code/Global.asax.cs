@@ -29,9 +29,7 @@ namespace counter2
                 counter = uint.Parse(line);
             }
 
-            object o = counter;
-
-            Application["counter"] = o;
+            Application["counter"] = counter;
 
             sr.Close();
         }
@@ -46,9 +44,7 @@ namespace counter2
             counter = (uint) Application["counter"];
             counter++;
 
-            object o = counter;
-
-            Application["counter"] = o;
+            Application["counter"] = counter;
             string strFilepath = Server.MapPath("/counter.txt");
 
             StreamWriter sw = new StreamWriter(strFilepath, false);
