@@ -34,10 +34,10 @@ public partial class order : System.Web.UI.Page
     //单条删除在线订单
     protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        int rowindex = (int)GridView1.DataKeys[e.RowIndex].Value;
-        string sql = "DELETE FROM DB_Order where orderid=" + rowindex + "";
+        int orderid = (int)GridView1.DataKeys[e.RowIndex].Value;
+        string sql = "DELETE FROM DB_Order where orderid=" + orderid + "";
         access.DoSql(sql);
-        string sqlcar = "DELETE FROM DB_Car where orderid=" + rowindex + "";
+        string sqlcar = "DELETE FROM DB_Car where orderid=" + orderid + "";
         access.DoSql(sqlcar);
         bind();
     }
