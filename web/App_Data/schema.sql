@@ -1,10 +1,8 @@
 -- SQLite schema for the Access database used by this WebForms code base.
--- Tested with SQLite 3.40.1: every SQL text the code-behind builds (453 statements,
--- after rewriting SELECT TOP n -> ... LIMIT n) runs against it.
 -- Conventions: Access AutoNumber -> INTEGER PRIMARY KEY AUTOINCREMENT;
--- Access Yes/No -> INTEGER NOT NULL 0/1 (SQL text uses true/false/True/False, which
--- SQLite >= 3.23 reads as 1/0); Text/Memo -> TEXT; Date/Time -> DATETIME (values are
--- whatever string the app writes); Number -> INTEGER; Currency -> NUMERIC.
+-- Access Yes/No -> BIT NOT NULL 0/1, read back as bool (SQL text uses true/false/True/False,
+-- which SQLite >= 3.23 reads as 1/0); Text/Memo -> TEXT; Date/Time -> DATETIME (values are
+-- whatever string the app writes); Number -> INTEGER; Currency -> MONEY, read back as decimal.
 
 CREATE TABLE DB_Adminlogin (                  -- back-office accounts (login.lo)
   AdminId    INTEGER PRIMARY KEY AUTOINCREMENT,
@@ -52,7 +50,7 @@ CREATE TABLE DB_Model (                       -- templates; the visible row is t
   modelid      INTEGER PRIMARY KEY AUTOINCREMENT,
   modelname    TEXT    DEFAULT '',
   picfile      TEXT    DEFAULT '',
-  path         TEXT    DEFAULT '',             -- template folder, e.g. /web_06/
+  path         TEXT    DEFAULT '',             -- template folder, e.g. web_06
   gnames       TEXT    DEFAULT '',
   visible      BIT NOT NULL DEFAULT 0,     -- bool: active template
   isright      BIT NOT NULL DEFAULT 0,     -- bool: installed/selectable template
@@ -244,7 +242,7 @@ CREATE TABLE DB_Order (
   jobname     TEXT    DEFAULT '',
   tel         TEXT    DEFAULT '',
   fax         TEXT    DEFAULT '',
-  phone       TEXT    DEFAULT '',               -- only searched (015/order.aspx.cs:101)
+  phone       TEXT    DEFAULT '',               -- only searched
   qq          TEXT    DEFAULT '',               -- only searched
   companyurl  TEXT    DEFAULT '',
   companydate TEXT    DEFAULT '',
@@ -279,7 +277,7 @@ CREATE TABLE DB_Download (
   downloadnameen    TEXT    DEFAULT '',
   downloadnameother TEXT    DEFAULT '',
   downloadDesc      TEXT    DEFAULT '',
-  downloadDeschr    TEXT    DEFAULT '',         -- only searched (017/priretra_user_downloadlist.aspx.cs:117)
+  downloadDeschr    TEXT    DEFAULT '',         -- only searched
   downloadDescen    TEXT    DEFAULT '',
   downloadDescother TEXT    DEFAULT '',
   downloadorder     INTEGER NOT NULL DEFAULT 0,
@@ -319,7 +317,7 @@ CREATE TABLE DB_Hr (                          -- job applications
   sex        TEXT    DEFAULT '',
   study      TEXT    DEFAULT '',
   school     TEXT    DEFAULT '',
-  degree     TEXT    DEFAULT '',                -- only searched (013/hrlist.aspx.cs:92)
+  degree     TEXT    DEFAULT '',                -- only searched
   exsalary   TEXT    DEFAULT '',
   oldexs     TEXT    DEFAULT '',
   oldincome  TEXT    DEFAULT '',
@@ -333,7 +331,7 @@ CREATE TABLE DB_Hr (                          -- job applications
   country    TEXT    DEFAULT '',
   address    TEXT    DEFAULT '',
   address1   TEXT    DEFAULT '',
-  isold      BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, -- bool (018 may insert null)
+  isold      BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, -- bool (the en job application may insert null)
   isshe      BIT NOT NULL ON CONFLICT REPLACE DEFAULT 0, -- bool
   content    TEXT    DEFAULT '',
   workfile   TEXT    DEFAULT '',
@@ -426,7 +424,7 @@ VALUES (1, 'pelridor', '', 'pelridor', 'template', 1, 1,
 INSERT INTO DB_Class (classid, parentid, classname, classnameen, classnameother,
                       classcontent, classcontenten, classcontentother,
                       classorder, classlink, visible, system, location, amount) VALUES
-  ( 1, 0, '关于我们', 'About us',   '会社概要',     '', '', '',  1, '', 1, 1, 1, 0),  -- parent of about-us pages; 018/users.aspx.cs:23
+  ( 1, 0, '关于我们', 'About us',   '会社概要',     '', '', '',  1, '', 1, 1, 1, 0),  -- parent of about-us pages
   ( 2, 0, '服务支持', 'Support',    'サポート',     '', '', '',  4, '', 1, 1, 1, 0),  -- parent of services pages
   (10, 0, '联系我们', 'Contact us', 'お問い合わせ', '', '', '',  6, '', 1, 1, 1, 0),  -- contactus.aspx
   (14, 0, '底部信息', 'Footer',     'フッター',     '', '', '', 90, '', 1, 1, 0, 0),  -- bottom.ascx footer HTML
@@ -435,6 +433,6 @@ INSERT INTO DB_Class (classid, parentid, classname, classnameen, classnameother,
   (23, 0, '首页简介', 'Home intro', 'ホーム',       '', '', '', 93, '', 1, 1, 0, 0),  -- Default.aspx block
   (26, 0, '人力资源', 'Jobs',       '採用情報',     '', '', '',  5, '', 1, 1, 1, 0);  -- parent of resources pages
 
--- One visible job: 002/resources_03.aspx.cs and 011/resources_03.aspx.cs read Rows[0] unchecked
+-- One visible job for the job pages of a fresh install
 INSERT INTO DB_Job (jobid, jobcode, jobname, jobnameen, jobnameother, joborder, visible, updatetime)
 VALUES (1, 'J001', '销售', 'Sales', '営業', 1, 1, '2024-01-01 00:00:00');
