@@ -1,4 +1,4 @@
-/// <summary>re.replace under the name part 010 calls it by.</summary>
+/// <summary>re.replace under the name the admin's contact and counter pages call it by.</summary>
 public class TextSanitizer
 {
     public static string replace(string s)
