@@ -1,5 +1,5 @@
 <%@ Page Language="C#" CodeFile="news.aspx.cs" Inherits="web_02_cn_news" %>
-<%@ Register TagPrefix="cc1" Namespace="CustomListe" Assembly="CustomList" %>
+<%@ Register TagPrefix="cc1" Namespace="CustomList" Assembly="CustomList" %>
 <html>
 <head><title>News</title></head>
 <body>

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" CodeFile="products.aspx.cs" Inherits="web_02_cn_products" %>
-<%@ Register TagPrefix="cc1" Namespace="CustomListe" Assembly="CustomList" %>
+<%@ Register TagPrefix="cc1" Namespace="CustomList" Assembly="CustomList" %>
 <html>
 <head><title>Products</title></head>
 <body>

@@ -1,5 +1,5 @@
 <%@ Page Language="C#" CodeFile="resources_02.aspx.cs" Inherits="web_02_cn_resources_02" %>
-<%@ Register TagPrefix="cc1" Namespace="CustomListe" Assembly="CustomList" %>
+<%@ Register TagPrefix="cc1" Namespace="CustomList" Assembly="CustomList" %>
 <html>
 <head><title>Jobs</title></head>
 <body>

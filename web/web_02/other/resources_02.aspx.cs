@@ -7,7 +7,7 @@ using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
 using System.Data.SqlClient;
-using CustomListe;
+using CustomList;
 
 public partial class web_02_cn_resources_02 : System.Web.UI.Page
 {

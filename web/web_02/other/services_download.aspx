@@ -1,5 +1,5 @@
 <%@ Page Language="C#" CodeFile="services_download.aspx.cs" Inherits="web_02_cn_services_download" %>
-<%@ Register TagPrefix="cc1" Namespace="CustomListe" Assembly="CustomList" %>
+<%@ Register TagPrefix="cc1" Namespace="CustomList" Assembly="CustomList" %>
 <html>
 <head><title>Downloads</title></head>
 <body>

@@ -7,7 +7,7 @@ using System.Web.UI;
 using System.Web.UI.WebControls;
 using System.Web.UI.WebControls.WebParts;
 using System.Web.UI.HtmlControls;
-using CustomListe;
+using CustomList;
 
 public partial class web_02_cn_services_download : System.Web.UI.Page
 {
