@@ -31,11 +31,11 @@ public partial class web_02_cn_products_01 : System.Web.UI.Page
         if (Request["typeid"] == null)
         {
             string sql1 = "select top 1 * from DB_Product where productid=" + pid + "";
-            DataTable aaa = new DataTable();
-            aaa = access.GreatDs(sql1).Tables[0];
-            if (aaa.Rows.Count == 0)
+            DataTable dt = new DataTable();
+            dt = access.GreatDs(sql1).Tables[0];
+            if (dt.Rows.Count == 0)
                 Response.Redirect("products.aspx");
-            typeid = aaa.Rows[0]["typeid"].ToString();
+            typeid = dt.Rows[0]["typeid"].ToString();
         }
         else
         {

@@ -40,9 +40,9 @@ public partial class web_02_cn_resources_03 : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         upload up = new upload();
-        string aaa;
-        aaa = up.Up(file1, "../../uploadfile/UpLoad/");
-        Response.Write(up.Resup[Convert.ToInt32(aaa)]);
+        string result;
+        result = up.Up(file1, "../../uploadfile/UpLoad/");
+        Response.Write(up.Resup[Convert.ToInt32(result)]);
         workfile.Text = up.s;
     }
     protected void Button2_Click(object sender, EventArgs e)
