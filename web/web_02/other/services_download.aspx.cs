@@ -39,15 +39,15 @@ public partial class web_02_cn_services_download : System.Web.UI.Page
     {
         if (e.Item.ItemType == ListItemType.Item || e.Item.ItemType == ListItemType.AlternatingItem)
         {
-            HyperLink LBDelete = (HyperLink)e.Item.FindControl("HyperLink1");
-            Label LBDeletefiles = (Label)e.Item.FindControl("Labelfiles");
-            if (LBDelete.NavigateUrl == "")
+            HyperLink HyperLink1 = (HyperLink)e.Item.FindControl("HyperLink1");
+            Label Labelfiles = (Label)e.Item.FindControl("Labelfiles");
+            if (HyperLink1.NavigateUrl == "")
             {
-                LBDelete.NavigateUrl = LBDeletefiles.Text;
+                HyperLink1.NavigateUrl = Labelfiles.Text;
             }
             else
             {
-                LBDelete.NavigateUrl = "../../uploadfile/download/" + LBDelete.NavigateUrl;
+                HyperLink1.NavigateUrl = "../../uploadfile/download/" + HyperLink1.NavigateUrl;
             }
         }
     }
