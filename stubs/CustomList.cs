@@ -61,10 +61,3 @@ namespace CustomList
         }
     }
 }
-
-namespace CustomListe
-{
-    public class CustomList : global::CustomList.CustomList
-    {
-    }
-}
