@@ -256,7 +256,7 @@ public partial class priretra_addmenu : System.Web.UI.Page
             }
 
         }
-        string hrstr = re.replace(classUrl.Text);
+        string url = re.replace(classUrl.Text);
         int order;
         // A blank or non-numeric order is stored as 0.
         int.TryParse(classOrder.Text, out order);
@@ -280,14 +280,14 @@ public partial class priretra_addmenu : System.Web.UI.Page
             }
             // Content from the editors is escaped by doubling single quotes, while names and the
             // link go through re.replace.
-            strsql += ",parentid=" + parentid.ToString() + ",classname='" + re.replace(txtCn.Text) + "',classorder=" + order + ",visible=" + CheckBox1.Checked + ",classlink='" + hrstr + "',system=" + CheckBox2.Checked + ",classcontent='" + FCKeditor1.Value.Replace("'", "''") + "',classnameen='" + re.replace(txtEn.Text) + "',classnameother='" + re.replace(txtOther.Text) + "',classcontenten='" + FCKeditor3.Value.Replace("'", "''") + "',classcontentother='" + FCKeditor4.Value.Replace("'", "''") + "',location=" + location + " where classid=" + MenuId() + "";
+            strsql += ",parentid=" + parentid.ToString() + ",classname='" + re.replace(txtCn.Text) + "',classorder=" + order + ",visible=" + CheckBox1.Checked + ",classlink='" + url + "',system=" + CheckBox2.Checked + ",classcontent='" + FCKeditor1.Value.Replace("'", "''") + "',classnameen='" + re.replace(txtEn.Text) + "',classnameother='" + re.replace(txtOther.Text) + "',classcontenten='" + FCKeditor3.Value.Replace("'", "''") + "',classcontentother='" + FCKeditor4.Value.Replace("'", "''") + "',location=" + location + " where classid=" + MenuId() + "";
             access.DoSql(strsql);
             Response.Write("<script language='javascript'>alert('栏目修改成功');window.location.href='menu.aspx';</script>");
             Response.End();
         }
         else
         {
-            strsql = "insert into DB_Class (parentid,classname,classorder,visible,classlink,system,classcontent,classnameen,classnameother,classcontenten,classcontentother,location) values (" + parentid.ToString() + ",'" + re.replace(txtCn.Text) + "'," + order + "," + CheckBox1.Checked + ",'" + hrstr + "'," + CheckBox2.Checked + ",'" + FCKeditor1.Value.Replace("'", "''") + "','" + re.replace(txtEn.Text) + "','" + re.replace(txtOther.Text) + "','" + FCKeditor3.Value.Replace("'", "''") + "','" + FCKeditor4.Value.Replace("'", "''") + "'," + location + ")";
+            strsql = "insert into DB_Class (parentid,classname,classorder,visible,classlink,system,classcontent,classnameen,classnameother,classcontenten,classcontentother,location) values (" + parentid.ToString() + ",'" + re.replace(txtCn.Text) + "'," + order + "," + CheckBox1.Checked + ",'" + url + "'," + CheckBox2.Checked + ",'" + FCKeditor1.Value.Replace("'", "''") + "','" + re.replace(txtEn.Text) + "','" + re.replace(txtOther.Text) + "','" + FCKeditor3.Value.Replace("'", "''") + "','" + FCKeditor4.Value.Replace("'", "''") + "'," + location + ")";
             access.DoSql(strsql);
             Response.Write("<script language='javascript'>alert('栏目添加成功');window.location.href='menu.aspx';</script>");
             Response.End();

@@ -164,7 +164,7 @@ public partial class menua : System.Web.UI.Page
             // The list starts with "0" so the IN clause is never empty; each returnclass result is
             // appended straight after it, so the ids it returns must carry their own leading
             // comma.
-            string parent = "0";
+            string delValue = "0";
             for (int i = 0; i <= arrayid.Length - 1; i++)
             {
                 int id;
@@ -172,10 +172,10 @@ public partial class menua : System.Web.UI.Page
                 // id list.
                 if (int.TryParse(arrayid[i], out id))
                 {
-                    parent += re.returnclass("", id.ToString());
+                    delValue += re.returnclass("", id.ToString());
                 }
             }
-            string parentsql = "Select * From DB_Class Where classid in (" + parent + ")";
+            string parentsql = "Select * From DB_Class Where classid in (" + delValue + ")";
             DataTable parentds = new DataTable();
             parentds = access.GreatDs(parentsql).Tables[0];
             if (parentds.Rows.Count > 0)
@@ -191,7 +191,7 @@ public partial class menua : System.Web.UI.Page
                     }
                 }
             }
-            string strsql = "delete From DB_Class Where classid in (" + parent + ")";
+            string strsql = "delete From DB_Class Where classid in (" + delValue + ")";
             access.DoSql(strsql);
         }
         Response.Write("<script language=javascript>alert('删除成功!');window.location.href='menua.aspx';</script>");
@@ -208,7 +208,7 @@ public partial class menua : System.Web.UI.Page
         string array = Request.Form["chk"];//获取选中的项的值 
         if (array != null && array.ToString() != "")
         {
-            string cn;
+            string orderValue;
             string[] arrayid = array.Split(',');
             for (int i = 0; i <= arrayid.Length - 1; i++)
             {
@@ -217,8 +217,8 @@ public partial class menua : System.Web.UI.Page
                 // skipped.
                 if (arrayid[i].ToString() != "0" && int.TryParse(arrayid[i], out id))
                 {
-                    cn = Request.Form["order_" + arrayid[i] + ""];
-                    if (int.TryParse(cn, out order))
+                    orderValue = Request.Form["order_" + arrayid[i] + ""];
+                    if (int.TryParse(orderValue, out order))
                     {
                         string strsql = "update DB_Class set classorder=" + order + " Where classid =" + id + "";
                         access.DoSql(strsql);

@@ -49,7 +49,7 @@ public partial class priretra_menu_menus : System.Web.UI.Page
     protected void Button2_Click(object sender, EventArgs e)
     {
         string sql;
-        string updatesql="";
+        string strLink="";
         
         for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
         {
@@ -67,7 +67,7 @@ public partial class priretra_menu_menus : System.Web.UI.Page
                 {
                     // Site-relative folder used with Server.MapPath; combined with the language
                     // folder below.
-                    updatesql = "/" + ds.Rows[0]["path"].ToString() + "/"; 
+                    strLink = "/" + ds.Rows[0]["path"].ToString() + "/"; 
                      // File name is path_classid.html; for example path "tpl" and class 12 gives
                      // "tpl_12.html".
                      string htmlname = ds.Rows[0]["path"].ToString() + "_" + GridView1.DataKeys[i].Value + ".html";
@@ -105,7 +105,7 @@ public partial class priretra_menu_menus : System.Web.UI.Page
                         {
                             // The write goes to template folder / language / file name and
                             // overwrites any existing copy.
-                            sw = new StreamWriter(Server.MapPath(updatesql.Trim() + DList.SelectedValue.Trim() + "/") + htmlname, false, code);
+                            sw = new StreamWriter(Server.MapPath(strLink.Trim() + DList.SelectedValue.Trim() + "/") + htmlname, false, code);
                             sw.Write(str);
                             sw.Flush();
                         }
