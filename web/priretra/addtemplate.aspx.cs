@@ -58,9 +58,9 @@ public partial class priretra_addtemplate : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         upload uploaded = new upload();
-        string istrue;
-        istrue = uploaded.Up(file1, "../uploadfile/template/");
-        Response.Write(uploaded.Resup[Convert.ToInt32(istrue)]);
+        string result;
+        result = uploaded.Up(file1, "../uploadfile/template/");
+        Response.Write(uploaded.Resup[Convert.ToInt32(result)]);
         picfile.Text = uploaded.s;
     }
     protected void ImageButton1_Click1(object sender, ImageClickEventArgs e)

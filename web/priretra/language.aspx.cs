@@ -57,9 +57,9 @@ public partial class priretra_language : System.Web.UI.Page
         foreach (Control c in DataList1.Controls)
         {
             
-            CheckBox tbx = (CheckBox)c.FindControl("CheckBox1");
-            s = s + tbx.Text + "<br>";
-            sql = "update DB_Language set visible=" + tbx.Checked + " where languages='" + tbx.Text + "'";
+            CheckBox ch = (CheckBox)c.FindControl("CheckBox1");
+            s = s + ch.Text + "<br>";
+            sql = "update DB_Language set visible=" + ch.Checked + " where languages='" + ch.Text + "'";
             access.DoSql(sql);
 
         }

@@ -42,7 +42,7 @@ public partial class priretra_webinfo : System.Web.UI.Page
             RadioButtonList1.SelectedValue =dt.Rows[0]["isscroll"].ToString();
         }
 
-        string download = "cn";
+        string lan = "cn";
         string sql1;
         sql1 = "select * from DB_Language where visible=true and istrue=true order by languageid asc";
         DataTable dt1 = new DataTable();
@@ -51,24 +51,24 @@ public partial class priretra_webinfo : System.Web.UI.Page
         {
             if (dt1.Rows[0]["languageid"].ToString() == "1")
             { 
-                download="cn";
+                lan="cn";
             }
             if (dt1.Rows[0]["languageid"].ToString() == "2")
             {
-                download = "hr";
+                lan = "hr";
             }
             if (dt1.Rows[0]["languageid"].ToString() == "3")
             {
-                download = "en";
+                lan = "en";
             }
             if (dt1.Rows[0]["languageid"].ToString()=="4")
             {
-                download = "other";
+                lan = "other";
             }
         }
         else
         {
-            download="cn";
+            lan="cn";
         }
        
         sql = "select top 1 * from DB_Model where visible=true and isright=true";
@@ -78,7 +78,7 @@ public partial class priretra_webinfo : System.Web.UI.Page
         if (dt.Rows.Count > 0)
         {
             txtUrl.Text = fun.geturl1("")+dt.Rows[0]["path"].ToString() + "/";
-            txtUrl1.SelectedValue = download;
+            txtUrl1.SelectedValue = lan;
             txtUrl2.Text = "Default.aspx";
         }
     }
@@ -103,9 +103,9 @@ public partial class priretra_webinfo : System.Web.UI.Page
     protected void Button1_Click(object sender, EventArgs e)
     {
         upload uploaded = new upload();
-        string istrue;
-        istrue = uploaded.Up(file1, "../uploadfile/template/");
-        Response.Write(uploaded.Resup[Convert.ToInt32(istrue)]);
+        string result;
+        result = uploaded.Up(file1, "../uploadfile/template/");
+        Response.Write(uploaded.Resup[Convert.ToInt32(result)]);
         flashfile.Text = uploaded.s;
  
     }

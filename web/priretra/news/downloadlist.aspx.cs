@@ -36,8 +36,8 @@ public partial class priretra_user_downloadlist : System.Web.UI.Page
 
     protected void GridView1_RowDeleting(object sender, GridViewDeleteEventArgs e)
     {
-        int rowindex = (int)GridView1.DataKeys[e.RowIndex].Value;
-        string sqlstr = "DELETE FROM DB_Download where downloadid=" + rowindex;
+        int id = (int)GridView1.DataKeys[e.RowIndex].Value;
+        string sqlstr = "DELETE FROM DB_Download where downloadid=" + id;
         access.DoSql(sqlstr);
         bind();
     }
