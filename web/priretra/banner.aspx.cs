@@ -87,50 +87,50 @@ public partial class priretra_banner : System.Web.UI.Page
 
     protected void Button1_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file1, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file1, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic1.Text = u.s;
     }
     protected void Button2_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file2, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file2, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic2.Text = u.s;
     }
     protected void Button3_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file3, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file3, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic3.Text = u.s;
     }
     protected void Button4_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file4, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file4, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic4.Text = u.s;
     }
     protected void Button5_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file5, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file5, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic5.Text = u.s;
     }
     protected void Button6_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file6, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file6, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic6.Text = u.s;
     }
     public void SetFalseone(object sender, System.EventArgs e)
@@ -178,10 +178,10 @@ public partial class priretra_banner : System.Web.UI.Page
     }
     protected void Button7_Click(object sender, EventArgs e)
     {
-        string orl;
+        string result;
         upload u = new upload();
-        orl = u.Up(file7, "../uploadfile/banner/");
-        Response.Write(u.Resup[Convert.ToInt32(orl)]);
+        result = u.Up(file7, "../uploadfile/banner/");
+        Response.Write(u.Resup[Convert.ToInt32(result)]);
         pic.Text = u.s;
     }
 }

@@ -59,17 +59,17 @@ public class opens : System.Web.UI.Page
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
         string s;
-        bool f;
+        bool isopen;
         if (OpenRadio.Checked)
         {
-            f = true;
+            isopen = true;
         }
         else
         {
-            f = false;
+            isopen = false;
         }
         // Doubling single quotes keeps the editor HTML inside its SQL string literal.
-        s = "update DB_Webinfo set openinfo='" + FCKeditor1.Value.Replace("'", "''") + "',isopen=" + f + "  where webinfoid=1";
+        s = "update DB_Webinfo set openinfo='" + FCKeditor1.Value.Replace("'", "''") + "',isopen=" + isopen + "  where webinfoid=1";
         access.DoSql(s);
         Response.Write("<script language='javascript'>;alert('设置成功');window.location.href='opens.aspx';</script>");
     }
