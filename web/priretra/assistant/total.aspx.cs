@@ -48,7 +48,6 @@ public class priretra_assistant_total : System.Web.UI.Page
     {
         string s, path;
         System.IO.StreamWriter sw;
-        object c;
         // Parsing total1 as the uint the counter is before it goes unquoted into the SQL means negative,
         // non-numeric, empty or out-of-range input throws, so neither the database nor the counter file is changed.
         s = "update DB_Webinfo set istotal1=" + CheckBox1.Checked + ",istotal2=" + CheckBox2.Checked + ",total1=" + uint.Parse(TextSanitizer.replace(total1.Text).Trim()).ToString() + ",total2='" + FCKeditor1.Value.Replace("'", "''") + "'  where webinfoid=1";
@@ -58,10 +57,9 @@ public class priretra_assistant_total : System.Web.UI.Page
         sw = new System.IO.StreamWriter(path, false);
         sw.WriteLine(TextSanitizer.replace(total1.Text));
         sw.Close();
-        c = uint.Parse(TextSanitizer.replace(total1.Text));
         // The in-memory counter is set to the number written to the file, as the uint that
         // Global's Session_Start unboxes, so both agree until the next hit.
-        Application["counter"] = c;
+        Application["counter"] = uint.Parse(TextSanitizer.replace(total1.Text));
         Response.Write("<script language='javascript'>;alert('设置成功');window.location.href='total.aspx';</script>");
     }
 }
