@@ -10,8 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 
 /// <summary>
-/// Admin page that opens or closes the site and edits the closure notice, all kept in the
-/// DB_Webinfo row whose webinfoid is 1.
+/// Admin page that turns the home page's pop-up notice on or off and edits the notice, all kept
+/// in the DB_Webinfo row whose webinfoid is 1.
 /// </summary>
 public class opens : System.Web.UI.Page
 {
@@ -46,8 +46,8 @@ public class opens : System.Web.UI.Page
         // The cast requires isopen to hold a non-null boolean; a DBNull value would throw here.
         if ((bool)dt.Rows[0]["isopen"] == true)
         {
-            // Clearing the inline style is what shows the status table, and only when the site is
-            // open.
+            // Clearing the inline style is what shows the status table, and only when the notice is
+            // on.
             StatusTable.Style.Value = "";
             OpenRadio.Checked = true;
         }

@@ -263,9 +263,8 @@ public partial class priretra_addmenu : System.Web.UI.Page
         string location = ToId(DropDownList1.SelectedValue);
         if (Request.QueryString["mid"] != null)
         {
-            // Only the isnew flags of the language section being edited are reset; the statement
-            // has no WHERE clause before the appended fields, so the reset reaches whole columns
-            // only through the trailing where classid clause.
+            // Only the isnew flags of the language section being edited are reset, and only on
+            // this category's row: the where classid clause is appended to the statement below.
             if (cn.Attributes["style"] == "")
             {
                 strsql = "update DB_Class set isnewcn=0,isnewhr=0";

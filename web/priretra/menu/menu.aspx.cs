@@ -227,7 +227,7 @@ public partial class menu : System.Web.UI.Page
             string orderValue,sqlupdate;
             for (int i = 0; i <= arr.Length - 1; i++)
             {
-              // Skips the value "0" that comes from the header checkbox.
+              // Skips the value "0"; the header checkbox, named chka, does not post one.
               if (arr[i].ToString()!="0")
               {
                  orderValue = Request.Form["order_" + arr[i]];

@@ -59,7 +59,7 @@ public partial class priretra_menu_menus : System.Web.UI.Page
             if (CBox.Checked)
             {
                 // The template folder comes from the first visible model with isright set; when
-                // there is none, checked rows are skipped without a message.
+                // there is none, checked rows are skipped and the success message still shows.
                 sql = "select top 1 * from DB_Model where visible=true and isright=true";
                 DataTable ds = new DataTable();
                 ds = access.GreatDs(sql).Tables[0];
