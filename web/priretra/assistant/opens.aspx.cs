@@ -10,8 +10,8 @@ using System.Web.UI.WebControls.WebParts;
 using System.Data.SqlClient;
 
 /// <summary>
-/// Admin page that opens or closes the site and edits the closure notice, all kept in the
-/// DB_Webinfo row whose webinfoid is 1.
+/// Admin page that turns the home page's pop-up notice on or off and edits the notice, all kept
+/// in the DB_Webinfo row whose webinfoid is 1.
 /// </summary>
 public class opens : System.Web.UI.Page
 {
@@ -46,8 +46,8 @@ public class opens : System.Web.UI.Page
         // The cast requires isopen to hold a non-null boolean; a DBNull value would throw here.
         if ((bool)dt.Rows[0]["isopen"] == true)
         {
-            // Clearing the inline style is what shows the status table, and only when the site is
-            // open.
+            // Clearing the inline style is what shows the status table, and only when the notice is
+            // on.
             StatusTable.Style.Value = "";
             OpenRadio.Checked = true;
         }
@@ -59,17 +59,17 @@ public class opens : System.Web.UI.Page
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
         string s;
-        bool f;
+        bool isopen;
         if (OpenRadio.Checked)
         {
-            f = true;
+            isopen = true;
         }
         else
         {
-            f = false;
+            isopen = false;
         }
         // Doubling single quotes keeps the editor HTML inside its SQL string literal.
-        s = "update DB_Webinfo set openinfo='" + FCKeditor1.Value.Replace("'", "''") + "',isopen=" + f + "  where webinfoid=1";
+        s = "update DB_Webinfo set openinfo='" + FCKeditor1.Value.Replace("'", "''") + "',isopen=" + isopen + "  where webinfoid=1";
         access.DoSql(s);
         Response.Write("<script language='javascript'>;alert('设置成功');window.location.href='opens.aspx';</script>");
     }
