@@ -47,14 +47,14 @@ public partial class pelridor_news : System.Web.UI.Page
         string sql;
         PagedDataSource objPage = new PagedDataSource();
         sql ="SELECT * FROM DB_News WHERE typeid in(" + newstype + ") and visible=true and newsnameother<>'' order by newsorder,updatetime desc";
-        DataTable With;
-        With = new DataTable();
-        With = access.GreatDs(sql).Tables[0];
-        if (With.Rows.Count == 0)
+        DataTable dt;
+        dt = new DataTable();
+        dt = access.GreatDs(sql).Tables[0];
+        if (dt.Rows.Count == 0)
         {
             Label1.Text = "No News.";
         }
-        objPage.DataSource = With.DefaultView;
+        objPage.DataSource = dt.DefaultView;
         objPage.AllowPaging = true;
         objPage.PageSize = 8;
         objPage.CurrentPageIndex = i - 1;

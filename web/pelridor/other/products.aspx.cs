@@ -67,24 +67,24 @@ public partial class pelridor_products : System.Web.UI.Page
             }
         }
         sql = sql + " and visible=true order by productorder,updatetime desc";
-        DataTable With;
-        With = new DataTable();
-        With = access.GreatDs(sql).Tables[0];
+        DataTable dt;
+        dt = new DataTable();
+        dt = access.GreatDs(sql).Tables[0];
         if (Request["keyname"] != null)
         {
-            if (With.Rows.Count == 0)
+            if (dt.Rows.Count == 0)
             {
                 Label1.Text = "No Products.";
             }
         }
         else
         {
-            if (With.Rows.Count == 0)
+            if (dt.Rows.Count == 0)
             {
                 Label1.Text = "No Products.";
             }
         }
-        objPage.DataSource = With.DefaultView;
+        objPage.DataSource = dt.DefaultView;
         objPage.AllowPaging = true;
         objPage.PageSize = 12;
         objPage.CurrentPageIndex = i - 1;

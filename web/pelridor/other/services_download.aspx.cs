@@ -28,14 +28,14 @@ public partial class pelridor_services_download : System.Web.UI.Page
         else {
             sql = "SELECT * FROM DB_Download WHERE  visible=true and downloadnameother<>'' and isuser=false order by downloadorder";
         }
-        DataTable With;
-        With = new DataTable();
-        With = access.GreatDs(sql).Tables[0];
-        if (With.Rows.Count == 0)
+        DataTable dt;
+        dt = new DataTable();
+        dt = access.GreatDs(sql).Tables[0];
+        if (dt.Rows.Count == 0)
         {
             Label1.Text = "No Downloadfile.";
         }
-        objPage.DataSource = With.DefaultView;
+        objPage.DataSource = dt.DefaultView;
         objPage.AllowPaging = true;
         objPage.PageSize = 8;
         objPage.CurrentPageIndex = i - 1;
