@@ -35,11 +35,11 @@ public partial class pelridor_users_feedback : System.Web.UI.Page
         SQLMember = "select DB_Car.carid,DB_Car.pronum,DB_Product.*  from DB_Car inner join DB_Product on DB_Car.productid=DB_Product.productid where DB_Car.state=true and DB_Car.orderid=" + OrderId()+" and DB_Car.memberid=" + Session["memberid"].ToString() + " and DB_Car.flag=true";
         GridView1.DataSource = access.GreatDs(SQLMember);
         GridView1.DataBind();
-        string SQSQLMemberl;
-        SQSQLMemberl = "select top 1 * from DB_Order where orderid=" + OrderId() + " and memberid=@p0 and flag=true";
+        string SQLOrder;
+        SQLOrder = "select top 1 * from DB_Order where orderid=" + OrderId() + " and memberid=@p0 and flag=true";
         DataTable dtableMember;
         dtableMember = new DataTable();
-        dtableMember = access.GreatDs(SQSQLMemberl, Session["memberid"]).Tables[0];
+        dtableMember = access.GreatDs(SQLOrder, Session["memberid"]).Tables[0];
         if (dtableMember.Rows.Count == 0)
             Response.Redirect("users_list.aspx");
         content.Text = dtableMember.Rows[0]["content"].ToString();
