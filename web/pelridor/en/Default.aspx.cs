@@ -25,14 +25,14 @@ public partial class web_20_Default : System.Web.UI.Page
     }
     private void Bind()
     {
-        string sql1 = re.webinfo("1", "newsrows");
+        string newsrows = re.webinfo("1", "newsrows");
         string sql;
-        sql = "select top " + sql1 + " * from DB_News where visible=true and isnew=true and newsnameen<>'' order by newsorder,updatetime desc";
+        sql = "select top " + newsrows + " * from DB_News where visible=true and isnew=true and newsnameen<>'' order by newsorder,updatetime desc";
         DataSet ds;
         ds = access.GreatDs(sql);
         DataList1.DataSource = ds;
         DataList1.DataBind();
-        string sql2 = re.webinfo("1", "homerows");
+        string homerows = re.webinfo("1", "homerows");
         string isscroll = re.webinfo("1", "isscroll");
         if (isscroll == "1")
         {
@@ -41,10 +41,10 @@ public partial class web_20_Default : System.Web.UI.Page
         }
         else
         {
-            sql2 = "4";
+            homerows = "4";
         }
         string sql4;
-        sql4 = "select top " + sql2 + " * from DB_Product where visible=true and ishot=true and productnameen<>'' order by productorder,updatetime desc";
+        sql4 = "select top " + homerows + " * from DB_Product where visible=true and ishot=true and productnameen<>'' order by productorder,updatetime desc";
         DataSet ds1;
         ds1 = access.GreatDs(sql4);
         DataList2.DataSource = ds1;
