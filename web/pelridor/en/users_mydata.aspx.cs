@@ -51,9 +51,9 @@ public partial class pelridor_users_mydata : System.Web.UI.Page
     }
     protected void Submit1_ServerClick(object sender, EventArgs e)
     {
-        string test;
-        test = "update DB_Member set membername='" + re.replace(membername.Value) + "',email='" + re.replace(memberemail.Value) + "',question='" + re.replace(question.Value) + "',answer='" + re.replace(answer.Value) + "',address='" + re.replace(address.Value) + "',post='" + re.replace(post.Value) + "',province='" + re.replace(province.Value) + "',city='" + re.replace(Request["membercity"]) + "',tel='" + re.replace(tel.Value) + "',qq='" + re.replace(qq.Value) + "',homepage='" + re.replace(homepage.Value) + "',content='" + re.replace(content.Text) + "',age='" + re.replace(age.Value) + "',sex='" + re.replace(sex.SelectedValue) + "',usertype='" + re.replace(usertype.SelectedValue) + "'  where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
-        access.DoSql(test);
+        string sql;
+        sql = "update DB_Member set membername='" + re.replace(membername.Value) + "',email='" + re.replace(memberemail.Value) + "',question='" + re.replace(question.Value) + "',answer='" + re.replace(answer.Value) + "',address='" + re.replace(address.Value) + "',post='" + re.replace(post.Value) + "',province='" + re.replace(province.Value) + "',city='" + re.replace(Request["membercity"]) + "',tel='" + re.replace(tel.Value) + "',qq='" + re.replace(qq.Value) + "',homepage='" + re.replace(homepage.Value) + "',content='" + re.replace(content.Text) + "',age='" + re.replace(age.Value) + "',sex='" + re.replace(sex.SelectedValue) + "',usertype='" + re.replace(usertype.SelectedValue) + "'  where memberlogin='" + Session["username"].ToString().Replace("'", "''") + "'";
+        access.DoSql(sql);
         Response.Write("<script language='javascript'>;alert('Succeed!');window.location.href='users_mydata.aspx';</script>");
     }
 }
