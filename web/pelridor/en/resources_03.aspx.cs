@@ -20,18 +20,18 @@ public partial class pelridor_resources_03 : System.Web.UI.Page
     }
     void Bind()
     {
-        string dd;
+        string sql;
         int jobid;
         if (Request["jobid"] != null && int.TryParse(Request["jobid"].ToString(), out jobid))
         {
-            dd = "select top 1 * from DB_Job where jobid=" + jobid + "";
+            sql = "select top 1 * from DB_Job where jobid=" + jobid + "";
         }
         else
         {
-            dd = "select top 1 * from DB_Job where visible=true and jobnameen<>'' order by joborder";
+            sql = "select top 1 * from DB_Job where visible=true and jobnameen<>'' order by joborder";
         }
         DataTable DT = new DataTable();
-        DT = access.GreatDs(dd).Tables[0];
+        DT = access.GreatDs(sql).Tables[0];
         if (DT.Rows.Count > 0)
         {
             jobcode.Text = DT.Rows[0]["jobcode"].ToString();
