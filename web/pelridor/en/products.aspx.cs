@@ -19,19 +19,19 @@ public partial class pelridor_products : System.Web.UI.Page
     private void bind()
     {    
         String typeid;
-        String pagenum;
+        String strtype;
 
         int typeno;
         if (Request["typeid"]!=null && int.TryParse(Request["typeid"].ToString(), out typeno))
         {
             if (typeno != 0)
             {
-                pagenum =""+fun.productclass("", typeno.ToString(), "2", "3")+"";
+                strtype =""+fun.productclass("", typeno.ToString(), "2", "3")+"";
                 typeid = re.returntype("0", typeno.ToString());
                 Labeltitle.Text = "&nbsp;&nbsp;Location：Home » Products » " + fun.productclass("", typeno.ToString(), "1", "3") + "";
                 Labela.Text = "" + fun.productclass("", typeno.ToString(), "1", "3") + "";
-                Labeltype.Text = pagenum.ToString();
-                if (pagenum.ToString() != "")
+                Labeltype.Text = strtype.ToString();
+                if (strtype.ToString() != "")
                 {
                     Label1.Visible = false;}
             }
