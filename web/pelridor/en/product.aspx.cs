@@ -27,9 +27,9 @@ public partial class pelridor_product : System.Web.UI.Page
                 id = int.TryParse(Request.QueryString["typeid"], out typeid) ? typeid.ToString() : "0";
                 Labeltitle.Text = "&nbsp;&nbsp;Location：Home » Products » " + fun.productclass("", Request.QueryString["typeid"].ToString(), "1", "3");
                 Labela.Text = fun.productclass("", Request.QueryString["typeid"].ToString(), "1", "3");
-                string ss0;
-                ss0 =""+fun.productclass("", Request.QueryString["typeid"].ToString(), "2", "3");
-                Labeltype.Text = ss0;
+                string s;
+                s =""+fun.productclass("", Request.QueryString["typeid"].ToString(), "2", "3");
+                Labeltype.Text = s;
             }
             else
             {
