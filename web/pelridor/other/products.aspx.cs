@@ -19,14 +19,14 @@ public partial class pelridor_products : System.Web.UI.Page
     }
     private void bind()
     {
-        string acquire, type;
+        string ctype, type;
         int typeid;
         if (Request["typeid"] != null && int.TryParse(Request["typeid"].ToString(), out typeid))
         {
             if (typeid != 0)
             {
                 type = "" + fun.productclass("", typeid.ToString(), "2", "4");
-                acquire = re.returntype("0", typeid.ToString());
+                ctype = re.returntype("0", typeid.ToString());
 
                 Labeltitle.Text = "&nbsp;&nbsp;位置：Home » プロダ » " + fun.productclass("", typeid.ToString(), "1", "4");
                 Labela.Text = " " + fun.productclass("", typeid.ToString(), "1", "4");
@@ -38,14 +38,14 @@ public partial class pelridor_products : System.Web.UI.Page
             }
             else
             {
-                acquire = re.returntype("0", "0");
+                ctype = re.returntype("0", "0");
                 Labeltitle.Text = "&nbsp;&nbsp;位置：Home » プロダ  ";
                 Labela.Text = "プロダ";
             }
         }
         else
         {
-            acquire = re.returntype("0", "0");
+            ctype = re.returntype("0", "0");
             Labeltitle.Text = "&nbsp;&nbsp;位置：Home » プロダ ";
             Labela.Text = "プロダ";
         }
@@ -58,7 +58,7 @@ public partial class pelridor_products : System.Web.UI.Page
 
         int i = Convert.ToInt32(labNowPage.Text);
         PagedDataSource objPage = new PagedDataSource();
-        string sql = "SELECT * FROM DB_Product WHERE typeid in (" + acquire +") and productnameother<>''";
+        string sql = "SELECT * FROM DB_Product WHERE typeid in (" + ctype +") and productnameother<>''";
         if (Request["keyname"] != null)
         {
             if (re.replace(Request["keyname"].ToString()) != "")
