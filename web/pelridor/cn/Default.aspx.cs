@@ -36,9 +36,9 @@ public partial class web_20_Default : System.Web.UI.Page
         //当红产品
         string openrow=re.webinfo ("1","homerows");
 
-        string trows=re.webinfo ("1","isscroll");
+        string isscroll=re.webinfo ("1","isscroll");
 
-        if (trows=="1")
+        if (isscroll=="1")
         {
             Label2.Text = "<marquee style='WIDTH: 100%; HEIGHT: 260px' scrollamount=2 scrolldelay=1 direction=up onmouseover=this.stop() onmouseout=this.start()>";
             this.Label3.Text = "</marquee>";
