@@ -42,11 +42,11 @@ public partial class pelridor_resources_03 : System.Web.UI.Page
     }
     protected void Button1_Click(object sender, EventArgs e)
     {
-        string filepath;
+        string result;
         upload up = new upload();
 
-        filepath = up.Up(file1, "../../uploadfile/UpLoad/");
-        Response.Write(up.Resup[Convert.ToInt32(filepath)]);
+        result = up.Up(file1, "../../uploadfile/UpLoad/");
+        Response.Write(up.Resup[Convert.ToInt32(result)]);
 
         workfile.Text = up.s;
 
