@@ -41,8 +41,8 @@ public partial class pelridor_news : System.Web.UI.Page
             Labeltitle.Text = "&nbsp;&nbsp;所在位置：首页 » 新闻中心 ";
             Labela.Text = "新闻中心";
         }
-        int id;
-        id = Convert.ToInt32(labNowPage.Text);
+        int pageno;
+        pageno = Convert.ToInt32(labNowPage.Text);
         PagedDataSource objPds = new PagedDataSource();
 
         string str = "SELECT * FROM DB_News WHERE typeid in(" + typeid + ") and visible=true and newsname<>'' order by newsorder,updatetime desc";
@@ -55,7 +55,7 @@ public partial class pelridor_news : System.Web.UI.Page
         objPds.DataSource = dtable.DefaultView;
         objPds.AllowPaging = true;
         objPds.PageSize = 8;
-        objPds.CurrentPageIndex = id - 1;
+        objPds.CurrentPageIndex = pageno - 1;
         ////首页按钮
         lnkbtnPrve.Enabled = true;
         lnkbtnTop.Enabled = true;
@@ -68,17 +68,17 @@ public partial class pelridor_news : System.Web.UI.Page
         {
             ListItem item = new ListItem("第" + i.ToString() + "页", i.ToString());
             DropDownList1.Items.Add(item);
-            if (i == id)
+            if (i == pageno)
             {
                 DropDownList1.SelectedValue = i.ToString();
             }
         }
-        if (id == 1)
+        if (pageno == 1)
         {
             lnkbtnTop.Enabled = false;
             lnkbtnPrve.Enabled = false;
         }
-        if (id == objPds.PageCount)
+        if (pageno == objPds.PageCount)
         {
             lnkbtnNext.Enabled = false;
             lnkbtnLast.Enabled = false;
