@@ -46,7 +46,7 @@ public partial class pelridor_news : System.Web.UI.Page
             Labela.Text = "News";
         }
         int p = Convert.ToInt32(labNowPage.Text);
-        PagedDataSource pprint = new PagedDataSource();
+        PagedDataSource pds = new PagedDataSource();
         string sql;
         sql = "SELECT * FROM DB_News WHERE typeid in(" + where + ") and visible=true and newsnameen<>'' order by newsorder,updatetime desc";
         DataTable dt;
@@ -55,16 +55,16 @@ public partial class pelridor_news : System.Web.UI.Page
         {
             Label1.Text = "No News.";
         }
-        pprint.DataSource = dt.DefaultView;
-        pprint.AllowPaging = true;
-        pprint.PageSize = 8;
-        pprint.CurrentPageIndex = p - 1;
+        pds.DataSource = dt.DefaultView;
+        pds.AllowPaging = true;
+        pds.PageSize = 8;
+        pds.CurrentPageIndex = p - 1;
         lnkbtnPrve.Enabled = true;
         lnkbtnTop.Enabled = true;
         lnkbtnNext.Enabled = true;
         lnkbtnLast.Enabled = true;
         DropDownList1.Items.Clear();
-        for (int i = 1; i <= pprint.PageCount; i++)
+        for (int i = 1; i <= pds.PageCount; i++)
         {
             ListItem item = new ListItem("" + i.ToString() + "", i.ToString());
             DropDownList1.Items.Add(item);
@@ -79,13 +79,13 @@ public partial class pelridor_news : System.Web.UI.Page
             lnkbtnPrve.Enabled = false;
 
         }
-        if (p == pprint.PageCount)
+        if (p == pds.PageCount)
         {
             lnkbtnNext.Enabled = false;
             lnkbtnLast.Enabled = false;
         }
-        labCount.Text = Convert.ToString(pprint.PageCount);
-        DataList1.DataSource = pprint;
+        labCount.Text = Convert.ToString(pds.PageCount);
+        DataList1.DataSource = pds;
         DataList1.DataKeyField = "newsid";
         DataList1.DataBind();
 
