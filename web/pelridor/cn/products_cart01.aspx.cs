@@ -41,7 +41,7 @@ public partial class pelridor_products_cart01 : System.Web.UI.Page
         if (Session["memberid"] != null || Session["tempid"] != null)
         {
             string sql = "select * from DB_Order order by orderid desc";
-            string ordercode2;
+            string ordercode;
             int orderid;
             lock (access.Lock)
             {
@@ -55,14 +55,14 @@ public partial class pelridor_products_cart01 : System.Web.UI.Page
                 {
                     orderid = 1;
                 }
-                ordercode2 = DateTime.Now.ToShortDateString().Replace("-", "") + orderid;
+                ordercode = DateTime.Now.ToShortDateString().Replace("-", "") + orderid;
                 if (Session["memberid"] != null)
                 {
-                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["memberid"].ToString() + ",'" + DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode + "'," + Session["memberid"].ToString() + ",'" + DateTime.Now + "',true,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
                 }
                 else if (Session["tempid"] != null)
                 {
-                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode2 + "'," + Session["tempid"].ToString() + ",'" + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
+                    sql = "insert into DB_Order (orderid,ordercode,memberid,updatetime,flag,asktime,askdate,content) values (" + orderid + ",'" + ordercode + "'," + Session["tempid"].ToString() + ",'" + DateTime.Now + "',false,'" + re.replace(asktime.Value) + "','" + re.replace(select2.Value) + "','" + re.replace(this.TextBox2.Text) + "')";
                 }
 
                 access.DoSql(sql);
