@@ -58,11 +58,11 @@ public partial class pelridor_product : System.Web.UI.Page
         {
             HyperLink Hyperlink1 = (HyperLink)e.Item.FindControl("HyperLink1");
             HyperLink Hyperlink2 = (HyperLink)e.Item.FindControl("HyperLink2");
-            Label Label1 = (Label)e.Item.FindControl("Labeltypeid");
+            Label Labeltypeid = (Label)e.Item.FindControl("Labeltypeid");
             DataList DataList2 = (DataList)e.Item.FindControl("DataList2");
 
             string sql;
-            sql = "SELECT * FROM DB_Productclass WHERE parentid=" + Label1.Text + " and classnameen<>'' and visible=true order by classorder";
+            sql = "SELECT * FROM DB_Productclass WHERE parentid=" + Labeltypeid.Text + " and classnameen<>'' and visible=true order by classorder";
             DataSet DS = access.GreatDs(sql);
             DataTable dd = new DataTable();
             dd = access.GreatDs(sql).Tables[0];
@@ -73,13 +73,13 @@ public partial class pelridor_product : System.Web.UI.Page
             if (dd.Rows.Count > 0)
             {
 
-                Hyperlink1.NavigateUrl = "product.aspx?typeid=" + Label1.Text + "";
-                Hyperlink2.NavigateUrl = "product.aspx?typeid=" + Label1.Text + "";
+                Hyperlink1.NavigateUrl = "product.aspx?typeid=" + Labeltypeid.Text + "";
+                Hyperlink2.NavigateUrl = "product.aspx?typeid=" + Labeltypeid.Text + "";
             }
             else
             {
-                Hyperlink1.NavigateUrl = "products.aspx?typeid=" + Label1.Text + "";
-                Hyperlink2.NavigateUrl = "products.aspx?typeid=" + Label1.Text + "";
+                Hyperlink1.NavigateUrl = "products.aspx?typeid=" + Labeltypeid.Text + "";
+                Hyperlink2.NavigateUrl = "products.aspx?typeid=" + Labeltypeid.Text + "";
             }
         }
     }
@@ -88,19 +88,19 @@ public partial class pelridor_product : System.Web.UI.Page
     {
         if ((e.Item.ItemType == ListItemType.Item) || (e.Item.ItemType == ListItemType.AlternatingItem))
         {
-            Label Label1 = (Label)e.Item.FindControl("Labeltypeidd");
+            Label Labeltypeidd = (Label)e.Item.FindControl("Labeltypeidd");
             HyperLink Hyperlink3 = (HyperLink)e.Item.FindControl("HyperLink3");
             string sql;
-            sql = "SELECT * FROM DB_Productclass WHERE parentid=" + Label1.Text + " and classnameen<>'' and visible=true order by classorder";
+            sql = "SELECT * FROM DB_Productclass WHERE parentid=" + Labeltypeidd.Text + " and classnameen<>'' and visible=true order by classorder";
             DataTable dd = new DataTable();
             dd = access.GreatDs(sql).Tables[0];
             if (dd.Rows.Count > 0)
             {
-                Hyperlink3.NavigateUrl = "product.aspx?typeid=" + Label1.Text + "";
+                Hyperlink3.NavigateUrl = "product.aspx?typeid=" + Labeltypeidd.Text + "";
             }
             else
             {
-                Hyperlink3.NavigateUrl = "products.aspx?typeid=" + Label1.Text + "";
+                Hyperlink3.NavigateUrl = "products.aspx?typeid=" + Labeltypeidd.Text + "";
             }
         }
     }
