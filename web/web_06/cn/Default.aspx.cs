@@ -26,25 +26,25 @@ public partial class Default : System.Web.UI.Page
     private void Bind()
     {
         labelnews.Text = fun.menuinfo("", "23", "2", "1");
-        string d1 = re.webinfo("1", "newsrows");
-        string C_sql = "select top " + d1 + " * from DB_News where visible=true and isnew=true and newsname<>'' order by newsorder,updatetime desc";
+        string newsrows = re.webinfo("1", "newsrows");
+        string C_sql = "select top " + newsrows + " * from DB_News where visible=true and isnew=true and newsname<>'' order by newsorder,updatetime desc";
         DataSet datemy = access.GreatDs(C_sql);
         DataList1.DataSource = datemy;
         DataList1.DataBind();
 
-        string d2 = re.webinfo("1", "homerows");
-        string d3 = re.webinfo("1", "isscroll");
-        if (d3 == "1")
+        string homerows = re.webinfo("1", "homerows");
+        string isscroll = re.webinfo("1", "isscroll");
+        if (isscroll == "1")
         {
             Label1.Text = "<marquee style=WIDTH: 500px; HEIGHT: 100px scrollamount=2 scrolldelay=1 direction=left onmouseover=this.stop() onmouseout=this.start()>";
             Label2.Text = "</marquee>";
-            DataList2.RepeatColumns = Convert.ToInt16(d2);
+            DataList2.RepeatColumns = Convert.ToInt16(homerows);
         }
         else
         {
             DataList2.RepeatColumns = 4;
         }
-        string C_sql1 = "select top " + d2 + " * from DB_Product where visible=true and ishot=true and productname<>'' order by productorder,updatetime desc";
+        string C_sql1 = "select top " + homerows + " * from DB_Product where visible=true and ishot=true and productname<>'' order by productorder,updatetime desc";
         DataSet datemy1 = access.GreatDs(C_sql1);
         DataList2.DataSource = datemy1;
         DataList2.DataBind();
@@ -97,7 +97,7 @@ public partial class Default : System.Web.UI.Page
     }
     protected void ImageButton1_Click(object sender, ImageClickEventArgs e)
     {
-        string d1 = "products.aspx?keyname=" + Server.UrlEncode(re.replace(keyname.Text));
-        Response.Redirect(d1); Response.End();
+        string url = "products.aspx?keyname=" + Server.UrlEncode(re.replace(keyname.Text));
+        Response.Redirect(url); Response.End();
     }
 }
