@@ -111,9 +111,9 @@ public partial class web_06_products_cart : System.Web.UI.Page
         for (int i = 0; i <= GridView1.Rows.Count - 1; i++)
         {
             CheckBox check = (CheckBox)GridView1.Rows[i].FindControl("CheckBox1");
-            TextBox text1 = (TextBox)GridView1.Rows[i].FindControl("TextBox1");
+            TextBox txt = (TextBox)GridView1.Rows[i].FindControl("TextBox1");
             int pronum;
-            if (check.Checked && int.TryParse(text1.Text, out pronum))
+            if (check.Checked && int.TryParse(txt.Text, out pronum))
             {
                 string C_sql;
                 C_sql = "update DB_Car set pronum=" + pronum + "  where carid=" + this.GridView1.DataKeys[i].Value + "";

@@ -64,11 +64,11 @@ public class web_06_products_cart01 : System.Web.UI.Page, System.Web.SessionStat
             int orderid;
             lock (access.Lock)
             {
-                DataTable c = new DataTable();
-                c = access.GreatDs(sql).Tables[0];
-                if (c.Rows.Count > 0)
+                DataTable dt = new DataTable();
+                dt = access.GreatDs(sql).Tables[0];
+                if (dt.Rows.Count > 0)
                 {
-                    orderid = (int)c.Rows[0]["orderid"] + 1;
+                    orderid = (int)dt.Rows[0]["orderid"] + 1;
                 }
                 else
                 {
