@@ -43,8 +43,8 @@ public partial class web_06_left_news : System.Web.UI.UserControl
                 // other rows are drawn as news.aspx links.
                 if (MyRow["Amount"].ToString() != "0" && re.returnnewtype("0", MyRow["classid"].ToString(), "1") != "0")
                 {
-                    String Locksnames;
-                    Locksnames = "none";
+                    String display;
+                    display = "none";
                     if (Request.Cookies["TreesId"] != null && Request.Cookies["actions"] != null)
                     {
 
@@ -52,11 +52,11 @@ public partial class web_06_left_news : System.Web.UI.UserControl
                         // value was empty, meaning it was shown when clicked.
                         if (Request.Cookies["TreesId"].Value == MyRow["classid"].ToString() && Request.Cookies["actions"].Value == "")
                         {
-                            Locksnames = "";
+                            display = "";
                         }
                         else
                         {
-                            Locksnames = "none";
+                            display = "none";
                         }
                     }
                     if (MyRow["parentid"].ToString() == "0")
@@ -65,13 +65,13 @@ public partial class web_06_left_news : System.Web.UI.UserControl
                         // instead of navigating away.
                         Label2.Text += "<table width=100% border=0 cellspacing=0 cellpadding=0><tr><td align='left' height=38  background='images/leftbg.gif'>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<a href=javascript:open_menu(tr_" + MyRow["classid"].ToString() + ");setCookie('TreesId'," + MyRow["classid"].ToString() + ");setCookie('actions',tr_" + MyRow["classid"].ToString() + ".style.display);  class='menu02'>";
                         Label2.Text += MyRow["classname"].ToString();
-                        Label2.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + Locksnames + "; '><td align='left'>";
+                        Label2.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + display + "; '><td align='left'>";
                     }
                     else
                     {
                         Label2.Text += "<table width=100% border=0 cellspacing=0 cellpadding=0><tr><td height=28 align=left>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;" + space + "<a href=javascript:open_menu(tr_" + MyRow["classid"].ToString() + ");setCookie('TreesId'," + MyRow["classid"].ToString() + ");setCookie('actions',tr_" + MyRow["classid"].ToString() + ".style.display);>";
                         Label2.Text += MyRow["classname"].ToString();
-                        Label2.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + Locksnames + "; '><td align='left'>";
+                        Label2.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + display + "; '><td align='left'>";
                     }
                     // Children are rendered inside the hidden row, which the closing tags after
                     // this call must close.

@@ -46,8 +46,8 @@ public partial class web_06_left_products : System.Web.UI.UserControl
                 // product-type lookup is not "0"; otherwise it is drawn as a plain link.
                 if (MyRow["Amount"].ToString() != "0" && re.returnprotype("0", MyRow["classid"].ToString(), "1") != "0")
                 {
-                    String Locksnames;
-                    Locksnames = "none";
+                    String display;
+                    display = "none";
                     // The node stays open only when the TreesId cookie names this class and the
                     // actions cookie held "none", that is, it was collapsed when clicked. Every
                     // other node is rendered hidden.
@@ -55,11 +55,11 @@ public partial class web_06_left_products : System.Web.UI.UserControl
                     {
                         if (Request.Cookies["TreesId"].Value == MyRow["classid"].ToString() && Request.Cookies["actions"].Value == "none")
                         {
-                            Locksnames = "";
+                            display = "";
                         }
                         else
                         {
-                            Locksnames = "none";
+                            display = "none";
                         }
 
                     }
@@ -69,13 +69,13 @@ public partial class web_06_left_products : System.Web.UI.UserControl
                     {
                         Label3.Text += "<table width=100% border=0 cellspacing=0 cellpadding=0><tr><td height=38 align=left  background='images/leftbg.gif'>&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;&nbsp;<a href=javascript:setCookie('TreesId'," + MyRow["classid"].ToString() + ");setCookie('actions',tr_" + MyRow["classid"].ToString() + ".style.display);location.href='product.aspx?typeid=" + MyRow["classid"].ToString() + "'; class=menu02>";
                         Label3.Text += MyRow["classname"].ToString();
-                        Label3.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + Locksnames + "; '><td height=26 align=center colspan=3>";
+                        Label3.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + display + "; '><td height=26 align=center colspan=3>";
                     }
                     else
                     {
                         Label3.Text += "<table width=100% border=0 cellspacing=0 cellpadding=0><tr><td height=28 align=left>" + space + "<a href=javascript:setCookie('TreesId'," + MyRow["classid"].ToString() + ");setCookie('actions',tr_" + MyRow["classid"].ToString() + ".style.display);location.href='product.aspx?typeid=" + MyRow["classid"].ToString() + "';>";
                         Label3.Text += MyRow["classname"].ToString();
-                        Label3.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + Locksnames + "; '><td height=26 align=center>";
+                        Label3.Text += "</a></td></tr><tr id='tr_" + MyRow["classid"].ToString() + "' style='display:" + display + "; '><td height=26 align=center>";
                     }
                     // Children are written inside this node's hidden row, so the open tags above
                     // must be closed after the recursion returns.
