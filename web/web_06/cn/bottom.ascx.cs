@@ -60,18 +60,18 @@ public partial class web_06_bottom : System.Web.UI.UserControl
                 }
                 if (dt.Rows[0]["info1"].ToString() != "")
                 {
-                    string[] strmsn = (dt.Rows[0]["info1"].ToString()).Split('|');
-                    for (int i = 0; i < strmsn.Length; i++)
+                    string[] strali = (dt.Rows[0]["info1"].ToString()).Split('|');
+                    for (int i = 0; i < strali.Length; i++)
                     {
-                        Labelfloater.Text += "<TR><TD height=25 align=center><a target='_blank' href='http://web.im.alisoft.com/msg.aw?v=2&uid=" + strmsn[i] + "&site=cnalichn&s=4' ><img border='0' src='http://web.im.alisoft.com/online.aw?v=2&uid=" + strmsn[i] + "&site=cnalichn&s=4' alt='点击这里给我发消息' /></a></TD></TR>";
+                        Labelfloater.Text += "<TR><TD height=25 align=center><a target='_blank' href='http://web.im.alisoft.com/msg.aw?v=2&uid=" + strali[i] + "&site=cnalichn&s=4' ><img border='0' src='http://web.im.alisoft.com/online.aw?v=2&uid=" + strali[i] + "&site=cnalichn&s=4' alt='点击这里给我发消息' /></a></TD></TR>";
                     }
                 }
                 if (dt.Rows[0]["info3"].ToString() != "")
                 {
-                    string[] strmsn = (dt.Rows[0]["info3"].ToString()).Split('|');
-                    for (int i = 0; i < strmsn.Length; i++)
+                    string[] strtaobao = (dt.Rows[0]["info3"].ToString()).Split('|');
+                    for (int i = 0; i < strtaobao.Length; i++)
                     {
-                        Labelfloater.Text += "<TR><TD height=25 align=center><a target='_blank' href='http://amos.im.alisoft.com/msg.aw?v=2&uid=" + strmsn[i] + "&&site=cntaobao&s=1&charset=utf-8' ><img border='0' src='http://amos.im.alisoft.com/online.aw?v=2&uid=" + strmsn[i] + "&site=cntaobao&s=1&charset=utf-8' alt='点击这里给我发消息' /></a></TD></TR>";
+                        Labelfloater.Text += "<TR><TD height=25 align=center><a target='_blank' href='http://amos.im.alisoft.com/msg.aw?v=2&uid=" + strtaobao[i] + "&&site=cntaobao&s=1&charset=utf-8' ><img border='0' src='http://amos.im.alisoft.com/online.aw?v=2&uid=" + strtaobao[i] + "&site=cntaobao&s=1&charset=utf-8' alt='点击这里给我发消息' /></a></TD></TR>";
                     }
                 }
                 if (dt.Rows[0]["info2"].ToString() != "")
@@ -79,10 +79,10 @@ public partial class web_06_bottom : System.Web.UI.UserControl
 
                     // The Skype check script is written once, before the Skype button rows.
                     Labelfloater.Text += "<script type='text/javascript' src='http://download.skype.com/share/skypebuttons/js/skypeCheck.js'></script>";
-                    string[] strmsn = (dt.Rows[0]["info2"].ToString()).Split('|');
-                    for (int i = 0; i < strmsn.Length; i++)
+                    string[] strskype = (dt.Rows[0]["info2"].ToString()).Split('|');
+                    for (int i = 0; i < strskype.Length; i++)
                     {
-                        Labelfloater.Text += "<TR><TD height=25 align=center><a href='skype:" + strmsn[i] + "'><img src='http://mystatus.skype.com/balloon/" + strmsn[i] + "' style='border: none;' width='90' alt='My status' /></TD></TR>";
+                        Labelfloater.Text += "<TR><TD height=25 align=center><a href='skype:" + strskype[i] + "'><img src='http://mystatus.skype.com/balloon/" + strskype[i] + "' style='border: none;' width='90' alt='My status' /></TD></TR>";
                     }
                 }
                 // Closes the tables opened by the floater header, so the header and this footer
