@@ -14,8 +14,8 @@ public partial class web_06_cn_bottoms : System.Web.UI.Page
         // below. A counter of 1234 gives s = 4.
         long s = Application["counter"].ToString().Length;
 
-        string isss1 = re.webinfo("", "istotal1");
-        string isss2 = re.webinfo("", "istotal2");
+        string istotal1 = re.webinfo("", "istotal1");
+        string istotal2 = re.webinfo("", "istotal2");
         // total1 is converted here but not used afterwards; a value that is blank or not numeric
         // reads as 0.
         long total1;
@@ -23,12 +23,12 @@ public partial class web_06_cn_bottoms : System.Web.UI.Page
         string total2 = re.webinfo("", "total2");
         // The stored flag is compared as text, so only the exact string "True" turns the total
         // line on.
-        if (isss2.ToString() == "True")
+        if (istotal2.ToString() == "True")
         {
             Label2.Text = total2;
         }
 
-        if (isss1.ToString() == "True")
+        if (istotal1.ToString() == "True")
         {
 
             Label1.Text = "您是第";
