@@ -22,9 +22,9 @@ public partial class web_02_cn_products : System.Web.UI.Page
         {
 	         if(Request["typeid"].ToString()!="0")
 	         {
-	            string links=""+fun.productclass("",Request.QueryString["typeid"].ToString(),"2","4");
+	            string strtype=""+fun.productclass("",Request.QueryString["typeid"].ToString(),"2","4");
 	            Labeltitle.Text = fun.productclass("", Request.QueryString["typeid"].ToString(),"1", "4");
-	            Labeltype.Text = links;	            
+	            Labeltype.Text = strtype;	            
 	         }
 	         else
 	         {

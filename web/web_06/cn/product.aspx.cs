@@ -30,10 +30,10 @@ public partial class web_06_product : System.Web.UI.Page
 
                 Labeltitle.Text = "" + fun.productclass("", Request.QueryString["typeid"].ToString(), "1", "1");
                 Labela.Text = fun.productclass("", Request.QueryString["typeid"].ToString(), "1", "1");
-                string subtypes;
+                string strtype;
                 
-                subtypes = fun.productclass("", Request.QueryString["typeid"].ToString(), "2", "1");
-                Labeltype.Text = subtypes;
+                strtype = fun.productclass("", Request.QueryString["typeid"].ToString(), "2", "1");
+                Labeltype.Text = strtype;
             }
             else
             {

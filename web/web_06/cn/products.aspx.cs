@@ -128,11 +128,11 @@
         private void bind() {
             if (((Request["typeid"] != null) 
                         && (Request["typeid"].ToString() != "0"))) {
-                string subtypes = ("" + fun.productclass("", Request.QueryString["typeid"].ToString(), "2", "1"));
+                string strtype = ("" + fun.productclass("", Request.QueryString["typeid"].ToString(), "2", "1"));
                 Labeltitle.Text = ("" + fun.productclass("", Request.QueryString["typeid"].ToString(), "1", "1"));
                 Labela.Text = (" " 
                             + fun.productclass("", Request.QueryString["typeid"].ToString(), "1", "1"));
-                Labeltype.Text = subtypes;
+                Labeltype.Text = strtype;
             }
             #line 23 "E:\My software\VWD Solutions\web_06\products.aspx.cs"
             if ((Request["keyname"] != null)) {
